@@ -1,0 +1,94 @@
+namespace Utils
+{
+    public enum DeviceType
+    {
+        AccessOnly = 0,
+        AttendanceAccess = 1,
+        AttendanceOnly = 2
+    }
+
+    public enum DeviceModel
+    {
+        ZkFingerprint = 0,
+        ZkCard = 1,
+        ZkIClockFingerprint = 2,
+        ZkIClockCard = 3,
+        ZkIFace   = 4,
+        USBFingerprint = 5,
+        ZkCSeries = 6,
+        Computer = 7
+    }
+
+    public enum IdInDevice
+    {
+        EmployeeCode = 0,
+        CardNumber=1
+    }
+
+    /// <summary>
+    /// Tracks what a record needs on save; NewVirtual differs from New only by the changed value
+    /// being null.
+    /// </summary>
+    public enum RecordState
+    {
+        Untouched,//nothing to save, it set when the object is created
+        New,//do insert, it is set to new when the property change VALUE is not null, is NEW in DB
+        NewVirtual,//do nothing or update, it is set to new when the property change VALUE is null
+        ToUpdate
+    }   
+
+    public enum AssignedType
+    {
+        Incident,
+        Variant,
+        DayType
+    }    
+
+    public enum CheckType
+    {
+        AccessIncident,
+        AttendanceIncident
+    }
+
+    /// <summary>
+    /// Values are fixed numbers and may be stored, so renumbering changes what saved data means.
+    /// </summary>
+    public enum IncidentType
+    {
+        EntryIncident = 0,
+        ExitIncident = 1,
+        MixedIncident = 2,
+        AccessIncident = 3,
+        None = 4
+    }           
+
+    public enum WorkdayLimits
+    {
+        EntryAndExitInside,
+        OnlyEntryInside
+    }
+
+    public enum Software
+    {
+        ZkTimePro,
+        ZkTimeLite
+    }
+
+    public enum SaveResult
+    {
+        AlreadyInDB,
+        DBError,
+        EmployeeNotExists,
+        Saved,
+        InvalidDateTime
+    }        
+    
+    /// <summary>
+    /// Selects between the old and new COP record layouts.
+    /// </summary>
+    public enum CopReader
+    {
+        OldReader,
+        NewReader
+    }
+}
