@@ -1,6 +1,5 @@
 using System.Net;
 
-using Library.ExtensionMethods;
 
 
 namespace CommonData.PushSDK

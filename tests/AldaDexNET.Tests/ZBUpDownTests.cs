@@ -1,0 +1,39 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Pabo.Calendar;
+using Xunit;
+
+namespace AldaDexNET.Tests
+{
+    public class ZBUpDownTests
+    {
+        // Drives the control by its keys, as a user does: Up/Down change the pending value and
+        // Return commits it within MinValue..MaxValue.
+        class KeyedUpDown : ZBUpDown
+        {
+            public void Press(Keys key) { OnKeyDown(new KeyEventArgs(key)); }
+        }
+
+        [Fact]
+        public void UpAndDownStepTheValueAndReturnKeepsItWithinBounds()
+        {
+            var control = new KeyedUpDown { MinValue = 0, MaxValue = 3, Size = new Size(60, 20) };
+            control.Value = 2;
+            control.Press(Keys.Up);
+            control.Press(Keys.Return);
+            Assert.Equal(3, control.Value);
+
+            control.Press(Keys.Up);
+            control.Press(Keys.Return);
+            Assert.Equal(3, control.Value);
+
+            control.Value = 0;
+            control.Press(Keys.Down);
+            control.Press(Keys.Return);
+            Assert.Equal(0, control.Value);
+
+            using (var bitmap = new Bitmap(60, 20))
+                control.DrawToBitmap(bitmap, new Rectangle(0, 0, 60, 20));
+        }
+    }
+}
