@@ -1,0 +1,220 @@
+namespace AldaDex.NET.Idioma {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    ///   Holds the message box and error-mark texts (manifest resource "AldaDex.NET.Idioma.MessageBoxText").
+    /// </summary>
+    // Written by hand in the form the StronglyTypedResourceBuilder produces; keep it in step
+    // with MessageBoxText.resx.
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class MessageBoxText {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal MessageBoxText() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("AldaDex.NET.Idioma.MessageBoxText", typeof(MessageBoxText).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} checks were ignored.
+        /// </summary>
+        internal static string ChecksIgnored {
+            get {
+                return ResourceManager.GetString("ChecksIgnored", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} checks saved.
+        /// </summary>
+        internal static string ChecksSaved {
+            get {
+                return ResourceManager.GetString("ChecksSaved", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to close the application?.
+        /// </summary>
+        internal static string CloseApplication {
+            get {
+                return ResourceManager.GetString("CloseApplication", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Close application.
+        /// </summary>
+        internal static string CloseApplicationCaption {
+            get {
+                return ResourceManager.GetString("CloseApplicationCaption", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Could not connect to the terminal.
+        /// </summary>
+        internal static string ConnectionError {
+            get {
+                return ResourceManager.GetString("ConnectionError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Connection successful.
+        /// </summary>
+        internal static string ConnectionSuccesful {
+            get {
+                return ResourceManager.GetString("ConnectionSuccesful", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to delete all the checks listed?.
+        /// </summary>
+        internal static string DeleteAllChecks {
+            get {
+                return ResourceManager.GetString("DeleteAllChecks", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to delete the selected check?.
+        /// </summary>
+        internal static string DeleteCheck {
+            get {
+                return ResourceManager.GetString("DeleteCheck", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to delete the current record?.
+        /// </summary>
+        internal static string DeleteCurrentRecord {
+            get {
+                return ResourceManager.GetString("DeleteCurrentRecord", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to File not found.
+        /// </summary>
+        internal static string FileNotFound {
+            get {
+                return ResourceManager.GetString("FileNotFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The user and the password cannot contain the character ';'.
+        /// </summary>
+        internal static string InvalidCharacter {
+            get {
+                return ResourceManager.GetString("InvalidCharacter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid holiday period. Fill in the dates of every row.
+        /// </summary>
+        internal static string InvalidHoliday {
+            get {
+                return ResourceManager.GetString("InvalidHoliday", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid user or password.
+        /// </summary>
+        internal static string InvalidIdPwd {
+            get {
+                return ResourceManager.GetString("InvalidIdPwd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to You must choose a company.
+        /// </summary>
+        internal static string MustChooseCompany {
+            get {
+                return ResourceManager.GetString("MustChooseCompany", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to There are no companies. Do you want to create one?.
+        /// </summary>
+        internal static string NoCompany {
+            get {
+                return ResourceManager.GetString("NoCompany", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The employee has no e-mail address.
+        /// </summary>
+        internal static string NoEmail {
+            get {
+                return ResourceManager.GetString("NoEmail", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Required fields are missing.
+        /// </summary>
+        internal static string RequiredFieldsMissing {
+            get {
+                return ResourceManager.GetString("RequiredFieldsMissing", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The terminal model does not match the connected device.
+        /// </summary>
+        internal static string TerminalModelMissmatch {
+            get {
+                return ResourceManager.GetString("TerminalModelMissmatch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This card is already assigned to another employee.
+        /// </summary>
+        internal static string UniqueEmployeeCard {
+            get {
+                return ResourceManager.GetString("UniqueEmployeeCard", resourceCulture);
+            }
+        }
+    }
+}
