@@ -68,10 +68,25 @@ namespace Utils
         OnlyEntryInside
     }
 
+    /// <summary>
+    /// Ih31 and TimeClock name the same software: four-digit incidents and two-digit terminals.
+    /// </summary>
     public enum Software
     {
         ZkTimePro,
-        ZkTimeLite
+        ZkTimeLite,
+        Ih31,
+
+        TimeClock = Ih31
+    }
+
+    /// <summary>
+    /// Whether a check is an entry or an exit.
+    /// </summary>
+    public enum InOutState
+    {
+        In,
+        Out
     }
 
     public enum SaveResult

@@ -4,12 +4,6 @@ namespace Utils
    using System.IO;
    using System.Collections.Generic;
 
-   using TimeClockCommon;
-
-   using BD.Base;
-
-   using Library.Utility.Functions;
-   using Library.Utility.Conversions;
 
    /// <summary>
    /// Reads the tab-separated layout. Its first line must be the version header.
@@ -72,8 +66,8 @@ namespace Utils
       protected override Check NewCheck ( string line , int group )
       {
          Check newCheck=new Check();
-         Terminal terminal = null;
-         Employee employee = null;
+         Terminal terminal = new Terminal();
+         Employee employee = new Employee();
          string terminalId, incidentId;
          // Columns: employee, date, time, terminal, incident. A row with fewer than five columns
          // throws and is reported as code -1.

@@ -4,12 +4,6 @@ namespace Utils
    using System.IO;
    using System.Collections.Generic;
 
-   using TimeClockCommon;
-
-   using BD.Base;
-
-   using Library.Utility.Functions;
-   using Library.Utility.Conversions;
 
    /// <summary>
    /// Reads the older fixed-width layout. Lines of exactly 12 characters are header blocks, and

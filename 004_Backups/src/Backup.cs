@@ -1049,7 +1049,7 @@ namespace Backups{
                                     foto = Base64ToImage(line2[1]);
                                     continue;
                                 case "TIPOMENSAJE":
-                                    if ((Int32.Parse(line2[1]) == 13) && (Int32.Parse(line2[1]) == 14)) { 
+                                    if ((Int32.Parse(line2[1]) == 13) || (Int32.Parse(line2[1]) == 14)) { 
                                         break;
                                     }
                                     jump = true;
@@ -1251,7 +1251,7 @@ namespace Backups{
                                 foto = Base64ToImage(line2[1]);
                             } else {
                                 if (line2[0].ToUpper() == "TIPOMENSAJE") {
-                                    if ((Int32.Parse(line2[1]) != 13) || (Int32.Parse(line2[1]) != 14)) {
+                                    if ((Int32.Parse(line2[1]) != 13) && (Int32.Parse(line2[1]) != 14)) {
                                         jump = true;
                                         continue;
                                     }

@@ -250,13 +250,13 @@ namespace BD
         public bool CreateSystemTables()
         {
             // All missing system tables are created in one transaction. A failure does not end the
-            // loop, so a later success can overwrite ok.
+            // loop, and ok stays false once any creation failed.
             IDB idb = IDB.Create();
             bool ok = true;
             for (int i = 0; i < _systemTables.Count; i++)
             {
                 if (!idb.TransactionTableExists(_systemTables[i].TableName))
-                    ok = _systemTables[i].CreateTable(String.Empty, idb);
+                    ok = _systemTables[i].CreateTable(String.Empty, idb) && ok;
             }
             if (ok)
                 ok = idb.CommitTransaction();
@@ -348,7 +348,7 @@ namespace BD
         {
             bool ok = true;
             for (int i = 0; i < _tables.Count; i++)
-                ok = _tables[i].DropTable(companyId, transaction);
+                ok = _tables[i].DropTable(companyId, transaction) && ok;
             return ok;
         }
 
@@ -357,7 +357,7 @@ namespace BD
         {
             bool ok = true;
             for (int i = 0; i < listDbTable.Count; i++)
-                ok = listDbTable[i].DropTable(companyId, transaction);
+                ok = listDbTable[i].DropTable(companyId, transaction) && ok;
             return ok;
         }
 
@@ -437,8 +437,8 @@ namespace BD
 
         /// <summary>
         /// Versions shorter than five characters are padded with zeros, for example "1.2" becomes
-        /// "1.200", to match what LaunchCompanyTablesUpdate writes. ok holds only the last save's
-        /// result.
+        /// "1.200", to match what LaunchCompanyTablesUpdate writes. ok is false when any save
+        /// failed.
         /// </summary>
         public bool FixDatabaseVersionIfNeeded()
         {
@@ -456,7 +456,7 @@ namespace BD
                     ok = IDB.Save("EMPRESAS", new string[] { "UltimaVersion" },
                                                   new string[] { currentVersion },
                                                   String.Format("Codigo='{0}'",
-                                                  (idb.GetString("Codigo") ?? String.Empty).Replace("'", "''")));
+                                                  (idb.GetString("Codigo") ?? String.Empty).Replace("'", "''"))) && ok;
                 }
             }
 
