@@ -4,7 +4,15 @@ namespace Utils
     {
         AccessOnly = 0,
         AttendanceAccess = 1,
-        AttendanceOnly = 2
+        AttendanceOnly = 2,
+
+        // The names the program's screens use for the same three kinds.
+        Access = AccessOnly,
+        Access_Attendance = AttendanceAccess,
+        Attendance = AttendanceOnly,
+        tAccess = AccessOnly,
+        tAccessAttendance = AttendanceAccess,
+        tAttendance = AttendanceOnly
     }
 
     public enum DeviceModel
@@ -77,7 +85,11 @@ namespace Utils
         ZkTimeLite,
         Ih31,
 
-        TimeClock = Ih31
+        TimeClock = Ih31,
+
+        // This program: three-digit incidents and terminals, numeric ports (the Lite rules).
+        AldaDex = ZkTimeLite,
+        Attendance = ZkTimeLite
     }
 
     /// <summary>
@@ -95,7 +107,12 @@ namespace Utils
         DBError,
         EmployeeNotExists,
         Saved,
-        InvalidDateTime
+        InvalidDateTime,
+
+        // The names the program's screens use.
+        OK = Saved,
+        Error = DBError,
+        Exception = DBError
     }        
     
     /// <summary>

@@ -1,4 +1,3 @@
-using Library.Utility;
 using System.Data.Common;
 
 namespace AldaDex.NET

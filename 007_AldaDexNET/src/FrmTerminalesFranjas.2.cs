@@ -1,5 +1,4 @@
 using System.Security.Cryptography;
-using ZBUtilities;
 using System.Windows.Forms;
 
 namespace AldaDex.NET

@@ -11,9 +11,6 @@ using ZBCommonControls;
 using ZBCommonControls.Enums;
 using Utility.UserSettings;
 using Utils;
-using Utils.Date;
-using Utils.Time;
-using Utils.Help;
 using BD;
 using XPTable.Models;
 

@@ -14,11 +14,8 @@ using BD;
 using Utils;
 
 using AldaDex.NET.Connections;
-using AldaDex.NET.Connections.VelsaFen;
 using AldaDex.NET.Help;
 using AldaDex.NET.Io;
-using AldaDex.NET.Io.Reports;
-using AldaDex.NET.Library;
 using AldaDex.NET.USB;
 
 using ZBCommonControls;

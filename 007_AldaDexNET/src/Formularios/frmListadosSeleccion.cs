@@ -2,14 +2,8 @@ using System.Windows.Forms;
 
 using ZBCommonControls;
 
-using AldaDex.NET.Utilidades;
 using System.Collections.Generic;
-using Reports;
-using Library.DataAccess.Backups;
-using Comprimir;
-using AldaDex.NET.Report;
 using Utils;
-using Interfaces;
 
 namespace AldaDex.NET.Formularios
 {
