@@ -21,6 +21,31 @@ namespace AldaDex.NET
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         private static extern int RegisterWindowMessage(string lpString);
 
+        /// <summary>
+        /// Sends GO_ALDADEX to every top-level window, so the running copy comes to the front.
+        /// False where the platform has no user32 (Mono on Linux).
+        /// </summary>
+        public static bool BroadcastGoMessage()
+        {
+            try
+            {
+                return PostMessage((IntPtr)HWND_BROADCAST, GO_ALDADEX, IntPtr.Zero, IntPtr.Zero);
+            }
+            catch (DllNotFoundException)
+            {
+            }
+            catch (EntryPointNotFoundException)
+            {
+            }
+            return false;
+        }
+
+        private const int HWND_BROADCAST = 0xffff;
+
+        [DllImport("user32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+
         private static int RegisterGoMessage()
         {
             int message = 0;
