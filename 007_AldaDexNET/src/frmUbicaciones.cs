@@ -440,9 +440,8 @@ namespace AldaDex.NET
                 BD.IDB dr = BD.IDB.Create("SELECT * FROM UBICACIONES" + ZBCommonControls.Template.companyId +
                                           " WHERE Codigo = '" + EscapeSql(txtCode.Text) + "'");
 
-                // Passing false keeps the typed code and description on screen when no record has
-                // that code.
-                LoadData(dr, false);
+                // An unknown code becomes a new record with that code, as in frmCentros.
+                LoadData(dr, true);
             }
         }
 

@@ -336,10 +336,9 @@ namespace AldaDex.NET
 		{
 			bool bResult;
 			
-			// Any statement containing "INSERT" is executed as a non-query, even when it also
-			// contains SELECT; otherwise "SELECT" or "SHOW" anywhere in the text makes it a
-			// reading statement.
-			if ((txtQuery.Text.ToUpper().IndexOf("INSERT") == -1) && ((txtQuery.Text.ToUpper().IndexOf("SELECT") != -1) || (txtQuery.Text.ToUpper().IndexOf("SHOW") != -1)))
+			// A statement that begins with SELECT or SHOW is read and listed; any other is
+			// executed as a non-query.
+			if (txtQuery.Text.Trim().ToUpper().StartsWith("SELECT") || txtQuery.Text.Trim().ToUpper().StartsWith("SHOW"))
 			{
 				bResult = LaunchQuery(txtQuery.Text);
 			}
