@@ -1,0 +1,194 @@
+// Stand-in for the commercial report engine that lets this project's code run.
+// The printout of a rendered report: on each page the title and the lines under it, the column
+// names and as many rows as fit, the total line after the last row and "Page n Of m" at the foot.
+
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+
+namespace Stimulsoft.Report
+{
+    internal sealed class ReportPrintDocument : PrintDocument
+    {
+        private const float ColumnGap = 8f;
+
+        private readonly RenderedReport report;
+        private readonly Font titleFont = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold);
+        private readonly Font headerFont = new Font(FontFamily.GenericSansSerif, 8f, FontStyle.Bold);
+        private readonly Font textFont = new Font(FontFamily.GenericSansSerif, 8f);
+        private int nextRow;
+        private int pageNumber;
+        private int pageCount;
+        private float[] widths;
+        private readonly bool landscape;
+
+        public ReportPrintDocument(RenderedReport report, bool landscape)
+        {
+            this.report = report;
+            DocumentName = report.Title;
+            this.landscape = landscape;
+            DefaultPageSettings.Landscape = landscape;
+        }
+
+        protected override void OnBeginPrint(PrintEventArgs e)
+        {
+            base.OnBeginPrint(e);
+            nextRow = 0;
+            pageNumber = 0;
+            pageCount = 0;
+            widths = null;
+        }
+
+        protected override void OnPrintPage(PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+
+            Graphics g = e.Graphics;
+            RectangleF bounds = e.MarginBounds;
+            float lineHeight = textFont.GetHeight(g);
+            float headingHeight = titleFont.GetHeight(g) + lineHeight * (report.HeadingLines.Count + 2);
+            int rowsPerPage = Math.Max(1, (int)((bounds.Height - headingHeight - 2 * lineHeight) / lineHeight));
+
+            if (widths == null)
+            {
+                widths = MeasureColumns(g, bounds.Width);
+                int lines = report.Rows.Count + report.FooterLines.Count;
+                pageCount = Math.Max(1, (lines + rowsPerPage - 1) / rowsPerPage);
+            }
+
+            pageNumber++;
+            float y = bounds.Top;
+            g.DrawString(report.Title, titleFont, Brushes.Black, bounds.Left, y);
+            y += titleFont.GetHeight(g);
+            foreach (string line in report.HeadingLines)
+            {
+                g.DrawString(line, textFont, Brushes.Black, bounds.Left, y);
+                y += lineHeight;
+            }
+            y += lineHeight / 2;
+
+            DrawRow(g, report.Columns.ToArray(), headerFont, bounds.Left, y, lineHeight);
+            y += lineHeight;
+            g.DrawLine(Pens.Black, bounds.Left, y, bounds.Right, y);
+            y += lineHeight / 2;
+
+            int printed = 0;
+            while (nextRow < report.Rows.Count && printed < rowsPerPage)
+            {
+                DrawRow(g, report.Rows[nextRow], textFont, bounds.Left, y, lineHeight);
+                y += lineHeight;
+                nextRow++;
+                printed++;
+            }
+
+            if (nextRow >= report.Rows.Count && printed + report.FooterLines.Count <= rowsPerPage)
+            {
+                foreach (string line in report.FooterLines)
+                {
+                    g.DrawString(line, headerFont, Brushes.Black, bounds.Left, y);
+                    y += lineHeight;
+                }
+                e.HasMorePages = false;
+            }
+            else
+            {
+                e.HasMorePages = true;
+            }
+
+            string pageText = (report.PageCaption + " " + pageNumber + " " + report.OfCaption + " " + pageCount).Trim();
+            SizeF size = g.MeasureString(pageText, textFont);
+            g.DrawString(pageText, textFont, Brushes.Black, bounds.Right - size.Width, bounds.Bottom - lineHeight);
+        }
+
+        /// <summary>
+        /// The pages drawn as images at 100 dots an inch (the unit of page sizes), for a preview
+        /// where no printer is installed.
+        /// </summary>
+        public List<Bitmap> DrawPages()
+        {
+            // A4 with margins of one inch, in hundredths of an inch: with no printer the page
+            // settings have no paper to tell.
+            PageSettings settings = DefaultPageSettings;
+            Rectangle page = landscape ? new Rectangle(0, 0, 1169, 827) : new Rectangle(0, 0, 827, 1169);
+            Rectangle marginBounds = Rectangle.Inflate(page, -100, -100);
+            List<Bitmap> images = new List<Bitmap>();
+
+            OnBeginPrint(new PrintEventArgs());
+            bool more = true;
+            while (more)
+            {
+                Bitmap image = new Bitmap(page.Width, page.Height);
+                image.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    PrintPageEventArgs e = new PrintPageEventArgs(g, marginBounds, page, settings);
+                    OnPrintPage(e);
+                    more = e.HasMorePages;
+                }
+                images.Add(image);
+            }
+            OnEndPrint(new PrintEventArgs());
+
+            return images;
+        }
+
+        /// <summary>
+        /// Each column as wide as its widest text; when they do not fit, all are narrowed alike.
+        /// </summary>
+        private float[] MeasureColumns(Graphics g, float available)
+        {
+            int count = report.Columns.Count;
+            float[] result = new float[count];
+            float total = 0;
+            float room = available - ColumnGap * count;
+
+            for (int i = 0; i < count; i++)
+            {
+                result[i] = g.MeasureString(report.Columns[i], headerFont).Width;
+                foreach (string[] row in report.Rows)
+                {
+                    result[i] = Math.Max(result[i], g.MeasureString(row[i], textFont).Width);
+                }
+                total += result[i];
+            }
+
+            if (total > room && room > 0)
+            {
+                float scale = room / total;
+                for (int i = 0; i < count; i++)
+                {
+                    result[i] *= scale;
+                }
+            }
+
+            return result;
+        }
+
+        private void DrawRow(Graphics g, string[] values, Font font, float x, float y, float lineHeight)
+        {
+            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
+            {
+                format.Trimming = StringTrimming.EllipsisCharacter;
+                for (int i = 0; i < values.Length && i < widths.Length; i++)
+                {
+                    g.DrawString(values[i], font, Brushes.Black, new RectangleF(x, y, widths[i], lineHeight), format);
+                    x += widths[i] + ColumnGap;
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                titleFont.Dispose();
+                headerFont.Dispose();
+                textFont.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
