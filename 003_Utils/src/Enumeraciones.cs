@@ -24,7 +24,16 @@ namespace Utils
         ZkIFace   = 4,
         USBFingerprint = 5,
         ZkCSeries = 6,
-        Computer = 7
+        Computer = 7,
+
+        // The names the terminal screen uses (frmTerminales.2.cs). The five it tells apart are
+        // distinct; the two that no model combo entry carries take values of their own.
+        mConsola = ZkFingerprint,
+        mF7 = ZkIClockFingerprint,
+        mIface = ZkIFace,
+        mUSB = USBFingerprint,
+        mIface2 = 8,
+        mIface5H = 9
     }
 
     public enum IdInDevice

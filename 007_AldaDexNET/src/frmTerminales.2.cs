@@ -17,11 +17,6 @@ namespace AldaDex.NET
 	public partial class frmTerminales : Template
 	{
 		#region "Private Functions"
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		private bool LoadGroups()
 		{
 			lvGrupos.TableModel.Rows.Clear();

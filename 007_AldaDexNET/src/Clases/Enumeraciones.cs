@@ -31,4 +31,27 @@ namespace AldaDex.NET
         HoraCorte = DiaNatural,
         TiempoEntreFichajes = 1
     }
+
+    /// <summary>
+    /// Outcome of opening a terminal (frmTerminales.Connect and the communication screens).
+    /// </summary>
+    public enum Errors
+    {
+        eSUCCESS,
+        eERROR,
+        eINCOMPLETE,
+        eDEVICE_TYPE
+    }
+
+    /// <summary>
+    /// Serial ports in the order of the port combo: COM1 is the first entry.
+    /// </summary>
+    public enum Ports
+    {
+        COM1,
+        COM2,
+        COM3,
+        COM4,
+        COM5
+    }
 }

@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+using BD;
+using Utils;
+using ZBCommonControls;
+using zkeuemkeeper;
+
+using AldaDex.NET.Properties;
+
+namespace AldaDex.NET.Connections
+{
+	/// <summary>
+	/// Terminal maintenance: information (serial number, firmware, clock and counts), deleting
+	/// the punches, the users or the administrators, and restarting the terminal.
+	/// </summary>
+	public class frmTerminalManteinance : Template
+	{
+		#region Instance
+
+		private static frmTerminalManteinance Instance = null;
+
+		public static void Open()
+		{
+			CreateInstance();
+			Instance.ShowDialog();
+		}
+
+		public static void Open(Form parent)
+		{
+			CreateInstance();
+			Instance.WindowState = FormWindowState.Normal;
+			Instance.MdiParent = parent;
+			Instance.Show();
+			Instance.Activate();
+		}
+
+		private static void CreateInstance()
+		{
+			if (Instance == null)
+			{
+				Instance = new frmTerminalManteinance();
+			}
+		}
+
+		public static frmTerminalManteinance GetInstance()
+		{
+			CreateInstance();
+			return Instance;
+		}
+
+		#endregion
+
+		#region Interfaces
+
+		private delegate bool TerminalAction(int machineNumber);
+
+		private CZKEUEM Zk = new CZKEUEM();
+		private List<TerminalInfo> terminals = new List<TerminalInfo>();
+		private Label lblTerminal;
+		private ZBCommonControls.ComboBox cmbTerminal;
+		private ZBCommonControls.Button cmdInfo;
+		private ZBCommonControls.Button cmdClearPunches;
+		private ZBCommonControls.Button cmdClearUsers;
+		private ZBCommonControls.Button cmdClearAdministrators;
+		private ZBCommonControls.Button cmdRestart;
+		private ZBCommonControls.Button cmdClose;
+		private ListBox lstLog;
+
+		public frmTerminalManteinance()
+		{
+			InitializeComponent();
+			LoadTerminals();
+		}
+
+		private void InitializeComponent()
+		{
+			lblTerminal = new Label();
+			lblTerminal.Bounds = new Rectangle(8, 12, 60, 18);
+			lblTerminal.BackColor = Color.Transparent;
+			lblTerminal.Name = "lblTerminal";
+			lblTerminal.Text = "Terminal:";
+			cmbTerminal = new ZBCommonControls.ComboBox();
+			cmbTerminal.Bounds = new Rectangle(70, 10, 300, 20);
+			cmbTerminal.Name = "cmbTerminal";
+
+			cmdInfo = Terminals.NewButton("cmdInfo", "Information", null, new Rectangle(8, 40, 170, 26));
+			cmdInfo.Click += new EventHandler(cmdInfo_Click);
+			cmdClearPunches = Terminals.NewButton("cmdClearPunches", "Delete the punches", null, new Rectangle(8, 72, 170, 26));
+			cmdClearPunches.Click += new EventHandler(cmdClearPunches_Click);
+			cmdClearUsers = Terminals.NewButton("cmdClearUsers", "Delete all the data", null, new Rectangle(8, 104, 170, 26));
+			cmdClearUsers.Click += new EventHandler(cmdClearUsers_Click);
+			cmdClearAdministrators = Terminals.NewButton("cmdClearAdministrators", "Delete the administrators", null, new Rectangle(8, 136, 170, 26));
+			cmdClearAdministrators.Click += new EventHandler(cmdClearAdministrators_Click);
+			cmdRestart = Terminals.NewButton("cmdRestart", "Restart", null, new Rectangle(8, 168, 170, 26));
+			cmdRestart.Click += new EventHandler(cmdRestart_Click);
+
+			lstLog = new ListBox();
+			lstLog.Bounds = new Rectangle(186, 40, 184, 154);
+			lstLog.HorizontalScrollbar = true;
+			lstLog.Name = "lstLog";
+
+			cmdClose = Terminals.NewButton("cmdClose", "Close", Resources.cancelar, new Rectangle(278, 202, 92, 28));
+			cmdClose.Click += new EventHandler(cmdClose_Click);
+
+			SuspendLayout();
+			AutoScaleMode = AutoScaleMode.None;
+			ClientSize = new Size(378, 238);
+			Controls.Add(lblTerminal);
+			Controls.Add(cmbTerminal);
+			Controls.Add(cmdInfo);
+			Controls.Add(cmdClearPunches);
+			Controls.Add(cmdClearUsers);
+			Controls.Add(cmdClearAdministrators);
+			Controls.Add(cmdRestart);
+			Controls.Add(lstLog);
+			Controls.Add(cmdClose);
+			FormBorderStyle = FormBorderStyle.FixedSingle;
+			MaximizeBox = false;
+			Name = "frmTerminalManteinance";
+			Text = "Terminal maintenance";
+			FormClosed += new FormClosedEventHandler(frmTerminalManteinance_FormClosed);
+			ResumeLayout(false);
+		}
+
+		#endregion
+
+		#region Private Functions
+
+		private void LoadTerminals()
+		{
+			cmbTerminal.Clear();
+			List<TerminalInfo> list = Terminals.Load();
+			if (list == null)
+			{
+				MessageBox.Show(IDB.Err.Description, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				list = new List<TerminalInfo>();
+			}
+			terminals = list;
+			foreach (TerminalInfo t in terminals)
+			{
+				cmbTerminal.AddItem(t.Code + " - " + t.Description, t.Code);
+			}
+			if (terminals.Count > 0)
+				cmbTerminal.SelectedIndex = 0;
+		}
+
+		private TerminalInfo Chosen()
+		{
+			foreach (TerminalInfo t in terminals)
+			{
+				if (t.Code == cmbTerminal.SelectedKey)
+					return t;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Opens the chosen terminal, runs the action and closes it; the outcome goes to the log.
+		/// </summary>
+		private bool Run(string what, TerminalAction action)
+		{
+			TerminalInfo t = Chosen();
+			if (t == null)
+				return false;
+			UseWaitCursor = true;
+			Errors error = Terminals.Connect(Zk, t);
+			bool done = false;
+			if (error == Errors.eSUCCESS)
+			{
+				done = action(t.MachineNumber);
+				lstLog.Items.Add(t.Code + ": " + what + (done ? string.Empty : ": " + Idioma.MessageBoxText.ConnectionError));
+			}
+			else
+			{
+				lstLog.Items.Add(t.Code + ": " + Terminals.ErrorText(error));
+			}
+			Zk.Disconnect();
+			lstLog.TopIndex = lstLog.Items.Count - 1;
+			UseWaitCursor = false;
+			return done;
+		}
+
+		/// <summary>
+		/// Logs the serial number, firmware, clock and the counts of administrators, users,
+		/// fingerprints and punches.
+		/// </summary>
+		private bool Information(int n)
+		{
+			string serial;
+			string firmware = string.Empty;
+			int year = 0, month = 0, day = 0, hour = 0, minute = 0, second = 0;
+			if (!Zk.GetSerialNumber(n, out serial) || !Zk.GetFirmwareVersion(n, ref firmware)
+				|| !Zk.GetDeviceTime(n, ref year, ref month, ref day, ref hour, ref minute, ref second))
+				return false;
+			lstLog.Items.Add("SN: " + serial);
+			lstLog.Items.Add("Firmware: " + firmware);
+			lstLog.Items.Add("Clock: " + new DateTime(year, month, day, hour, minute, second).ToString("dd/MM/yyyy HH:mm:ss"));
+			string[] names = new string[] { "Administrators", "Users", "Fingerprints", "Punches" };
+			int[] status = new int[] { 1, 2, 3, 6 };
+			for (int i = 0; i < status.Length; i++)
+			{
+				int value = 0;
+				if (!Zk.GetDeviceStatus(n, status[i], ref value))
+					return false;
+				lstLog.Items.Add(names[i] + ": " + value);
+			}
+			return true;
+		}
+
+		private bool Confirm(string question)
+		{
+			return MessageBox.Show(question, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+		}
+
+		#endregion
+
+		#region Events
+
+		private void cmdInfo_Click(object sender, EventArgs e)
+		{
+			Run("information", Information);
+		}
+
+		private void cmdClearPunches_Click(object sender, EventArgs e)
+		{
+			if (Confirm("The punches not yet downloaded are lost. Delete every punch on the terminal?"))
+				Run("punches deleted", Zk.ClearGLog);
+		}
+
+		private void cmdClearUsers_Click(object sender, EventArgs e)
+		{
+			if (Confirm("Delete every user, fingerprint and punch on the terminal?"))
+				Run("all the data deleted", Zk.ClearKeeperData);
+		}
+
+		private void cmdClearAdministrators_Click(object sender, EventArgs e)
+		{
+			if (Confirm("Make every administrator of the terminal a normal user?"))
+				Run("administrators deleted", Zk.ClearAdministrators);
+		}
+
+		private void cmdRestart_Click(object sender, EventArgs e)
+		{
+			Run("restarted", Zk.RestartDevice);
+		}
+
+		private void cmdClose_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void frmTerminalManteinance_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			Instance.Dispose();
+			Instance = null;
+		}
+
+		#endregion
+	}
+}
