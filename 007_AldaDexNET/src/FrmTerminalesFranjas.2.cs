@@ -193,8 +193,8 @@ namespace AldaDex.NET
 				return;
 
 			UseWaitCursor = true;
-			string[] fields = new string[23];
-			string[] values = new string[23];
+			string[] fields = new string[24];
+			string[] values = new string[24];
 			fields[0] = "IdTerminal";
 			values[0] = terminalId;
 			fields[1] = "Codigo";
@@ -219,10 +219,10 @@ namespace AldaDex.NET
 			else
 			{
 				// The terminal and the code are the key and stay as loaded.
-				string[] updateFields = new string[21];
-				string[] updateValues = new string[21];
-				Array.Copy(fields, 2, updateFields, 0, 21);
-				Array.Copy(values, 2, updateValues, 0, 21);
+				string[] updateFields = new string[22];
+				string[] updateValues = new string[22];
+				Array.Copy(fields, 2, updateFields, 0, 22);
+				Array.Copy(values, 2, updateValues, 0, 22);
 				result = IDB.Save("ACCESOS_FRANJAS" + companyId, updateFields, updateValues, SlotWhere(code));
 			}
 
