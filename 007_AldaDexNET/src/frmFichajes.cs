@@ -403,7 +403,7 @@ namespace AldaDex.NET
       // An empty string means the search was closed without choosing an employee.
       if (employee != String.Empty)
         cmbEmployeeFrom.SelectItem(employee);
-      frmListadosConfig.GetInstance().Activate();
+      GetInstance().Activate();
     }
 
     private void cmdSearchEmployee2_Click(object sender, EventArgs e)
@@ -411,7 +411,7 @@ namespace AldaDex.NET
       String employee = frmEmpleadosBuscar.Open();
       if (employee != String.Empty)
         cmbEmployeeTo.SelectItem(employee);
-      frmListadosConfig.GetInstance().Activate();
+      GetInstance().Activate();
     }
 
     private void lvFichajes_KeyDown(object sender, KeyEventArgs e)
