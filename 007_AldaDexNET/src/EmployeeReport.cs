@@ -295,6 +295,42 @@ namespace AldaDex.NET
 			
 		}
 
+		#region public double RedrawReport()
+		/// <summary>
+		/// Lays the columns side by side, leaving out those that m_bViewCols hides, and turns the
+		/// page to landscape when they do not fit the 19 cm of a portrait page. Returns the width
+		/// they take.
+		/// </summary>
+		public double RedrawReport()
+		{
+			double x = m_employeeReport.CompiledReport.GetComponentByName("titCol1").Left;
+
+			for (int i = 0; i < ColumnCount; i++)
+			{
+				m_employeeReport.CompiledReport.GetComponentByName("titCol" + (i + 1)).Left = x;
+				m_employeeReport.CompiledReport.GetComponentByName("txtCol" + (i + 1)).Left = x;
+				m_employeeReport.CompiledReport.GetComponentByName("txtCol" + (i + 1)).Enabled = m_bViewCols[i];
+				m_employeeReport.CompiledReport.GetComponentByName("titCol" + (i + 1)).Enabled = m_bViewCols[i];
+
+				if (m_bViewCols[i])
+				{
+					x += m_employeeReport.CompiledReport.GetComponentByName("titCol" + (i + 1)).Width;
+				}
+			}
+
+			if (x <= 19)
+			{
+				SetOrientation(StiPageOrientation.Portrait);
+			}
+			else
+			{
+				SetOrientation(StiPageOrientation.Landscape);
+			}
+
+			return x;
+		}
+		#endregion
+
 		#region public void SetOrientation(Stimulsoft.Report.Components.StiPageOrientation newOrientation)
 		/// <param name="newOrientation"></param>
 		public void SetOrientation(Stimulsoft.Report.Components.StiPageOrientation newOrientation)

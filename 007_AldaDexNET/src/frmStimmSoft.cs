@@ -1166,6 +1166,31 @@ namespace AldaDex.NET
             }
 		}
 
+        /// <summary>
+        /// Shows or hides the report's columns as ViewColumns says (flag i is the column
+        /// frmListadosColumnas lists at i; the panic report applies its own flags) and renders the
+        /// report again. Runs on the worker thread, so it touches no control.
+        /// </summary>
+        internal void RedrawReport()
+        {
+            if (currentReport == Reports.Panic)
+            {
+                frmListadosConfig.GetInstance().panicReport1.RedrawReport();
+            }
+            else
+            {
+                string[] columns = frmListadosColumnas.GetColumnNames(currentReport);
+
+                for (int i = 0; i < columns.Length && i < ViewColumns.Length; i++)
+                {
+                    sfViewer.Report.CompiledReport.GetComponentByName("titCol" + columns[i]).Enabled = ViewColumns[i];
+                    sfViewer.Report.CompiledReport.GetComponentByName("txtCol" + columns[i]).Enabled = ViewColumns[i];
+                }
+            }
+
+            sfViewer.Report.Render();
+        }
+
 		private string[] SetFields()
 		{
 			frmListadosConfig f = frmListadosConfig.GetInstance();

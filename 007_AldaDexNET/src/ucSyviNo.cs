@@ -892,6 +892,34 @@ namespace AldaDex.NET
 			return res;
 		}
 
+		/// <summary>
+		/// Lays the columns side by side, leaving out those that m_bViewCols hides, and turns the
+		/// page to landscape when they do not fit the 19 cm of a portrait page. Returns the width
+		/// they take.
+		/// </summary>
+		public double RedrawReport()
+		{
+			double x = this.Report.CompiledReport.GetComponentByName("titCol1").Left;
+
+			for (int i = 0; i < this.ColumnCount; i++)
+			{
+				this.Report.CompiledReport.GetComponentByName("titCol" + (i + 1)).Left = x;
+				this.Report.CompiledReport.GetComponentByName("txtCol" + (i + 1)).Left = x;
+				this.Report.CompiledReport.GetComponentByName("txtCol" + (i + 1)).Enabled = this.m_bViewCols[i];
+				this.Report.CompiledReport.GetComponentByName("titCol" + (i + 1)).Enabled = this.m_bViewCols[i];
+
+				if (this.m_bViewCols[i])
+					x += this.Report.CompiledReport.GetComponentByName("titCol" + (i + 1)).Width;
+			}
+
+			if (x <= 19)
+				this.SetOrientation(Orientation.Vertical);
+			else
+				this.SetOrientation(Orientation.Horizontal);
+
+			return x;
+		}
+
 		public void SetOrientation(Orientation newOrientation)
 		{
 			// Assumes each Orientation value equals the matching StiPageOrientation value plus
