@@ -67,8 +67,10 @@ namespace AldaDex.NET.Help
 
 		private void frmAcercaDe_Load(object sender, EventArgs e)
 		{
-			this.lblProducto.Text = Application.ProductName;
-			this.lblVersion.Text = "Version " + Application.ProductVersion;
+			// The program's own assembly, also when another process hosts the window.
+			System.Reflection.AssemblyName program = typeof(frmAcercaDe).Assembly.GetName();
+			this.lblProducto.Text = program.Name;
+			this.lblVersion.Text = "Version " + program.Version;
 			this.lblVersionBD.Text = "Database version " + BD.BDTables.Manager.LastVersionString;
 			this.lblWeb.Text = IniFiles.ReadKey(IniFiles.AppPath + "Data.ini", "Background", "Web", string.Empty);
 		}

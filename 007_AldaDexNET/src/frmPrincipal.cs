@@ -528,18 +528,18 @@ namespace AldaDex.NET
 						switch(IniFiles.ReadKey(_fileName, "Backup", "Cuando", "Dia 15"))
 						{
 							case "Dia 15":
-								_shouldLaunch = DateTime.Today.Day == 15 && start;
+								_shouldLaunch = DateTime.Today.Day == 15;
 								break;
 
 							case "Final del mes":
 								// Today is the last day of the month when tomorrow falls in
 								// another month. For example, 31/01 gives 02 != 01, and 29/02 in a
 								// leap year also counts.
-								_shouldLaunch = DateTime.Today.Month != DateTime.Today.AddDays(1).Month && start;
+								_shouldLaunch = DateTime.Today.Month != DateTime.Today.AddDays(1).Month;
 								break;
 
 							case "Principio del mes":
-								_shouldLaunch = DateTime.Today.Day == 1 && start;
+								_shouldLaunch = DateTime.Today.Day == 1;
 								break;
 						}
 						break;
@@ -551,9 +551,7 @@ namespace AldaDex.NET
 						break;
 				}
 				// ^ binds tighter than &&, so this reads _shouldLaunch && ((Inicio != "Al
-				// iniciar") ^ start). It repeats the start/close match for every period. A monthly
-				// backup set to run at close can therefore never run, because its cases already
-				// require start.
+				// iniciar") ^ start): every period runs at start or at close, as "Inicio" says.
 				if(_shouldLaunch && IniFiles.ReadKey (_fileName, "Backup", "Inicio", "Al iniciar") != "Al iniciar" ^ start)
 				{
 					// This compares the last backup date as a dd/MM/yyyy string, so at most one
@@ -659,8 +657,8 @@ namespace AldaDex.NET
             if (e.Category == UserPreferenceCategory.Desktop)
 			{
 				this.SetLocation();
-				// Left is forced to -2 here even when the working area starts further right.
-				this.Location = new Point(-2, Screen.PrimaryScreen.WorkingArea.Top);
+				// The place SetLocation worked out, which keeps a left taskbar visible.
+				this.Location = this.location;
 			}
 		}
 		

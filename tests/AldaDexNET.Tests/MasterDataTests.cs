@@ -251,7 +251,21 @@ namespace AldaDexNET.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        public static object Call(object form, string method, params object[] arguments)
+        {
+            try
+            {
+                return form.GetType().GetMethod(method, Members).Invoke(form, arguments);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
         }
 
@@ -299,16 +313,20 @@ namespace AldaDexNET.Tests
         {
             private readonly Timer timer = new Timer();
             public readonly List<string> Texts = new List<string>();
+            /// <summary>The type names of the modal windows answered.</summary>
+            public readonly List<string> Forms = new List<string>();
 
-            public Answer(DialogResult answer)
+            /// <param name="everyModal">Answers every modal window, not only message boxes.</param>
+            public Answer(DialogResult answer, bool everyModal = false)
             {
                 timer.Interval = 100;
                 timer.Tick += delegate
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (form.Modal && form.GetType().Name == "MessageBoxForm")
+                        if (form.Modal && (everyModal || form.GetType().Name == "MessageBoxForm"))
                         {
+                            Forms.Add(form.GetType().Name);
                             Texts.Add(form.Text);
                             foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                             {
