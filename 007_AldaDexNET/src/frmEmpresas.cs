@@ -89,6 +89,9 @@ namespace AldaDex.NET
             // reusing a closed one.
             frmEmpresas.Instance.Dispose();
             frmEmpresas.Instance = null;
+            // A language change closes the main window and its screens: there is no picker to ask about.
+            if (frmPrincipal.ChangeLanguage)
+                return;
             frmPrincipal pp = frmPrincipal.GetInstance();
             // An empty company picker on the main window means no company exists. The user either
             // reopens this screen to create one or the main window is closed.
