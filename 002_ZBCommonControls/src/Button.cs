@@ -47,6 +47,9 @@ namespace ZBCommonControls
             this.StyleFocus = new ButtonStyle(Color.Orange, 1, new GradientInfo(GradientStyle.Vertical, Color.White, Color.Gainsboro, 90), Color.Black);
             this.StyleDisabled = new ButtonStyle(Color.Silver, 1, new GradientInfo(GradientStyle.Solid, Color.WhiteSmoke, Color.WhiteSmoke, 90), Color.Gray);
             this.Size = new Size(75, 23);
+            // A button shows what lies behind it, not its form's colour, where its style leaves
+            // room (a toolbar button has no fill of its own).
+            this.BackColor = Color.Transparent;
         }
 
         [DefaultValue(null)]
