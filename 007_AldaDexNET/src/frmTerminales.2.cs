@@ -562,7 +562,7 @@ namespace AldaDex.NET
 			{
 				if (tmHolidays[e.Row, 0].Data == null)
 				{
-					start = tmHolidays[e.Row, 1].Data;
+					start = tmHolidays[e.Row, 0].Data;
 					end = dpc.calendar.Value;
 					e.Cancel = HolidaysOverlapping(dpc.calendar.Value, e.Row);
 				}

@@ -614,9 +614,9 @@ namespace AldaDex.NET
 
                 drAux.CloseReader();
 
-                // The commit depends on the error state of both objects, not on bFunctionCorrect
-                // alone.
-                if (!drAux.HasErrors && !drSave.HasErrors)
+                // All or nothing: the queue rows are committed only when every step succeeded
+                // and neither object has an error.
+                if (bFunctionCorrect && !drAux.HasErrors && !drSave.HasErrors)
                 {
                     drSave.CommitTransaction();
                 }
@@ -811,8 +811,13 @@ namespace AldaDex.NET
                 DeviceType = (Utils.DeviceType)dr.GetInt("Tipo");
 
                 // Almacenamos el codigo de la fila seleccionada (valor clave)
+                // The form counts as an existing record only once its key is taken, so a later
+                // Save cannot update the previously loaded terminal with these fields.
                 if (bFunctionSuccessfull)
+                {
                     code = txtCode.Text; // Valor clave del registro
+                    this.newRecord = false;
+                }
 
                 if (bFunctionSuccessfull)
                     bFunctionSuccessfull = LoadTimeSlots();
@@ -822,9 +827,6 @@ namespace AldaDex.NET
 
                 if (bFunctionSuccessfull)
                     bFunctionSuccessfull = LoadHolidays();
-
-                // Even after a load error the form counts as an existing record.
-                this.newRecord = false;
 
                 // A selection that points at a different terminal is cleared, so the list does not
                 // highlight one terminal while another is shown.
