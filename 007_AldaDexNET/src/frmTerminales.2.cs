@@ -354,7 +354,8 @@ namespace AldaDex.NET
 		private void rbEthernet_CheckedChanged(object sender, EventArgs e)
 		{
 			gbEthernet.Visible = rbEthernet.Checked;
-			gbSerial.Visible = !gbEthernet.Visible;
+			// Visible reads false while the form is hidden, so the radio button decides.
+			gbSerial.Visible = !rbEthernet.Checked;
 		}
 
 		private void cmbModel_SelectedIndexChanged(object sender, EventArgs e)

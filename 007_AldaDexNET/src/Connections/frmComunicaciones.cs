@@ -115,7 +115,7 @@ namespace AldaDex.NET.Connections
 			pbProgress.Bounds = new Rectangle(12, 350, 530, 14);
 			pbProgress.Name = "pbProgress";
 
-			cmdAccept = AldaDex.NET.Connections.Terminals.NewButton("cmdAccept", "Communicate", Resources.aceptar, new Rectangle(352, 374, 92, 28));
+			cmdAccept = AldaDex.NET.Connections.Terminals.NewButton("cmdAccept", "Communicate", Resources.aceptar, new Rectangle(334, 374, 110, 28));
 			cmdAccept.Click += new EventHandler(cmdAccept_Click);
 			cmdCancel = AldaDex.NET.Connections.Terminals.NewButton("cmdCancel", "Close", Resources.cancelar, new Rectangle(450, 374, 92, 28));
 			cmdCancel.Click += new EventHandler(cmdCancel_Click);
@@ -172,7 +172,7 @@ namespace AldaDex.NET.Connections
 
 		private void Log(string terminal, string text)
 		{
-			lstLog.Items.Add(terminal + ": " + text);
+			lstLog.Items.Add(terminal == string.Empty ? text : terminal + ": " + text);
 			lstLog.TopIndex = lstLog.Items.Count - 1;
 			lstLog.Refresh();
 		}
