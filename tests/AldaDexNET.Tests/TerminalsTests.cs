@@ -277,6 +277,61 @@ namespace AldaDexNET.Tests
             Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM ACCESOS_FRANJASTE8 WHERE IdTerminal = '001'"));
         }
 
+        [Fact]
+        public void TerminalsToCommunicate_KeepsTheTickedCodesAndThoseOfOtherCompanies()
+        {
+            NewTerminal("001", "127.0.0.8", 2);
+            NewTerminal("002", "127.0.0.9", 2);
+            Terminals.WriteCommunicationList(new List<string> { "002", "050" });
+            frmTerminalesComunicar form = frmTerminalesComunicar.GetInstance();
+            try
+            {
+                XPTable.Models.Table table = Get<XPTable.Models.Table>(form, "lvTerminals");
+                Assert.False(table.TableModel.Rows[0].Cells[0].Checked);
+                Assert.True(table.TableModel.Rows[1].Cells[0].Checked);
+                table.TableModel.Rows[0].Cells[0].Checked = true;
+                table.TableModel.Rows[1].Cells[0].Checked = false;
+                Call(form, "cmdAccept_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                form.Dispose();
+                SetStatic(typeof(frmTerminalesComunicar), "Instance", null);
+            }
+
+            Assert.Equal(new List<string> { "001", "050" }, Terminals.ReadCommunicationList());
+        }
+
+        [Fact]
+        public void Maintenance_DeletesThePunchesOnTheTerminalOnceConfirmed()
+        {
+            NewTerminal("001", "127.0.0.8", 2);
+            string file = Path.Combine(folder, "127.0.0.8_4370.txt");
+            File.WriteAllLines(file, new string[] { "User\t00012\tAna", "Punch\t12\t2026-12-01 08:00:00" });
+            frmTerminalManteinance form = frmTerminalManteinance.GetInstance();
+            try
+            {
+                using (new ModalAnswerer(DialogResult.No))
+                {
+                    Call(form, "cmdClearPunches_Click", null, EventArgs.Empty);
+                }
+                Assert.Contains(File.ReadAllLines(file), line => line.StartsWith("Punch"));
+                using (new ModalAnswerer(DialogResult.Yes))
+                {
+                    Call(form, "cmdClearPunches_Click", null, EventArgs.Empty);
+                }
+            }
+            finally
+            {
+                form.Dispose();
+                SetStatic(typeof(frmTerminalManteinance), "Instance", null);
+            }
+
+            string[] lines = File.ReadAllLines(file);
+            Assert.DoesNotContain(lines, line => line.StartsWith("Punch"));
+            Assert.Contains(lines, line => line.StartsWith("User\t00012"));
+        }
+
         private static void NewTerminal(string code, string address, int type)
         {
             Assert.True(IDB.Save("TERMINALESTE8", new string[] { "Codigo", "Descripcion", "IP", "Puerto", "Modelo", "Tipo", "Ethernet" },
