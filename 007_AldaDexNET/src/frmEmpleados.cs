@@ -185,8 +185,8 @@ namespace AldaDex.NET
             tcEmpleado.SelectedIndex = 0;
             txtCode.Focus();
             // Navigation is keyed on the current code field. On a new, unsaved record that is the
-            // code typed in or left from the last record. clearScreen is false, so the form stays
-            // as it is when there is no previous row.
+            // code typed in, or empty after New. clearScreen is false, so the form stays as it is
+            // when there is no previous row.
             IDB dr = IDB.Previous("EMPLEADOS" + companyId, code);
             LoadData(dr, false);
         }
@@ -451,7 +451,7 @@ namespace AldaDex.NET
             drFingerprint = IDB.Create(sQuery);
             while (drFingerprint.Read() && bResult != false)
             {
-                sFingerprintQuery = String.Format("SELECT COUNT(*) FROM HUELLAS_ESTADO{0} WHERE Codigo = '{1}' AND IdTerminal = '{2}' AND IdHuella = '{3}'", companyId, SqlText(code), SqlText(deviceId), drFingerprint.GetInt("Dedo"));
+                sFingerprintQuery = String.Format("SELECT COUNT(*) FROM HUELLAS_ESTADO{0} WHERE IdEmpleado = '{1}' AND IdTerminal = '{2}' AND IdHuella = '{3}'", companyId, SqlText(code), SqlText(deviceId), drFingerprint.GetInt("Dedo"));
                 // The existence check runs outside drSave's transaction.
                 if (IDB.Scalar(sFingerprintQuery) == 0)
                 {
@@ -488,15 +488,15 @@ namespace AldaDex.NET
                 {
                     bResult = UpdateDeviceWithUserFingerprints(devices[0], transdaction, status);
                 }
-                // When the fingerprint step failed, this branch is skipped and the update branch
-                // runs anyway. Its result then replaces bResult.
+                // When the fingerprint step failed, neither write runs, so the failure stands
+                // and the transaction is rolled back.
                 if (bResult && 0 == IDB.Scalar(sQuery))
                 {
                     String[] firstParamArray = new String[] { "IdTerminal", "Estado", "Codigo" };
                     String[] secondParamArray = new String[] { devices[0], status, code };
                     bResult = transdaction.TransactionSave("EMPLEADOS_ESTADO" + companyId, firstParamArray, secondParamArray);
                 }
-                else
+                else if (bResult)
                 {
                     String[] firstParamArray = new String[] { "IdTerminal", "Estado", "Codigo" };
                     String[] secondParamArray = new String[] { devices[0], status, code };
@@ -657,6 +657,7 @@ namespace AldaDex.NET
             {
                 txtTarjeta.Text = string.Empty;
                 txtCode.Text = string.Empty;
+                code = string.Empty;
                 txtCode.Focus();
             }
             else

@@ -146,7 +146,9 @@ namespace AldaDex.NET.Clases.Controls
                 // m_templates[1, 6].
                 this.m_templates[dbRecord.GetInt("Algoritmo", 9) - 9, dbRecord.GetInt("Dedo")] = dbRecord.GetString("Cadena");
             }
-            if (this.m_templates[this.m_cmbBiokey.SelectedIndex, 1] != String.Empty)
+            // The button is set for finger 0, the one selected below; when the selection is
+            // already 0, no selection event comes to set it.
+            if (this.m_templates[this.m_cmbBiokey.SelectedIndex, 0] != String.Empty)
             {
                 this.cmdHuellaBaja.Enabled = true;
             }
@@ -154,8 +156,6 @@ namespace AldaDex.NET.Clases.Controls
 
             this.PaintFingerprints();
 
-            // If this changes the selection, cmbHuellas_SelectedIndexChanged sets the delete
-            // button for finger 0.
             this.m_cmbFingerprints.SelectedIndex = 0;
 
             return (!dbRecord.HasErrors);
@@ -460,13 +460,18 @@ namespace AldaDex.NET.Clases.Controls
                 // Only the selected algorithm's template is cleared. The other algorithm's
                 // template for the same finger stays.
                 this.m_templates[this.m_cmbBiokey.SelectedIndex, this.m_cmbFingerprints.SelectedIndex] = string.Empty;
+
+                // The queue holds only the finger index, not the algorithm, and at save every
+                // terminal gets a drop entry for that finger. So a finger is queued once, and
+                // only when no template of it is left under either algorithm.
+                string finger = this.m_cmbFingerprints.SelectedIndex.ToString();
+                if (this.m_templates[Biokey9, this.m_cmbFingerprints.SelectedIndex] == String.Empty && this.m_templates[Biokey10, this.m_cmbFingerprints.SelectedIndex] == String.Empty && !this.m_deletedFingerprint.Contains(finger))
+                {
+                    this.m_deletedFingerprint.Add(finger);
+                }
             }
 
             this.PaintFingerprints();
-
-            // The queue holds only the finger index, not the algorithm. At save, every terminal
-            // gets a drop entry for that finger.
-            this.m_deletedFingerprint.Add(this.m_cmbFingerprints.SelectedIndex.ToString());
         }
 
         private void cmbHuellas_SelectedIndexChanged(object sender, EventArgs e)
