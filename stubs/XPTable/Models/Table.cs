@@ -405,6 +405,19 @@ namespace XPTable.Models
             grid.Focus();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // Mono's grid throws when it is disposed with a row selected.
+                syncing = true;
+                grid.CurrentCell = null;
+                grid.ClearSelection();
+                grid.RowCount = 0;
+            }
+            base.Dispose(disposing);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
