@@ -177,11 +177,11 @@ namespace AldaDex.NET.Formularios.Ixvovo
             {
                 if (this.m_cmbEmployeeTo.SelectedIndex > 0)
                 {
-                    conditions.Add(string.Format("IdEmpleado >= '{0}' AND IdEmpleado <= '{1}'", EscapeSql(this.m_cmbEmployeeFrom.SelectedKey), EscapeSql(this.m_cmbEmployeeTo.SelectedKey)));
+                    conditions.Add(string.Format("Codigo >= '{0}' AND Codigo <= '{1}'", EscapeSql(this.m_cmbEmployeeFrom.SelectedKey), EscapeSql(this.m_cmbEmployeeTo.SelectedKey)));
                 }
                 else
                 {
-                    conditions.Add(string.Format("IdEmpleado = '{0}'", EscapeSql(this.m_cmbEmployeeFrom.SelectedKey)));
+                    conditions.Add(string.Format("Codigo = '{0}'", EscapeSql(this.m_cmbEmployeeFrom.SelectedKey)));
                 }
             }
 
@@ -192,7 +192,7 @@ namespace AldaDex.NET.Formularios.Ixvovo
 
             if (this.m_cmbCenter.SelectedIndex > 0)
             {
-                conditions.Add(string.Format("IdUbicacion = '{0}'", EscapeSql(this.m_cmbCenter.SelectedKey)));
+                conditions.Add(string.Format("IdCentro = '{0}'", EscapeSql(this.m_cmbCenter.SelectedKey)));
             }
 
             return String.Join(" AND ", conditions);
