@@ -6,12 +6,14 @@ namespace Utils
         AttendanceAccess = 1,
         AttendanceOnly = 2,
 
-        // The names the program's screens use for the same three kinds.
-        Access = AccessOnly,
-        Access_Attendance = AttendanceAccess,
+        // The names the program's screens use. CheckManagement sends the punches of a type-1
+        // terminal to the access table, and the punch screen asks for that table with Access, so
+        // the screens' access terminal is 1 and their access-and-attendance terminal is 0.
+        Access = AttendanceAccess,
+        Access_Attendance = AccessOnly,
         Attendance = AttendanceOnly,
-        tAccess = AccessOnly,
-        tAccessAttendance = AttendanceAccess,
+        tAccess = AttendanceAccess,
+        tAccessAttendance = AccessOnly,
         tAttendance = AttendanceOnly
     }
 

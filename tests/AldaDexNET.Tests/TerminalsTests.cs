@@ -58,7 +58,7 @@ namespace AldaDexNET.Tests
                 Set(form, "txtAddress", "127.0.0.8");
                 Call(form, "cmdSave_Click", null, EventArgs.Empty);
 
-                Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM TERMINALESTE8 WHERE Codigo = '001' AND IP = '127.0.0.8' AND Puerto = 4370 AND Tipo = 1"));
+                Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM TERMINALESTE8 WHERE Codigo = '001' AND IP = '127.0.0.8' AND Puerto = 4370 AND Tipo = 0"));
                 Assert.Equal(5, IDB.Scalar("SELECT COUNT(*) FROM ACCESOS_GRUPOSTE8 WHERE IdTerminal = '001'"));
                 Assert.Contains("001", Terminals.ReadCommunicationList());
 
