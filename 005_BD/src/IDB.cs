@@ -79,6 +79,16 @@ namespace BD
         }
 
         /// <summary>
+        /// The same with values passed as the parameters @p0, @p1, ... of the query.
+        /// </summary>
+        public static IDB Create(string sql, params object[] values)
+        {
+            IDB idb = new IDB();
+            idb.RunQuery(sql, values, false);
+            return idb;
+        }
+
+        /// <summary>
         /// Builds the connection string from the settings file and the login's user and password,
         /// and keeps it for every later connection.
         /// </summary>
@@ -192,7 +202,15 @@ namespace BD
         /// </summary>
         public static bool Delete(string table, string where)
         {
-            return Execute("DELETE FROM " + table + " WHERE " + where, null, "Delete");
+            return Delete(table, where, null);
+        }
+
+        /// <summary>
+        /// The same with values passed as the parameters @p0, @p1, ... of where.
+        /// </summary>
+        public static bool Delete(string table, string where, params object[] values)
+        {
+            return Execute("DELETE FROM " + table + " WHERE " + where, values, "Delete");
         }
 
         public static bool NonQuery(string sql)
@@ -206,10 +224,18 @@ namespace BD
         /// </summary>
         public static long Scalar(string sql)
         {
+            return Scalar(sql, null);
+        }
+
+        /// <summary>
+        /// The same with values passed as the parameters @p0, @p1, ... of the query.
+        /// </summary>
+        public static long Scalar(string sql, params object[] values)
+        {
             try
             {
                 using (DbConnection connection = OpenConnection())
-                using (DbCommand command = NewCommand(connection, null, sql, null))
+                using (DbCommand command = NewCommand(connection, null, sql, values))
                 {
                     return ToLong(command.ExecuteScalar());
                 }

@@ -88,13 +88,6 @@ namespace AldaDex.NET
             EnableSettings();
         }
         /// <summary>
-        /// Doubles single quotes so the value can be embedded inside a '...' SQL literal.
-        /// </summary>
-        private static String SqlText(String value)
-        {
-            return (value == null) ? value : value.Replace("'", "''");
-        }
-        /// <summary>
         /// Lists every employee of the company, none ticked.
         /// </summary>
         private void LoadListview()
@@ -213,7 +206,10 @@ namespace AldaDex.NET
             int updated = 0;
             foreach (String employee in employees)
             {
-                if (!IDB.Save("EMPLEADOS" + companyId, fields.ToArray(), values.ToArray(), "Codigo = '" + SqlText(employee) + "'"))
+                // The code goes after the settings' values, as the parameter the where names.
+                List<String> parameters = new List<String>(values);
+                parameters.Add(employee);
+                if (!IDB.Save("EMPLEADOS" + companyId, fields.ToArray(), parameters.ToArray(), "Codigo = @p" + values.Count))
                 {
                     UseWaitCursor = false;
                     lblResultado.Text = String.Format("Settings applied to {0} of {1} employees.", updated, employees.Count);

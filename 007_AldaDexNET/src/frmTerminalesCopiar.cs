@@ -136,10 +136,6 @@ namespace AldaDex.NET
 
 		#region Private Functions
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 
 		/// <summary>
 		/// Lists the company's other terminals that have access control (attendance-only ones
@@ -149,8 +145,8 @@ namespace AldaDex.NET
 		{
 			lblSource.Text = terminalId + " - " + terminalDescription;
 			lvTerminals.TableModel.Rows.Clear();
-			IDB dr = IDB.Create(string.Format("SELECT Codigo, Descripcion FROM TERMINALES{0} WHERE Codigo <> '{1}' AND Tipo <> {2} ORDER BY Codigo",
-				companyId, EscapeSql(terminalId), (int)DeviceType.AttendanceOnly));
+			IDB dr = IDB.Create("SELECT Codigo, Descripcion FROM TERMINALES" + companyId + " WHERE Codigo <> @p0 AND Tipo <> @p1 ORDER BY Codigo",
+				terminalId, (int)DeviceType.AttendanceOnly);
 			while (dr.Read())
 			{
 				Terminals.AddCheckRow(lvTerminals, false, dr.GetString("Codigo"), dr.GetString("Descripcion"));
@@ -166,10 +162,10 @@ namespace AldaDex.NET
 		/// </summary>
 		private bool CopyTable(string table, string target)
 		{
-			bool ok = IDB.Delete(table + companyId, string.Format("IdTerminal = '{0}'", EscapeSql(target)));
+			bool ok = IDB.Delete(table + companyId, "IdTerminal = @p0", target);
 			if (!ok)
 				return false;
-			IDB dr = IDB.Create(string.Format("SELECT * FROM {0}{1} WHERE IdTerminal = '{2}'", table, companyId, EscapeSql(terminalId)));
+			IDB dr = IDB.Create("SELECT * FROM " + table + companyId + " WHERE IdTerminal = @p0", terminalId);
 			while (ok && dr.Read())
 			{
 				List<string> fields = new List<string>();

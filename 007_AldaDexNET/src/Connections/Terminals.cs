@@ -44,10 +44,6 @@ namespace AldaDex.NET.Connections
             get { return BD.ConnectionSettings.ConnectionSettingsDirectory + "Comunicaciones.ini"; }
         }
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// The company's terminals by code; null on a database error (IDB.Err tells which).

@@ -144,10 +144,6 @@ namespace AldaDex.NET.Connections
 
 		#region Private Functions
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 
 		private static string OrderText(Orders order)
 		{
@@ -398,7 +394,7 @@ namespace AldaDex.NET.Connections
 		private bool LoadFingerprints(int n, string employee, string algorithm)
 		{
 			bool ok = true;
-			IDB dr = IDB.Create(string.Format("SELECT Dedo, Cadena FROM EMPLEADOS_HUELLAS{0} WHERE IdEmpleado = '{1}' AND Algoritmo = {2}", companyId, EscapeSql(employee), algorithm));
+			IDB dr = IDB.Create("SELECT Dedo, Cadena FROM EMPLEADOS_HUELLAS" + companyId + " WHERE IdEmpleado = @p0 AND Algoritmo = @p1", employee, algorithm);
 			while (ok && dr.Read())
 			{
 				ok = Zk.SetUserTmpExStr(n, employee, dr.GetInt("Dedo"), 1, dr.GetString("Cadena"));
@@ -418,8 +414,8 @@ namespace AldaDex.NET.Connections
 			int enroll = Conversor.StringToInt(employee);
 			bool ok = true;
 			bool hasAccess = true;
-			IDB dr = IDB.Create(string.Format("SELECT TieneAcceso, TipoAcceso, IdFranja1, IdFranja2, IdFranja3, IdGrupo FROM EMPLEADOS_ACCESO{0} WHERE IdEmpleado = '{1}' AND IdTerminal = '{2}'",
-				companyId, EscapeSql(employee), EscapeSql(t.Code)));
+			IDB dr = IDB.Create("SELECT TieneAcceso, TipoAcceso, IdFranja1, IdFranja2, IdFranja3, IdGrupo FROM EMPLEADOS_ACCESO" + companyId + " WHERE IdEmpleado = @p0 AND IdTerminal = @p1",
+				employee, t.Code);
 			if (dr.Read())
 			{
 				hasAccess = dr.GetBool("TieneAcceso");
@@ -439,8 +435,8 @@ namespace AldaDex.NET.Connections
 				return false;
 
 			string today = Conversor.DateToString(DateTime.Today);
-			long periods = IDB.Scalar(string.Format("SELECT COUNT(*) FROM EMPLEADOS_SIN_ACCESO{0} WHERE IdEmpleado = '{1}' AND Desde <= '{2}' AND (Hasta >= '{2}' OR Hasta = '')",
-				companyId, EscapeSql(employee), today));
+			long periods = IDB.Scalar("SELECT COUNT(*) FROM EMPLEADOS_SIN_ACCESO" + companyId + " WHERE IdEmpleado = @p0 AND Desde <= @p1 AND (Hasta >= @p1 OR Hasta = '')",
+				employee, today);
 			if (periods < 0)
 				return false;
 			return ok && DoneOrMissing(Zk.SSR_EnableUser(n, employee, hasAccess && periods == 0));
@@ -530,7 +526,7 @@ namespace AldaDex.NET.Connections
 			}
 
 			bool ok = true;
-			IDB dr = IDB.Create(string.Format("SELECT * FROM ACCESOS_FRANJAS{0} WHERE IdTerminal = '{1}' ORDER BY Codigo", companyId, EscapeSql(t.Code)));
+			IDB dr = IDB.Create("SELECT * FROM ACCESOS_FRANJAS" + companyId + " WHERE IdTerminal = @p0 ORDER BY Codigo", t.Code);
 			while (ok && dr.Read())
 				ok = Zk.SetTZInfo(n, Conversor.StringToInt(dr.GetString("Codigo")), TimeZoneText(dr));
 			dr.CloseReader();
@@ -538,7 +534,7 @@ namespace AldaDex.NET.Connections
 
 			if (ok)
 			{
-				dr = IDB.Create(string.Format("SELECT Codigo, IdFranja1, IdFranja2, IdFranja3 FROM ACCESOS_GRUPOS{0} WHERE IdTerminal = '{1}' ORDER BY Codigo", companyId, EscapeSql(t.Code)));
+				dr = IDB.Create("SELECT Codigo, IdFranja1, IdFranja2, IdFranja3 FROM ACCESOS_GRUPOS" + companyId + " WHERE IdTerminal = @p0 ORDER BY Codigo", t.Code);
 				while (ok && dr.Read())
 					ok = Zk.SSR_SetGroupTZ(n, Conversor.StringToInt(dr.GetString("Codigo")), Conversor.StringToInt(dr.GetString("IdFranja1")),
 						Conversor.StringToInt(dr.GetString("IdFranja2")), Conversor.StringToInt(dr.GetString("IdFranja3")), 1, 0);
@@ -549,7 +545,7 @@ namespace AldaDex.NET.Connections
 			if (ok)
 			{
 				int holiday = 0;
-				dr = IDB.Create(string.Format("SELECT Desde, Hasta FROM TERMINALES_SIN_ACCESO{0} WHERE IdTerminal = '{1}' ORDER BY Desde", companyId, EscapeSql(t.Code)));
+				dr = IDB.Create("SELECT Desde, Hasta FROM TERMINALES_SIN_ACCESO" + companyId + " WHERE IdTerminal = @p0 ORDER BY Desde", t.Code);
 				while (ok && dr.Read())
 				{
 					DateTime from = Conversor.StringToDate(dr.GetString("Desde"));
@@ -564,7 +560,7 @@ namespace AldaDex.NET.Connections
 
 			if (ok)
 			{
-				dr = IDB.Create(string.Format("SELECT IdEmpleado FROM EMPLEADOS_ACCESO{0} WHERE IdTerminal = '{1}' ORDER BY IdEmpleado", companyId, EscapeSql(t.Code)));
+				dr = IDB.Create("SELECT IdEmpleado FROM EMPLEADOS_ACCESO" + companyId + " WHERE IdTerminal = @p0 ORDER BY IdEmpleado", t.Code);
 				while (ok && dr.Read())
 					ok = LoadAccess(t, dr.GetString("IdEmpleado"));
 				dr.CloseReader();
@@ -590,7 +586,7 @@ namespace AldaDex.NET.Connections
 			}
 
 			bool ok = true;
-			IDB dr = IDB.Create(string.Format("SELECT Codigo FROM ACCESOS_FRANJAS{0} WHERE IdTerminal = '{1}'", companyId, EscapeSql(t.Code)));
+			IDB dr = IDB.Create("SELECT Codigo FROM ACCESOS_FRANJAS" + companyId + " WHERE IdTerminal = @p0", t.Code);
 			while (ok && dr.Read())
 				ok = Zk.SetTZInfo(n, Conversor.StringToInt(dr.GetString("Codigo")), "00000000000000000000000000000000000000000000000000000000");
 			dr.CloseReader();
@@ -598,7 +594,7 @@ namespace AldaDex.NET.Connections
 
 			if (ok)
 			{
-				dr = IDB.Create(string.Format("SELECT Codigo FROM ACCESOS_GRUPOS{0} WHERE IdTerminal = '{1}'", companyId, EscapeSql(t.Code)));
+				dr = IDB.Create("SELECT Codigo FROM ACCESOS_GRUPOS" + companyId + " WHERE IdTerminal = @p0", t.Code);
 				while (ok && dr.Read())
 					ok = Zk.SSR_SetGroupTZ(n, Conversor.StringToInt(dr.GetString("Codigo")), 0, 0, 0, 0, 0);
 				dr.CloseReader();
@@ -607,7 +603,7 @@ namespace AldaDex.NET.Connections
 
 			if (ok)
 			{
-				long holidays = IDB.Scalar(string.Format("SELECT COUNT(*) FROM TERMINALES_SIN_ACCESO{0} WHERE IdTerminal = '{1}'", companyId, EscapeSql(t.Code)));
+				long holidays = IDB.Scalar("SELECT COUNT(*) FROM TERMINALES_SIN_ACCESO" + companyId + " WHERE IdTerminal = @p0", t.Code);
 				ok = holidays >= 0;
 				for (int holiday = 1; ok && holiday <= holidays; holiday++)
 					ok = Zk.SSR_SetHoliday(n, holiday, 0, 0, 0, 0, 0);
@@ -618,7 +614,7 @@ namespace AldaDex.NET.Connections
 
 			if (ok)
 			{
-				dr = IDB.Create(string.Format("SELECT IdEmpleado FROM EMPLEADOS_ACCESO{0} WHERE IdTerminal = '{1}'", companyId, EscapeSql(t.Code)));
+				dr = IDB.Create("SELECT IdEmpleado FROM EMPLEADOS_ACCESO" + companyId + " WHERE IdTerminal = @p0", t.Code);
 				while (ok && dr.Read())
 				{
 					string employee = dr.GetString("IdEmpleado");
