@@ -519,7 +519,7 @@ namespace AldaDex.NET
         {
             get
             {
-                return ((int)(LiteReportTag)).ToString();
+                return ((int)(LiteReportTag)).ToString().PadLeft(2, '0');
             }
         }
         
