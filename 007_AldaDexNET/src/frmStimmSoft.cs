@@ -250,7 +250,7 @@ namespace AldaDex.NET
 					type = "XXX-" + Miscelanea.AccessDenied;
 				else
 					type = dr.GetString("IdIncidencia") + "-" + 
-						((dr.GetString("IdIncidencia") == "00" && f.cmbChecks.SelectedIndex != 0) ? Miscelanea.AccessCheck : dr.GetString("Descripcion"));
+						((dr.GetString("IdIncidencia") == "000" && f.cmbChecks.SelectedIndex != 0) ? Miscelanea.AccessCheck : dr.GetString("Descripcion"));
 
 				// The last column carries the employee id only when a page per employee is
 				// requested. It is empty otherwise.

@@ -307,12 +307,14 @@ namespace AldaDex.NET
 		{
 			if (tmReportList.Selections.SelectedItems.Length != 0)
 			{
+				// Keeps the selected id in code for the next and previous navigation calls, also
+				// when the row is selected because Next or Previous loaded its setup.
+				code = tmReportList.Selections.SelectedItems[0].Cells[1].Text;
+
 				// Skips the query when the selected row is already the loaded setup.
-				if (currentReport.SelectedReportId == tmReportList.Selections.SelectedItems[0].Cells[1].Text)
+				if (currentReport.SelectedReportId == code)
 					return;
 
-				// Keeps the selected id in code for the next and previous navigation calls.
-				code = tmReportList.Selections.SelectedItems[0].Cells[1].Text;
 				LoadReport(IDB.Create(String.Format("SELECT * FROM LISTADOS_CONFIGURACION{0} WHERE Tipo = '{1}' AND IdConfiguracion = '{2}'", companyId, SqlText(currentReport.ReportTypeId), SqlText(code))));
 			}
 		}

@@ -94,6 +94,19 @@ namespace AldaDexNET.Tests
         }
 
         [Fact]
+        public void ChecksReport_OfAccessPunches_NamesThePlainPunchAnAccessCheck()
+        {
+            frmListadosConfig config = OpenConfig(2);
+            config.cmbChecks.SelectedIndex = 1;
+            Field<ZBCommonControls.ComboBox>(config, "cmbEmployeeFrom").SelectItem("00001");
+            SetRange(config, new DateTime(2026, 11, 2), new DateTime(2026, 11, 3));
+
+            DataTable rows = View(config);
+
+            Assert.Equal(new[] { "000-Access check" }, Column(rows, "5"));
+        }
+
+        [Fact]
         public void EmployeesReport_ListsEveryEmployeeWithDepartmentAndCenter()
         {
             DataTable rows = View(OpenConfig(0));
@@ -272,6 +285,31 @@ namespace AldaDexNET.Tests
             Assert.Equal(new[] { "00001", "00002" }, Column(rows, "Codigo"));
             Assert.Equal(new[] { "", "Absent" }, Column(rows, "4"));
             Assert.Equal(new[] { "0 absences", "1 absences" }, Column(rows, "70"));
+        }
+
+        [Fact]
+        public void SyviNoSetups_AreListedAndNextAndPreviousStepThroughThem()
+        {
+            frmSyviNo form = frmSyviNo.GetInstance();
+            form.Show();
+            Pump(() => form.Visible);
+            ucSyviNo selection = Field<ucSyviNo>(form, "ucSyviNo");
+            foreach (string title in new[] { "First", "Second" })
+            {
+                Field<ZBCommonControls.ZBTextBox>(selection, "m_txtTitle").Text = title;
+                Click(form, "cmdSave_Click");
+            }
+
+            XPTable.Models.TableModel list = Field<XPTable.Models.TableModel>(form, "tmReportList");
+            Assert.Equal(2, list.Rows.Count);
+            Assert.Equal(new[] { "First", "Second" }, new[] { list[0, 0].Text, list[1, 0].Text });
+
+            list.Selections.SelectRow(0);
+            Pump(() => selection.Title == "First", 5000);
+            Click(form, "cmdNext_Click");
+            Assert.Equal("Second", selection.Title);
+            Click(form, "cmdPrevious_Click");
+            Assert.Equal("First", selection.Title);
         }
 
         #endregion
