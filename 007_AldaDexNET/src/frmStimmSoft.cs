@@ -125,6 +125,11 @@ namespace AldaDex.NET
 
 			ds.Start();
 
+            // The column flags of the last report (the breakdown and the access report set them)
+            // do not carry over to this one.
+            for (int i = 0; i < ViewColumns.Length; i++)
+                ViewColumns[i] = true;
+
             frmListadosConfig f = frmListadosConfig.GetInstance();
 
             switch (currentReport)
@@ -149,8 +154,7 @@ namespace AldaDex.NET
 					res = GetAbsenteeism(conditions);
 					break;
 				case Reports.Access:
-					// Changes to ViewColumns and currentReport persist on the singleton for later
-					// calls.
+					// The change to currentReport persists on the singleton for later calls.
 					if (f.cmbTotalize.SelectedIndex == 2) ViewColumns[0] = false;
                     if (f.cmbAgrupar.SelectedIndex == 0)
                     {

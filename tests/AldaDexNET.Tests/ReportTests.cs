@@ -262,6 +262,21 @@ namespace AldaDexNET.Tests
             Assert.Equal(new[] { "Codigo", "2", "3" }, ExportedHeader(viewer.sfViewerReport()));
         }
 
+        [Fact]
+        public void Viewer_ShowsEveryColumnOfTheNextReportAfterABreakdown()
+        {
+            frmListadosConfig config = OpenConfig(3);
+            Field<ZBCommonControls.ComboBox>(config, "cmbEmployeeFrom").SelectItem("00001");
+            SetRange(config, new DateTime(2026, 11, 2), new DateTime(2026, 11, 3));
+            View(config);
+
+            Field<ZBCommonControls.ComboBox>(config, "cmbReport").SelectedIndex = 2;
+            SetRange(config, new DateTime(2026, 11, 2), new DateTime(2026, 11, 3));
+            View(config);
+
+            Assert.Equal(new[] { "Codigo", "1", "2", "3", "4", "5", "6", "7" }, ExportedHeader(frmStimmSoft.GetInstance().sfViewerReport()));
+        }
+
         #endregion
 
         #region Second family (frmSyviNo)
