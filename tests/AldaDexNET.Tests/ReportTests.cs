@@ -327,6 +327,22 @@ namespace AldaDexNET.Tests
             Assert.Equal("First", selection.Title);
         }
 
+        [Fact]
+        public void ListadosSeleccion_OpensInsideItsParentWithTheEmployeeReportChoices()
+        {
+            Form parent = new Form();
+            parent.IsMdiContainer = true;
+            parent.Show();
+            AldaDex.NET.Formularios.frmListadosSeleccion form = AldaDex.NET.Formularios.frmListadosSeleccion.GetInstance();
+
+            form.GetType().GetMethod("Open", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { parent });
+            Pump(() => form.Visible);
+
+            Assert.Same(parent, form.MdiParent);
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
+            Assert.True(Field<EmployeeReport>(form, "employeeReport1").Visible);
+        }
+
         #endregion
 
         #region Helpers
