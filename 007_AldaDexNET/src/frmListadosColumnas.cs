@@ -194,10 +194,12 @@ namespace AldaDex.NET
             Close();
         }
 
+        /// <summary>
+        /// The next GetInstance builds a new dialog, with the columns of the report then shown.
+        /// </summary>
         private void frmListadosColumnas_FormClosed(object sender, FormClosedEventArgs e)
         {
             Instance = null;
-            Dispose();
         }
 
         #endregion
