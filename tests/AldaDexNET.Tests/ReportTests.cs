@@ -24,6 +24,7 @@ namespace AldaDexNET.Tests
     {
         private const string Company = "R7";
         private readonly SynchronizationContext previousContext;
+        private Form parent;
 
         public ReportTests()
         {
@@ -64,13 +65,19 @@ namespace AldaDexNET.Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
+        /// <summary>
+        /// Closes the report screens (and the parent a test made), which drops their singletons.
+        /// </summary>
         public void Dispose()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            Type[] screens = { typeof(frmListadosConfig), typeof(frmStimmSoft), typeof(frmListadosColumnas), typeof(frmSyviNo),
+                typeof(AldaDex.Net.frmSyviNoView), typeof(AldaDex.NET.Formularios.frmListadosSeleccion) };
+            List<Form> mine = Application.OpenForms.Cast<Form>().Where(f => screens.Contains(f.GetType()) || f == parent).ToList();
+            foreach (Form form in mine)
             {
                 form.Close();
             }
-            Pump(() => Application.OpenForms.Count == 0, 5000);
+            Pump(() => !Application.OpenForms.Cast<Form>().Any(f => mine.Contains(f)), 5000);
             SynchronizationContext.SetSynchronizationContext(previousContext);
         }
 
@@ -330,7 +337,7 @@ namespace AldaDexNET.Tests
         [Fact]
         public void ListadosSeleccion_OpensInsideItsParentWithTheEmployeeReportChoices()
         {
-            Form parent = new Form();
+            parent = new Form();
             parent.IsMdiContainer = true;
             parent.Show();
             AldaDex.NET.Formularios.frmListadosSeleccion form = AldaDex.NET.Formularios.frmListadosSeleccion.GetInstance();
