@@ -354,7 +354,8 @@ namespace AldaDex.NET
 		private void rbEthernet_CheckedChanged(object sender, EventArgs e)
 		{
 			gbEthernet.Visible = rbEthernet.Checked;
-			gbSerial.Visible = !gbEthernet.Visible;
+			// Visible reads false while the form is hidden, so the radio button decides.
+			gbSerial.Visible = !rbEthernet.Checked;
 		}
 
 		private void cmbModel_SelectedIndexChanged(object sender, EventArgs e)
@@ -562,7 +563,7 @@ namespace AldaDex.NET
 			{
 				if (tmHolidays[e.Row, 0].Data == null)
 				{
-					start = tmHolidays[e.Row, 1].Data;
+					start = tmHolidays[e.Row, 0].Data;
 					end = dpc.calendar.Value;
 					e.Cancel = HolidaysOverlapping(dpc.calendar.Value, e.Row);
 				}
