@@ -76,12 +76,13 @@ namespace AldaDex.NET.Io
         #region EventHandlers
 
         /// <summary>
-        /// Runs once the window is painted, so the progress can be seen.
+        /// Runs once the window is painted, so the progress can be seen. The window closes from
+        /// its message loop: closing inside Shown would end the dialog before its loop starts.
         /// </summary>
         private void frmBackupAutomatico_LoadComplete(object sender, EventArgs e)
         {
             RunBackup();
-            this.Close();
+            this.BeginInvoke(new MethodInvoker(this.Close));
         }
 
         private void backup_Progress(object sender, BackupProgressEventArgs e)
