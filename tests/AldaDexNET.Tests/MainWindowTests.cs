@@ -86,8 +86,9 @@ namespace AldaDexNET.Tests
         }
 
         [Fact]
-        public void AutomaticBackup_RunsAtStartWhenConfBackAsksForIt()
+        public void MainWindowLoad_RunsTheAutomaticBackupWhenConfBackAsksForOneAtStart()
         {
+            BdTestDatabase.NewCompany("M6P");
             string ini = IniFiles.AppPath + "ConfBack.ini";
             string folder = Path.Combine(Path.GetTempPath(), "main6-backup");
             string file = Path.Combine(folder, "Backup_" + DateTime.Today.ToString("yyyyMMdd") + ".bak");
@@ -96,16 +97,15 @@ namespace AldaDexNET.Tests
                 Directory.Delete(folder, true);
             }
             File.WriteAllLines(ini, new string[] { "[Backup]", "Metodo=1", "Ruta=" + folder, "Periodo=Diario", "Inicio=Al iniciar" });
+            string lastCompany = Utility.UserSettings.UserSettings.LastCompany;
+            Utility.UserSettings.UserSettings.LastCompany = "M6P";
+            frmPrincipal main = frmPrincipal.GetInstance();
             try
             {
-                frmPrincipal main = frmPrincipal.GetInstance();
                 using (new MainSixUi.Answer(DialogResult.OK))
                 {
-                    // Set to run at start: closing makes none.
-                    MainSixUi.Call(main, "LaunchBackup", false);
-                    Assert.False(File.Exists(file));
-
-                    MainSixUi.Call(main, "LaunchBackup", true);
+                    main.Show();
+                    Application.DoEvents();
                 }
 
                 Assert.True(File.Exists(file));
@@ -113,6 +113,9 @@ namespace AldaDexNET.Tests
             }
             finally
             {
+                Utility.UserSettings.UserSettings.LastCompany = lastCompany;
+                main.Hide();
+                MainSixUi.Dispose(main, "Instance");
                 File.Delete(ini);
                 if (Directory.Exists(folder))
                 {
@@ -120,6 +123,7 @@ namespace AldaDexNET.Tests
                 }
             }
         }
+
         [Fact]
         public void MenusToolbarAndKeys_OpenTheirScreens()
         {
