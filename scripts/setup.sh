@@ -32,3 +32,5 @@ GRANT ALL PRIVILEGES ON *.* TO '$DB_USER'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL
 export MONO_IOMAP=all
+# Mono's file dialogs start in the desktop folder and do not save while it is missing.
+mkdir -p "$HOME/Desktop"
