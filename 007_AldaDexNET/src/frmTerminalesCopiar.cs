@@ -80,32 +80,40 @@ namespace AldaDex.NET
 
 		private void InitializeComponent()
 		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTerminalesCopiar));
 			lblSource = new Label();
-			lblSource.Bounds = new Rectangle(8, 10, 440, 18);
+			resources.ApplyResources(lblSource, "lblSource");
 			lblSource.BackColor = Color.Transparent;
 			lblSource.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
 			lblSource.Name = "lblSource";
 
-			lvTerminals = Terminals.NewCheckTable("lvTerminals", new Rectangle(8, 32, 280, 200), "Code", "Description");
+			lvTerminals = Terminals.NewCheckTable(resources, "lvTerminals", "chCode", "chDescription");
 
-			grCopy = Terminals.NewGroup("grCopy", "Copy", new Rectangle(296, 32, 152, 130));
-			chkTimeSlots = NewCheckBox("chkTimeSlots", "Time slots", 24);
-			chkGroups = NewCheckBox("chkGroups", "Groups", 48);
-			chkHolidays = NewCheckBox("chkHolidays", "Holidays", 72);
-			chkEmployees = NewCheckBox("chkEmployees", "Employees' access", 96);
+			grCopy = Terminals.NewGroup("grCopy");
+			resources.ApplyResources(grCopy, "grCopy");
+			chkTimeSlots = NewCheckBox("chkTimeSlots");
+			resources.ApplyResources(chkTimeSlots, "chkTimeSlots");
+			chkGroups = NewCheckBox("chkGroups");
+			resources.ApplyResources(chkGroups, "chkGroups");
+			chkHolidays = NewCheckBox("chkHolidays");
+			resources.ApplyResources(chkHolidays, "chkHolidays");
+			chkEmployees = NewCheckBox("chkEmployees");
+			resources.ApplyResources(chkEmployees, "chkEmployees");
 			grCopy.Controls.Add(chkTimeSlots);
 			grCopy.Controls.Add(chkGroups);
 			grCopy.Controls.Add(chkHolidays);
 			grCopy.Controls.Add(chkEmployees);
 
-			cmdAccept = Terminals.NewButton("cmdAccept", "Copy", Resources.aceptar, new Rectangle(258, 240, 92, 28));
+			cmdAccept = Terminals.NewButton("cmdAccept", Resources.aceptar);
+			resources.ApplyResources(cmdAccept, "cmdAccept");
 			cmdAccept.Click += new EventHandler(cmdAccept_Click);
-			cmdCancel = Terminals.NewButton("cmdCancel", "Close", Resources.cancelar, new Rectangle(356, 240, 92, 28));
+			cmdCancel = Terminals.NewButton("cmdCancel", Resources.cancelar);
+			resources.ApplyResources(cmdCancel, "cmdCancel");
 			cmdCancel.Click += new EventHandler(cmdCancel_Click);
 
 			SuspendLayout();
 			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(456, 276);
+			resources.ApplyResources(this, "$this");
 			Controls.Add(lblSource);
 			Controls.Add(lvTerminals);
 			Controls.Add(grCopy);
@@ -116,19 +124,16 @@ namespace AldaDex.NET
 			MinimizeBox = false;
 			Name = "frmTerminalesCopiar";
 			StartPosition = FormStartPosition.CenterScreen;
-			Text = "Copy a terminal's settings";
 			FormClosed += new FormClosedEventHandler(frmTerminalesCopiar_FormClosed);
 			ResumeLayout(false);
 		}
 
-		private static CheckBox NewCheckBox(string name, string text, int top)
+		private static CheckBox NewCheckBox(string name)
 		{
 			CheckBox box = new CheckBox();
-			box.Bounds = new Rectangle(8, top, 140, 20);
 			box.BackColor = Color.Transparent;
 			box.Checked = true;
 			box.Name = name;
-			box.Text = text;
 			return box;
 		}
 

@@ -145,9 +145,10 @@ namespace AldaDex.NET.Connections
         }
 
         /// <summary>
-        /// A grid whose first column is a tick box and whose other columns show text.
+        /// A grid whose first column is a tick box and whose other columns show text; its layout and
+        /// the columns' texts come from the form's resources (the table's name and the columns' names).
         /// </summary>
-        public static Table NewCheckTable(string name, Rectangle bounds, params string[] columns)
+        public static Table NewCheckTable(System.ComponentModel.ComponentResourceManager resources, string name, params string[] columns)
         {
             Table table = new Table();
             ColumnModel columnModel = new ColumnModel();
@@ -157,11 +158,12 @@ namespace AldaDex.NET.Connections
             check.Editable = true;
             List<Column> list = new List<Column>();
             list.Add(check);
-            int width = (bounds.Width - 30) / Math.Max(1, columns.Length);
-            foreach (string text in columns)
+            resources.ApplyResources(table, name);
+            int width = (table.Width - 30) / Math.Max(1, columns.Length);
+            foreach (string columnName in columns)
             {
                 TextColumn column = new TextColumn();
-                column.Text = text;
+                resources.ApplyResources(column, columnName);
                 column.Width = width;
                 column.Editable = false;
                 list.Add(column);
@@ -173,7 +175,6 @@ namespace AldaDex.NET.Connections
             table.GridLines = GridLines.Both;
             table.BorderColor = Color.FromArgb(100, 126, 190);
             table.GridColor = Color.FromArgb(100, 100, 126, 190);
-            table.Bounds = bounds;
             table.Name = name;
             return table;
         }
@@ -219,13 +220,11 @@ namespace AldaDex.NET.Connections
         /// <summary>
         /// A dialog button in the style of the screens' Accept and Cancel buttons.
         /// </summary>
-        public static ZBCommonControls.Button NewButton(string name, string text, Image icon, Rectangle bounds)
+        public static ZBCommonControls.Button NewButton(string name, Image icon)
         {
             ZBCommonControls.Button button = new ZBCommonControls.Button();
             button.Name = name;
-            button.Text = text;
             button.Icon = icon;
-            button.Bounds = bounds;
             button.Cursor = Cursors.Hand;
             button.TextAlign = ContentAlignment.MiddleCenter;
             button.StyleNormal.BorderColor = Color.FromArgb(100, 126, 190);
@@ -244,12 +243,10 @@ namespace AldaDex.NET.Connections
         /// <summary>
         /// A framed group with a header, as the screens' data groups.
         /// </summary>
-        public static Group NewGroup(string name, string text, Rectangle bounds)
+        public static Group NewGroup(string name)
         {
             Group group = new Group();
             group.Name = name;
-            group.Text = text;
-            group.Bounds = bounds;
             group.BackColor = Color.Transparent;
             group.HeaderPosition = ZBCommonControls.Enums.HeaderPosition.Top;
             group.HeaderSize = 16;

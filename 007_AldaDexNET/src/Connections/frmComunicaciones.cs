@@ -98,31 +98,34 @@ namespace AldaDex.NET.Connections
 
 		private void InitializeComponent()
 		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmComunicaciones));
 			lblOrder = new Label();
-			lblOrder.Bounds = new Rectangle(12, 10, 530, 18);
+			resources.ApplyResources(lblOrder, "lblOrder");
 			lblOrder.BackColor = Color.Transparent;
 			lblOrder.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold);
 			lblOrder.Name = "lblOrder";
 
-			lvTerminals = AldaDex.NET.Connections.Terminals.NewCheckTable("lvTerminals", new Rectangle(12, 32, 530, 170), "Code", "Description", "State");
+			lvTerminals = AldaDex.NET.Connections.Terminals.NewCheckTable(resources, "lvTerminals", "chCode", "chDescription", "chState");
 
 			lstLog = new ListBox();
-			lstLog.Bounds = new Rectangle(12, 210, 530, 134);
+			resources.ApplyResources(lstLog, "lstLog");
 			lstLog.HorizontalScrollbar = true;
 			lstLog.Name = "lstLog";
 
 			pbProgress = new System.Windows.Forms.ProgressBar();
-			pbProgress.Bounds = new Rectangle(12, 350, 530, 14);
+			resources.ApplyResources(pbProgress, "pbProgress");
 			pbProgress.Name = "pbProgress";
 
-			cmdAccept = AldaDex.NET.Connections.Terminals.NewButton("cmdAccept", "Communicate", Resources.aceptar, new Rectangle(334, 374, 110, 28));
+			cmdAccept = AldaDex.NET.Connections.Terminals.NewButton("cmdAccept", Resources.aceptar);
+			resources.ApplyResources(cmdAccept, "cmdAccept");
 			cmdAccept.Click += new EventHandler(cmdAccept_Click);
-			cmdCancel = AldaDex.NET.Connections.Terminals.NewButton("cmdCancel", "Close", Resources.cancelar, new Rectangle(450, 374, 92, 28));
+			cmdCancel = AldaDex.NET.Connections.Terminals.NewButton("cmdCancel", Resources.cancelar);
+			resources.ApplyResources(cmdCancel, "cmdCancel");
 			cmdCancel.Click += new EventHandler(cmdCancel_Click);
 
 			SuspendLayout();
 			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(554, 412);
+			resources.ApplyResources(this, "$this");
 			Controls.Add(lblOrder);
 			Controls.Add(lvTerminals);
 			Controls.Add(lstLog);
@@ -134,7 +137,6 @@ namespace AldaDex.NET.Connections
 			MinimizeBox = false;
 			Name = "frmComunicaciones";
 			StartPosition = FormStartPosition.CenterScreen;
-			Text = "Communications";
 			Shown += new EventHandler(frmComunicaciones_Shown);
 			FormClosed += new FormClosedEventHandler(frmComunicaciones_FormClosed);
 			ResumeLayout(false);

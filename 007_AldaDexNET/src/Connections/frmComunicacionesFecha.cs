@@ -75,28 +75,28 @@ namespace AldaDex.NET.Connections
 
 		private void InitializeComponent()
 		{
-			lvTerminals = Terminals.NewCheckTable("lvTerminals", new Rectangle(8, 8, 330, 220), "Code", "Description");
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmComunicacionesFecha));
+			lvTerminals = Terminals.NewCheckTable(resources, "lvTerminals", "chCode", "chDescription");
 
-			grDate = Terminals.NewGroup("grDate", "Date and time", new Rectangle(346, 8, 220, 130));
+			grDate = Terminals.NewGroup("grDate");
+			resources.ApplyResources(grDate, "grDate");
 			rbPcTime = new RadioButton();
-			rbPcTime.Bounds = new Rectangle(8, 24, 200, 20);
+			resources.ApplyResources(rbPcTime, "rbPcTime");
 			rbPcTime.BackColor = Color.Transparent;
 			rbPcTime.Name = "rbPcTime";
-			rbPcTime.Text = "The computer's date and time";
 			rbPcTime.Checked = true;
 			rbPcTime.CheckedChanged += new EventHandler(rbPcTime_CheckedChanged);
 			rbOtherTime = new RadioButton();
-			rbOtherTime.Bounds = new Rectangle(8, 46, 200, 20);
+			resources.ApplyResources(rbOtherTime, "rbOtherTime");
 			rbOtherTime.BackColor = Color.Transparent;
 			rbOtherTime.Name = "rbOtherTime";
-			rbOtherTime.Text = "This date and time:";
 			dtpDate = new DateTimePicker();
-			dtpDate.Bounds = new Rectangle(26, 70, 110, 20);
+			resources.ApplyResources(dtpDate, "dtpDate");
 			dtpDate.Format = DateTimePickerFormat.Short;
 			dtpDate.Name = "dtpDate";
 			dtpDate.Enabled = false;
 			udTime = new DateUpDown();
-			udTime.Bounds = new Rectangle(26, 96, 80, 20);
+			resources.ApplyResources(udTime, "udTime");
 			udTime.DefaultDataType = DataType.Time;
 			udTime.IsNullable = false;
 			udTime.Name = "udTime";
@@ -108,17 +108,19 @@ namespace AldaDex.NET.Connections
 			grDate.Controls.Add(udTime);
 
 			lstLog = new ListBox();
-			lstLog.Bounds = new Rectangle(346, 146, 220, 82);
+			resources.ApplyResources(lstLog, "lstLog");
 			lstLog.Name = "lstLog";
 
-			cmdAccept = Terminals.NewButton("cmdAccept", "Send", Resources.aceptar, new Rectangle(376, 236, 92, 28));
+			cmdAccept = Terminals.NewButton("cmdAccept", Resources.aceptar);
+			resources.ApplyResources(cmdAccept, "cmdAccept");
 			cmdAccept.Click += new EventHandler(cmdAccept_Click);
-			cmdCancel = Terminals.NewButton("cmdCancel", "Close", Resources.cancelar, new Rectangle(474, 236, 92, 28));
+			cmdCancel = Terminals.NewButton("cmdCancel", Resources.cancelar);
+			resources.ApplyResources(cmdCancel, "cmdCancel");
 			cmdCancel.Click += new EventHandler(cmdCancel_Click);
 
 			SuspendLayout();
 			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(574, 272);
+			resources.ApplyResources(this, "$this");
 			Controls.Add(lvTerminals);
 			Controls.Add(grDate);
 			Controls.Add(lstLog);
@@ -127,7 +129,6 @@ namespace AldaDex.NET.Connections
 			FormBorderStyle = FormBorderStyle.FixedSingle;
 			MaximizeBox = false;
 			Name = "frmComunicacionesFecha";
-			Text = "Set the terminals' date and time";
 			FormClosed += new FormClosedEventHandler(frmComunicacionesFecha_FormClosed);
 			ResumeLayout(false);
 		}

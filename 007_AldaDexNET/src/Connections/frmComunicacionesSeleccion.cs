@@ -76,36 +76,39 @@ namespace AldaDex.NET.Connections
 
 		private void InitializeComponent()
 		{
-			grEmployees = Terminals.NewGroup("grEmployees", "Employees", new Rectangle(8, 8, 330, 330));
-			lvEmployees = Terminals.NewCheckTable("lvEmployees", new Rectangle(8, 24, 314, 274), "Code", "Name");
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmComunicacionesSeleccion));
+			grEmployees = Terminals.NewGroup("grEmployees");
+			resources.ApplyResources(grEmployees, "grEmployees");
+			lvEmployees = Terminals.NewCheckTable(resources, "lvEmployees", "chEmployeeCode", "chEmployeeName");
 			chkAllEmployees = new CheckBox();
-			chkAllEmployees.Bounds = new Rectangle(8, 304, 200, 20);
+			resources.ApplyResources(chkAllEmployees, "chkAllEmployees");
 			chkAllEmployees.BackColor = Color.Transparent;
 			chkAllEmployees.Name = "chkAllEmployees";
-			chkAllEmployees.Text = "All employees";
 			chkAllEmployees.CheckedChanged += new EventHandler(chkAllEmployees_CheckedChanged);
 			grEmployees.Controls.Add(lvEmployees);
 			grEmployees.Controls.Add(chkAllEmployees);
 
-			grTerminals = Terminals.NewGroup("grTerminals", "Terminals", new Rectangle(346, 8, 260, 330));
-			lvTerminals = Terminals.NewCheckTable("lvTerminals", new Rectangle(8, 24, 244, 274), "Code", "Description");
+			grTerminals = Terminals.NewGroup("grTerminals");
+			resources.ApplyResources(grTerminals, "grTerminals");
+			lvTerminals = Terminals.NewCheckTable(resources, "lvTerminals", "chTerminalCode", "chTerminalDescription");
 			chkAllTerminals = new CheckBox();
-			chkAllTerminals.Bounds = new Rectangle(8, 304, 200, 20);
+			resources.ApplyResources(chkAllTerminals, "chkAllTerminals");
 			chkAllTerminals.BackColor = Color.Transparent;
 			chkAllTerminals.Name = "chkAllTerminals";
-			chkAllTerminals.Text = "All terminals";
 			chkAllTerminals.CheckedChanged += new EventHandler(chkAllTerminals_CheckedChanged);
 			grTerminals.Controls.Add(lvTerminals);
 			grTerminals.Controls.Add(chkAllTerminals);
 
-			cmdAccept = Terminals.NewButton("cmdAccept", "Accept", Resources.aceptar, new Rectangle(416, 346, 92, 28));
+			cmdAccept = Terminals.NewButton("cmdAccept", Resources.aceptar);
+			resources.ApplyResources(cmdAccept, "cmdAccept");
 			cmdAccept.Click += new EventHandler(cmdAccept_Click);
-			cmdCancel = Terminals.NewButton("cmdCancel", "Cancel", Resources.cancelar, new Rectangle(514, 346, 92, 28));
+			cmdCancel = Terminals.NewButton("cmdCancel", Resources.cancelar);
+			resources.ApplyResources(cmdCancel, "cmdCancel");
 			cmdCancel.Click += new EventHandler(cmdCancel_Click);
 
 			SuspendLayout();
 			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(614, 384);
+			resources.ApplyResources(this, "$this");
 			Controls.Add(grEmployees);
 			Controls.Add(grTerminals);
 			Controls.Add(cmdAccept);

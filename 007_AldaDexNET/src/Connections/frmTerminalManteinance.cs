@@ -77,37 +77,43 @@ namespace AldaDex.NET.Connections
 
 		private void InitializeComponent()
 		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTerminalManteinance));
 			lblTerminal = new Label();
-			lblTerminal.Bounds = new Rectangle(8, 12, 60, 18);
+			resources.ApplyResources(lblTerminal, "lblTerminal");
 			lblTerminal.BackColor = Color.Transparent;
 			lblTerminal.Name = "lblTerminal";
-			lblTerminal.Text = "Terminal:";
 			cmbTerminal = new ZBCommonControls.ComboBox();
-			cmbTerminal.Bounds = new Rectangle(70, 10, 300, 20);
+			resources.ApplyResources(cmbTerminal, "cmbTerminal");
 			cmbTerminal.Name = "cmbTerminal";
 
-			cmdInfo = Terminals.NewButton("cmdInfo", "Information", null, new Rectangle(8, 40, 170, 26));
+			cmdInfo = Terminals.NewButton("cmdInfo", null);
+			resources.ApplyResources(cmdInfo, "cmdInfo");
 			cmdInfo.Click += new EventHandler(cmdInfo_Click);
-			cmdClearPunches = Terminals.NewButton("cmdClearPunches", "Delete the punches", null, new Rectangle(8, 72, 170, 26));
+			cmdClearPunches = Terminals.NewButton("cmdClearPunches", null);
+			resources.ApplyResources(cmdClearPunches, "cmdClearPunches");
 			cmdClearPunches.Click += new EventHandler(cmdClearPunches_Click);
-			cmdClearUsers = Terminals.NewButton("cmdClearUsers", "Delete all the data", null, new Rectangle(8, 104, 170, 26));
+			cmdClearUsers = Terminals.NewButton("cmdClearUsers", null);
+			resources.ApplyResources(cmdClearUsers, "cmdClearUsers");
 			cmdClearUsers.Click += new EventHandler(cmdClearUsers_Click);
-			cmdClearAdministrators = Terminals.NewButton("cmdClearAdministrators", "Delete the administrators", null, new Rectangle(8, 136, 170, 26));
+			cmdClearAdministrators = Terminals.NewButton("cmdClearAdministrators", null);
+			resources.ApplyResources(cmdClearAdministrators, "cmdClearAdministrators");
 			cmdClearAdministrators.Click += new EventHandler(cmdClearAdministrators_Click);
-			cmdRestart = Terminals.NewButton("cmdRestart", "Restart", null, new Rectangle(8, 168, 170, 26));
+			cmdRestart = Terminals.NewButton("cmdRestart", null);
+			resources.ApplyResources(cmdRestart, "cmdRestart");
 			cmdRestart.Click += new EventHandler(cmdRestart_Click);
 
 			lstLog = new ListBox();
-			lstLog.Bounds = new Rectangle(186, 40, 184, 154);
+			resources.ApplyResources(lstLog, "lstLog");
 			lstLog.HorizontalScrollbar = true;
 			lstLog.Name = "lstLog";
 
-			cmdClose = Terminals.NewButton("cmdClose", "Close", Resources.cancelar, new Rectangle(278, 202, 92, 28));
+			cmdClose = Terminals.NewButton("cmdClose", Resources.cancelar);
+			resources.ApplyResources(cmdClose, "cmdClose");
 			cmdClose.Click += new EventHandler(cmdClose_Click);
 
 			SuspendLayout();
 			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(378, 238);
+			resources.ApplyResources(this, "$this");
 			Controls.Add(lblTerminal);
 			Controls.Add(cmbTerminal);
 			Controls.Add(cmdInfo);
@@ -120,7 +126,6 @@ namespace AldaDex.NET.Connections
 			FormBorderStyle = FormBorderStyle.FixedSingle;
 			MaximizeBox = false;
 			Name = "frmTerminalManteinance";
-			Text = "Terminal maintenance";
 			FormClosed += new FormClosedEventHandler(frmTerminalManteinance_FormClosed);
 			ResumeLayout(false);
 		}

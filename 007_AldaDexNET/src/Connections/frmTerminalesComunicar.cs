@@ -66,23 +66,25 @@ namespace AldaDex.NET.Connections
 
 		private void InitializeComponent()
 		{
-			lvTerminals = Terminals.NewCheckTable("lvTerminals", new Rectangle(8, 8, 380, 260), "Code", "Description");
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTerminalesComunicar));
+			lvTerminals = Terminals.NewCheckTable(resources, "lvTerminals", "chCode", "chDescription");
 
-			cmdAccept = Terminals.NewButton("cmdAccept", "Accept", Resources.aceptar, new Rectangle(198, 276, 92, 28));
+			cmdAccept = Terminals.NewButton("cmdAccept", Resources.aceptar);
+			resources.ApplyResources(cmdAccept, "cmdAccept");
 			cmdAccept.Click += new EventHandler(cmdAccept_Click);
-			cmdCancel = Terminals.NewButton("cmdCancel", "Cancel", Resources.cancelar, new Rectangle(296, 276, 92, 28));
+			cmdCancel = Terminals.NewButton("cmdCancel", Resources.cancelar);
+			resources.ApplyResources(cmdCancel, "cmdCancel");
 			cmdCancel.Click += new EventHandler(cmdCancel_Click);
 
 			SuspendLayout();
 			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(396, 312);
+			resources.ApplyResources(this, "$this");
 			Controls.Add(lvTerminals);
 			Controls.Add(cmdAccept);
 			Controls.Add(cmdCancel);
 			FormBorderStyle = FormBorderStyle.FixedSingle;
 			MaximizeBox = false;
 			Name = "frmTerminalesComunicar";
-			Text = "Terminals to communicate with";
 			FormClosed += new FormClosedEventHandler(frmTerminalesComunicar_FormClosed);
 			ResumeLayout(false);
 		}
