@@ -68,6 +68,7 @@ namespace AldaDex.NET.USB
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEmpleadosExportarUSB));
             this.lvEmpleados = new XPTable.Models.Table();
             this.cmEmpleados = new XPTable.Models.ColumnModel();
             this.tmEmpleados = new XPTable.Models.TableModel();
@@ -79,39 +80,32 @@ namespace AldaDex.NET.USB
             this.SuspendLayout();
 
             XPTable.Models.CheckBoxColumn chExport = new XPTable.Models.CheckBoxColumn();
-            chExport.Width = 24;
+            resources.ApplyResources(chExport, "chExport");
             chExport.Editable = true;
             this.cmEmpleados.Columns.AddRange(new XPTable.Models.Column[] {
-                chExport, NewColumn("Code", 70), NewColumn("Name", 150), NewColumn("Surname", 180), NewColumn("Card", 100) });
+                chExport, NewColumn(resources, "chCode"), NewColumn(resources, "chName"), NewColumn(resources, "chSurname"), NewColumn(resources, "chCard") });
             this.lvEmpleados.ColumnModel = this.cmEmpleados;
             this.lvEmpleados.TableModel = this.tmEmpleados;
             this.lvEmpleados.FullRowSelect = true;
             this.lvEmpleados.GridLines = XPTable.Models.GridLines.Both;
-            this.lvEmpleados.Location = new Point(8, 8);
-            this.lvEmpleados.Size = new Size(552, 320);
+            resources.ApplyResources(this.lvEmpleados, "lvEmpleados");
 
-            this.chkAll.Text = "All";
+            resources.ApplyResources(this.chkAll, "chkAll");
             this.chkAll.Checked = true;
-            this.chkAll.Location = new Point(8, 336);
-            this.chkAll.Size = new Size(120, 20);
             this.chkAll.CheckedChanged += new EventHandler(this.chkAll_CheckedChanged);
 
-            this.cmdAccept.Text = "Export...";
+            resources.ApplyResources(this.cmdAccept, "cmdAccept");
             this.cmdAccept.Icon = global::AldaDex.NET.Properties.Resources.aceptar;
-            this.cmdAccept.Location = new Point(376, 334);
-            this.cmdAccept.Size = new Size(88, 24);
             this.cmdAccept.Click += new EventHandler(this.cmdAccept_Click);
 
-            this.cmdCancel.Text = "Close";
+            resources.ApplyResources(this.cmdCancel, "cmdCancel");
             this.cmdCancel.Icon = global::AldaDex.NET.Properties.Resources.cancelar;
-            this.cmdCancel.Location = new Point(472, 334);
-            this.cmdCancel.Size = new Size(88, 24);
             this.cmdCancel.Click += new EventHandler(this.cmdCancel_Click);
 
             this.sfExportar.FileName = "user.txt";
-            this.sfExportar.Filter = "All files (*.*)|*.*";
+            resources.ApplyResources(this.sfExportar, "sfExportar");
 
-            this.ClientSize = new Size(568, 366);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.lvEmpleados);
             this.Controls.Add(this.chkAll);
             this.Controls.Add(this.cmdAccept);
@@ -119,17 +113,15 @@ namespace AldaDex.NET.USB
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmEmpleadosExportarUSB";
-            this.Text = "Export employees to USB";
             this.FormClosed += new FormClosedEventHandler(this.frmEmpleadosExportarUSB_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.lvEmpleados)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private static XPTable.Models.TextColumn NewColumn(string text, int width)
+        private static XPTable.Models.TextColumn NewColumn(System.ComponentModel.ComponentResourceManager resources, string name)
         {
             XPTable.Models.TextColumn column = new XPTable.Models.TextColumn();
-            column.Text = text;
-            column.Width = width;
+            resources.ApplyResources(column, name);
             column.Editable = false;
             return column;
         }

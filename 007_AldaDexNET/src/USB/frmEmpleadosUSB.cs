@@ -81,6 +81,7 @@ namespace AldaDex.NET.USB
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEmpleadosUSB));
             this.gbFile = new ZBCommonControls.Group();
             this.cmdLoadFile = new ZBCommonControls.Button();
             this.lblFile = new Label();
@@ -97,9 +98,7 @@ namespace AldaDex.NET.USB
             ((System.ComponentModel.ISupportInitialize)(this.lvEmpleados)).BeginInit();
             this.SuspendLayout();
 
-            this.gbFile.Text = "USB employee file";
-            this.gbFile.Location = new Point(8, 8);
-            this.gbFile.Size = new Size(552, 110);
+            resources.ApplyResources(this.gbFile, "gbFile");
             this.gbFile.Controls.Add(this.cmdLoadFile);
             this.gbFile.Controls.Add(this.lblFile);
             this.gbFile.Controls.Add(this.lblDepartment);
@@ -107,57 +106,45 @@ namespace AldaDex.NET.USB
             this.gbFile.Controls.Add(this.lblCenter);
             this.gbFile.Controls.Add(this.cmbCenter);
 
-            this.cmdLoadFile.Text = "Load file...";
+            resources.ApplyResources(this.cmdLoadFile, "cmdLoadFile");
             this.cmdLoadFile.Icon = global::AldaDex.NET.Properties.Resources.buscar;
-            this.cmdLoadFile.Location = new Point(12, 26);
-            this.cmdLoadFile.Size = new Size(110, 24);
             this.cmdLoadFile.Click += new EventHandler(this.cmdLoadFile_Click);
 
-            this.lblFile.Location = new Point(130, 30);
-            this.lblFile.Size = new Size(412, 18);
+            resources.ApplyResources(this.lblFile, "lblFile");
 
             this.lblDepartment.Text = string.IsNullOrEmpty(departmentLabel) ? Miscelanea.Department : departmentLabel;
-            this.lblDepartment.Location = new Point(12, 58);
-            this.lblDepartment.Size = new Size(110, 18);
+            resources.ApplyResources(this.lblDepartment, "lblDepartment");
 
-            this.cmbDepartment.Location = new Point(130, 55);
-            this.cmbDepartment.Size = new Size(250, 21);
+            resources.ApplyResources(this.cmbDepartment, "cmbDepartment");
 
             this.lblCenter.Text = string.IsNullOrEmpty(centerLabel) ? Miscelanea.Center : centerLabel;
-            this.lblCenter.Location = new Point(12, 84);
-            this.lblCenter.Size = new Size(110, 18);
+            resources.ApplyResources(this.lblCenter, "lblCenter");
 
-            this.cmbCenter.Location = new Point(130, 81);
-            this.cmbCenter.Size = new Size(250, 21);
+            resources.ApplyResources(this.cmbCenter, "cmbCenter");
 
             XPTable.Models.CheckBoxColumn chImport = new XPTable.Models.CheckBoxColumn();
-            chImport.Width = 24;
+            resources.ApplyResources(chImport, "chImport");
             chImport.Editable = true;
             this.cmEmpleados.Columns.AddRange(new XPTable.Models.Column[] {
-                chImport, NewColumn("Code", 70), NewColumn("Name", 150), NewColumn("Surname", 180), NewColumn("Card", 100) });
+                chImport, NewColumn(resources, "chCode"), NewColumn(resources, "chName"), NewColumn(resources, "chSurname"), NewColumn(resources, "chCard") });
             this.lvEmpleados.ColumnModel = this.cmEmpleados;
             this.lvEmpleados.TableModel = this.tmEmpleados;
             this.lvEmpleados.FullRowSelect = true;
             this.lvEmpleados.GridLines = XPTable.Models.GridLines.Both;
-            this.lvEmpleados.Location = new Point(8, 126);
-            this.lvEmpleados.Size = new Size(552, 260);
+            resources.ApplyResources(this.lvEmpleados, "lvEmpleados");
 
-            this.cmdAccept.Text = "Import";
+            resources.ApplyResources(this.cmdAccept, "cmdAccept");
             this.cmdAccept.Icon = global::AldaDex.NET.Properties.Resources.aceptar;
-            this.cmdAccept.Location = new Point(376, 394);
-            this.cmdAccept.Size = new Size(88, 24);
             this.cmdAccept.Click += new EventHandler(this.cmdAccept_Click);
 
-            this.cmdCancel.Text = "Close";
+            resources.ApplyResources(this.cmdCancel, "cmdCancel");
             this.cmdCancel.Icon = global::AldaDex.NET.Properties.Resources.cancelar;
-            this.cmdCancel.Location = new Point(472, 394);
-            this.cmdCancel.Size = new Size(88, 24);
             this.cmdCancel.Click += new EventHandler(this.cmdCancel_Click);
 
             this.ofImportar.FileName = "user.txt";
-            this.ofImportar.Filter = "All files (*.*)|*.*";
+            resources.ApplyResources(this.ofImportar, "ofImportar");
 
-            this.ClientSize = new Size(568, 426);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.gbFile);
             this.Controls.Add(this.lvEmpleados);
             this.Controls.Add(this.cmdAccept);
@@ -165,17 +152,15 @@ namespace AldaDex.NET.USB
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmEmpleadosUSB";
-            this.Text = "Import employees from USB";
             this.FormClosed += new FormClosedEventHandler(this.frmEmpleadosUSB_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.lvEmpleados)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private static XPTable.Models.TextColumn NewColumn(string text, int width)
+        private static XPTable.Models.TextColumn NewColumn(System.ComponentModel.ComponentResourceManager resources, string name)
         {
             XPTable.Models.TextColumn column = new XPTable.Models.TextColumn();
-            column.Text = text;
-            column.Width = width;
+            resources.ApplyResources(column, name);
             column.Editable = false;
             return column;
         }

@@ -74,6 +74,7 @@ namespace AldaDex.NET.USB
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFichajesUSB));
             this.gbFile = new ZBCommonControls.Group();
             this.cmdLoadFile = new ZBCommonControls.Button();
             this.lblFile = new Label();
@@ -89,59 +90,45 @@ namespace AldaDex.NET.USB
             ((System.ComponentModel.ISupportInitialize)(this.lvFichajes)).BeginInit();
             this.SuspendLayout();
 
-            this.gbFile.Text = "USB punch file";
-            this.gbFile.Location = new Point(8, 8);
-            this.gbFile.Size = new Size(616, 84);
+            resources.ApplyResources(this.gbFile, "gbFile");
             this.gbFile.Controls.Add(this.cmdLoadFile);
             this.gbFile.Controls.Add(this.lblFile);
             this.gbFile.Controls.Add(this.lblTerminal);
             this.gbFile.Controls.Add(this.cmbTerminal);
 
-            this.cmdLoadFile.Text = "Load file...";
+            resources.ApplyResources(this.cmdLoadFile, "cmdLoadFile");
             this.cmdLoadFile.Icon = global::AldaDex.NET.Properties.Resources.buscar;
-            this.cmdLoadFile.Location = new Point(12, 26);
-            this.cmdLoadFile.Size = new Size(110, 24);
             this.cmdLoadFile.Click += new EventHandler(this.cmdLoadFile_Click);
 
-            this.lblFile.Location = new Point(130, 30);
-            this.lblFile.Size = new Size(476, 18);
+            resources.ApplyResources(this.lblFile, "lblFile");
 
-            this.lblTerminal.Text = "Terminal";
-            this.lblTerminal.Location = new Point(12, 58);
-            this.lblTerminal.Size = new Size(110, 18);
+            resources.ApplyResources(this.lblTerminal, "lblTerminal");
 
-            this.cmbTerminal.Location = new Point(130, 55);
-            this.cmbTerminal.Size = new Size(250, 21);
+            resources.ApplyResources(this.cmbTerminal, "cmbTerminal");
 
             this.cmFichajes.Columns.AddRange(new XPTable.Models.Column[] {
-                NewColumn("Code", 60), NewColumn("Name", 190), NewColumn("Date", 80), NewColumn("Time", 70),
-                NewColumn("State", 50), NewColumn("Verify", 50), NewColumn("Workcode", 70) });
+                NewColumn(resources, "chCode"), NewColumn(resources, "chName"), NewColumn(resources, "chDate"), NewColumn(resources, "chTime"),
+                NewColumn(resources, "chState"), NewColumn(resources, "chVerify"), NewColumn(resources, "chWorkcode") });
             this.lvFichajes.ColumnModel = this.cmFichajes;
             this.lvFichajes.TableModel = this.tmFichajes;
             this.lvFichajes.FullRowSelect = true;
             this.lvFichajes.GridLines = XPTable.Models.GridLines.Both;
-            this.lvFichajes.Location = new Point(8, 100);
-            this.lvFichajes.Size = new Size(616, 300);
+            resources.ApplyResources(this.lvFichajes, "lvFichajes");
 
-            this.pbSaved.Location = new Point(8, 410);
-            this.pbSaved.Size = new Size(400, 16);
+            resources.ApplyResources(this.pbSaved, "pbSaved");
             this.pbSaved.Visible = false;
 
-            this.cmdAccept.Text = "Import";
+            resources.ApplyResources(this.cmdAccept, "cmdAccept");
             this.cmdAccept.Icon = global::AldaDex.NET.Properties.Resources.aceptar;
-            this.cmdAccept.Location = new Point(440, 408);
-            this.cmdAccept.Size = new Size(88, 24);
             this.cmdAccept.Click += new EventHandler(this.cmdAccept_Click);
 
-            this.cmdCancel.Text = "Close";
+            resources.ApplyResources(this.cmdCancel, "cmdCancel");
             this.cmdCancel.Icon = global::AldaDex.NET.Properties.Resources.cancelar;
-            this.cmdCancel.Location = new Point(536, 408);
-            this.cmdCancel.Size = new Size(88, 24);
             this.cmdCancel.Click += new EventHandler(this.cmdCancel_Click);
 
-            this.ofImportar.Filter = "All files (*.*)|*.*";
+            resources.ApplyResources(this.ofImportar, "ofImportar");
 
-            this.ClientSize = new Size(632, 440);
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.gbFile);
             this.Controls.Add(this.lvFichajes);
             this.Controls.Add(this.pbSaved);
@@ -150,17 +137,15 @@ namespace AldaDex.NET.USB
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmFichajesUSB";
-            this.Text = "Import punches from USB";
             this.FormClosed += new FormClosedEventHandler(this.frmFichajesUSB_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.lvFichajes)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private static XPTable.Models.TextColumn NewColumn(string text, int width)
+        private static XPTable.Models.TextColumn NewColumn(System.ComponentModel.ComponentResourceManager resources, string name)
         {
             XPTable.Models.TextColumn column = new XPTable.Models.TextColumn();
-            column.Text = text;
-            column.Width = width;
+            resources.ApplyResources(column, name);
             column.Editable = false;
             return column;
         }
