@@ -106,6 +106,7 @@ namespace AldaDex.NET.Help
 
 		private void InitializeComponent()
 		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAcercaDe));
 			this.pictureBox1 = new PictureBox();
 			this.grPrograma = new ZBCommonControls.Group();
 			this.lblProducto = new Label();
@@ -120,9 +121,8 @@ namespace AldaDex.NET.Help
 			// pictureBox1
 			// 
 			this.pictureBox1.Image = global::AldaDex.NET.Properties.Resources.about;
-			this.pictureBox1.Location = new Point(8, 8);
+			resources.ApplyResources(this.pictureBox1, "pictureBox1");
 			this.pictureBox1.Name = "pictureBox1";
-			this.pictureBox1.Size = new Size(96, 128);
 			this.pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
 			this.pictureBox1.TabStop = false;
 			// 
@@ -133,63 +133,52 @@ namespace AldaDex.NET.Help
 			this.grPrograma.Controls.Add(this.lblVersionBD);
 			this.grPrograma.Controls.Add(this.lblWeb);
 			this.grPrograma.HeaderPosition = ZBCommonControls.Enums.HeaderPosition.Middle;
-			this.grPrograma.Location = new Point(112, 8);
+			resources.ApplyResources(this.grPrograma, "grPrograma");
 			this.grPrograma.Name = "grPrograma";
-			this.grPrograma.Size = new Size(280, 128);
 			this.grPrograma.StyleNormal.BorderColor = Color.FromArgb(100, 126, 190);
 			this.grPrograma.StyleNormal.Header.Color1 = Color.FromArgb(137, 168, 205);
 			this.grPrograma.StyleNormal.Header.Color2 = Color.White;
 			this.grPrograma.StyleNormal.Header.Style = ZBCommonControls.GradientStyle.Vertical;
-			this.grPrograma.TabIndex = 0;
-			this.grPrograma.Text = "About";
 			this.grPrograma.TextAlign = ContentAlignment.MiddleCenter;
 			// 
 			// lblProducto
 			// 
 			this.lblProducto.BackColor = Color.Transparent;
 			this.lblProducto.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold);
-			this.lblProducto.Location = new Point(8, 26);
+			resources.ApplyResources(this.lblProducto, "lblProducto");
 			this.lblProducto.Name = "lblProducto";
-			this.lblProducto.Size = new Size(264, 20);
 			// 
 			// lblVersion
 			// 
 			this.lblVersion.BackColor = Color.Transparent;
-			this.lblVersion.Location = new Point(8, 52);
+			resources.ApplyResources(this.lblVersion, "lblVersion");
 			this.lblVersion.Name = "lblVersion";
-			this.lblVersion.Size = new Size(264, 16);
 			// 
 			// lblVersionBD
 			// 
 			this.lblVersionBD.BackColor = Color.Transparent;
-			this.lblVersionBD.Location = new Point(8, 74);
+			resources.ApplyResources(this.lblVersionBD, "lblVersionBD");
 			this.lblVersionBD.Name = "lblVersionBD";
-			this.lblVersionBD.Size = new Size(264, 16);
 			// 
 			// lblWeb
 			// 
 			this.lblWeb.BackColor = Color.Transparent;
-			this.lblWeb.Location = new Point(8, 100);
+			resources.ApplyResources(this.lblWeb, "lblWeb");
 			this.lblWeb.Name = "lblWeb";
-			this.lblWeb.Size = new Size(264, 16);
-			this.lblWeb.TabIndex = 1;
 			this.lblWeb.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lblWeb_LinkClicked);
 			// 
 			// cmdAccept
 			// 
 			this.cmdAccept.Cursor = Cursors.Hand;
 			this.cmdAccept.Icon = global::AldaDex.NET.Properties.Resources.aceptar;
-			this.cmdAccept.Location = new Point(302, 146);
+			resources.ApplyResources(this.cmdAccept, "cmdAccept");
 			this.cmdAccept.Name = "cmdAccept";
-			this.cmdAccept.Size = new Size(90, 26);
-			this.cmdAccept.TabIndex = 2;
-			this.cmdAccept.Text = "OK";
 			this.cmdAccept.Click += new EventHandler(this.cmdAccept_Click);
 			// 
 			// frmAcercaDe
 			// 
 			this.BackColor = Color.White;
-			this.ClientSize = new Size(400, 180);
+			resources.ApplyResources(this, "$this");
 			this.Controls.Add(this.pictureBox1);
 			this.Controls.Add(this.grPrograma);
 			this.Controls.Add(this.cmdAccept);
@@ -199,7 +188,6 @@ namespace AldaDex.NET.Help
 			this.Name = "frmAcercaDe";
 			this.ShowIcon = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = "About AldaDex.NET";
 			this.Load += new EventHandler(this.frmAcercaDe_Load);
 			this.FormClosed += new FormClosedEventHandler(this.frmAcercaDe_FormClosed);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -161,6 +161,7 @@ namespace AldaDex.NET
         }
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEmpleadosBuscar));
             lblBuscar = new Label();
             txtBuscar = new ZBTextBox();
             lvItems = new Table();
@@ -178,30 +179,24 @@ namespace AldaDex.NET
             // 
             lblBuscar.AutoSize = true;
             lblBuscar.BackColor = Color.Transparent;
-            lblBuscar.Location = new Point(12, 15);
+            resources.ApplyResources(lblBuscar, "lblBuscar");
             lblBuscar.Name = "lblBuscar";
-            lblBuscar.Text = "Search:";
             // 
             // txtBuscar
             // 
-            txtBuscar.Location = new Point(70, 12);
+            resources.ApplyResources(txtBuscar, "txtBuscar");
             txtBuscar.MaxLength = 50;
             txtBuscar.Name = "txtBuscar";
-            txtBuscar.Size = new Size(302, 20);
-            txtBuscar.TabIndex = 0;
             txtBuscar.TextChanged += new EventHandler(txtBuscar_TextChanged);
             txtBuscar.KeyDown += new KeyEventHandler(txtBuscar_KeyDown);
             // 
             // columns
             // 
-            chCodigo.Text = "Code";
-            chCodigo.Width = 70;
+            resources.ApplyResources(chCodigo, "chCodigo");
             chCodigo.Editable = false;
-            chNombre.Text = "Name";
-            chNombre.Width = 180;
+            resources.ApplyResources(chNombre, "chNombre");
             chNombre.Editable = false;
-            chTarjeta.Text = "Card";
-            chTarjeta.Width = 90;
+            resources.ApplyResources(chTarjeta, "chTarjeta");
             chTarjeta.Editable = false;
             cmItems.Columns.AddRange(new Column[] { chCodigo, chNombre, chTarjeta });
             // 
@@ -211,39 +206,30 @@ namespace AldaDex.NET
             lvItems.TableModel = tmItems;
             lvItems.FullRowSelect = true;
             lvItems.MultiSelect = false;
-            lvItems.Location = new Point(12, 40);
+            resources.ApplyResources(lvItems, "lvItems");
             lvItems.Name = "lvItems";
-            lvItems.NoItemsText = "No employees";
-            lvItems.Size = new Size(360, 260);
-            lvItems.TabIndex = 1;
             lvItems.KeyDown += new KeyEventHandler(lvItems_KeyDown);
             // 
             // cmdAccept
             // 
             cmdAccept.Cursor = Cursors.Hand;
             cmdAccept.Icon = global::AldaDex.NET.Properties.Resources.aceptar;
-            cmdAccept.Location = new Point(192, 310);
+            resources.ApplyResources(cmdAccept, "cmdAccept");
             cmdAccept.Name = "cmdAccept";
-            cmdAccept.Size = new Size(85, 26);
-            cmdAccept.TabIndex = 2;
-            cmdAccept.Text = "Accept";
             cmdAccept.Click += new EventHandler(cmdAccept_Click);
             // 
             // cmdCancel
             // 
             cmdCancel.Cursor = Cursors.Hand;
             cmdCancel.Icon = global::AldaDex.NET.Properties.Resources.cancelar;
-            cmdCancel.Location = new Point(287, 310);
+            resources.ApplyResources(cmdCancel, "cmdCancel");
             cmdCancel.Name = "cmdCancel";
-            cmdCancel.Size = new Size(85, 26);
-            cmdCancel.TabIndex = 3;
-            cmdCancel.Text = "Cancel";
             cmdCancel.Click += new EventHandler(cmdCancel_Click);
             // 
             // frmEmpleadosBuscar
             // 
             AcceptButton = null;
-            ClientSize = new Size(384, 348);
+            resources.ApplyResources(this, "$this");
             Controls.Add(lblBuscar);
             Controls.Add(txtBuscar);
             Controls.Add(lvItems);
@@ -255,7 +241,6 @@ namespace AldaDex.NET
             Name = "frmEmpleadosBuscar";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Search employee";
             FormClosed += new FormClosedEventHandler(frmEmpleadosBuscar_FormClosed);
             Shown += new EventHandler(frmEmpleadosBuscar_Shown);
             ((System.ComponentModel.ISupportInitialize)lvItems).EndInit();

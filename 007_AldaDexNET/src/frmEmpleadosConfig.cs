@@ -260,6 +260,7 @@ namespace AldaDex.NET
         }
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEmpleadosConfig));
             gbEmpleados = new Group();
             chkAll = new CheckBox();
             lvItems = new Table();
@@ -291,30 +292,23 @@ namespace AldaDex.NET
             // 
             gbEmpleados.Controls.Add(chkAll);
             gbEmpleados.Controls.Add(lvItems);
-            gbEmpleados.Location = new Point(8, 8);
+            resources.ApplyResources(gbEmpleados, "gbEmpleados");
             gbEmpleados.Name = "gbEmpleados";
-            gbEmpleados.Size = new Size(300, 360);
-            gbEmpleados.Text = "Employees";
             // 
             // chkAll
             // 
             chkAll.BackColor = Color.Transparent;
-            chkAll.Location = new Point(10, 28);
+            resources.ApplyResources(chkAll, "chkAll");
             chkAll.Name = "chkAll";
-            chkAll.Size = new Size(200, 20);
-            chkAll.TabIndex = 0;
-            chkAll.Text = "All employees";
             chkAll.CheckedChanged += new EventHandler(chkAll_CheckedChanged);
             // 
             // columns
             // 
-            chSeleccion.Width = 24;
+            resources.ApplyResources(chSeleccion, "chSeleccion");
             chSeleccion.Editable = true;
-            chCodigo.Text = "Code";
-            chCodigo.Width = 70;
+            resources.ApplyResources(chCodigo, "chCodigo");
             chCodigo.Editable = false;
-            chNombre.Text = "Name";
-            chNombre.Width = 170;
+            resources.ApplyResources(chNombre, "chNombre");
             chNombre.Editable = false;
             cmItems.Columns.AddRange(new Column[] { chSeleccion, chCodigo, chNombre });
             // 
@@ -323,11 +317,8 @@ namespace AldaDex.NET
             lvItems.ColumnModel = cmItems;
             lvItems.TableModel = tmItems;
             lvItems.FullRowSelect = true;
-            lvItems.Location = new Point(10, 52);
+            resources.ApplyResources(lvItems, "lvItems");
             lvItems.Name = "lvItems";
-            lvItems.NoItemsText = "No employees";
-            lvItems.Size = new Size(280, 298);
-            lvItems.TabIndex = 1;
             // 
             // gbAjustes
             // 
@@ -341,61 +332,45 @@ namespace AldaDex.NET
             gbAjustes.Controls.Add(udHoraCorte);
             gbAjustes.Controls.Add(chkPrivilegios);
             gbAjustes.Controls.Add(cmbPrivilegios);
-            gbAjustes.Location = new Point(316, 8);
+            resources.ApplyResources(gbAjustes, "gbAjustes");
             gbAjustes.Name = "gbAjustes";
-            gbAjustes.Size = new Size(330, 300);
-            gbAjustes.Text = "Settings to apply";
             // 
             // chkUbicacion
             // 
             chkUbicacion.BackColor = Color.Transparent;
-            chkUbicacion.Location = new Point(10, 30);
+            resources.ApplyResources(chkUbicacion, "chkUbicacion");
             chkUbicacion.Name = "chkUbicacion";
-            chkUbicacion.Size = new Size(300, 20);
-            chkUbicacion.TabIndex = 0;
             chkUbicacion.CheckedChanged += new EventHandler(chkSetting_CheckedChanged);
             // 
             // cmbUbicacion
             // 
-            cmbUbicacion.Location = new Point(28, 52);
+            resources.ApplyResources(cmbUbicacion, "cmbUbicacion");
             cmbUbicacion.Name = "cmbUbicacion";
-            cmbUbicacion.Size = new Size(280, 21);
-            cmbUbicacion.TabIndex = 1;
             // 
             // chkCentro
             // 
             chkCentro.BackColor = Color.Transparent;
-            chkCentro.Location = new Point(10, 84);
+            resources.ApplyResources(chkCentro, "chkCentro");
             chkCentro.Name = "chkCentro";
-            chkCentro.Size = new Size(300, 20);
-            chkCentro.TabIndex = 2;
             chkCentro.CheckedChanged += new EventHandler(chkSetting_CheckedChanged);
             // 
             // cmbCentros
             // 
-            cmbCentros.Location = new Point(28, 106);
+            resources.ApplyResources(cmbCentros, "cmbCentros");
             cmbCentros.Name = "cmbCentros";
-            cmbCentros.Size = new Size(280, 21);
-            cmbCentros.TabIndex = 3;
             // 
             // chkCorte
             // 
             chkCorte.BackColor = Color.Transparent;
-            chkCorte.Location = new Point(10, 138);
+            resources.ApplyResources(chkCorte, "chkCorte");
             chkCorte.Name = "chkCorte";
-            chkCorte.Size = new Size(300, 20);
-            chkCorte.TabIndex = 4;
-            chkCorte.Text = "Day change:";
             chkCorte.CheckedChanged += new EventHandler(chkSetting_CheckedChanged);
             // 
             // rbHoraCorte
             // 
             rbHoraCorte.BackColor = Color.Transparent;
-            rbHoraCorte.Location = new Point(28, 160);
+            resources.ApplyResources(rbHoraCorte, "rbHoraCorte");
             rbHoraCorte.Name = "rbHoraCorte";
-            rbHoraCorte.Size = new Size(170, 20);
-            rbHoraCorte.TabIndex = 5;
-            rbHoraCorte.Text = "At the cut-off time:";
             rbHoraCorte.CheckedChanged += new EventHandler(rbHoraCorte_CheckedChanged);
             // 
             // udHoraCorte
@@ -403,69 +378,52 @@ namespace AldaDex.NET
             udHoraCorte.DefaultDataType = ZBCommonControls.DataType.Time;
             udHoraCorte.IsNullable = false;
             udHoraCorte.IsNull = false;
-            udHoraCorte.Location = new Point(200, 160);
+            resources.ApplyResources(udHoraCorte, "udHoraCorte");
             udHoraCorte.Name = "udHoraCorte";
-            udHoraCorte.Size = new Size(70, 20);
-            udHoraCorte.TabIndex = 6;
             // 
             // rbTiempoFichajes
             // 
             rbTiempoFichajes.BackColor = Color.Transparent;
-            rbTiempoFichajes.Location = new Point(28, 184);
+            resources.ApplyResources(rbTiempoFichajes, "rbTiempoFichajes");
             rbTiempoFichajes.Name = "rbTiempoFichajes";
-            rbTiempoFichajes.Size = new Size(280, 20);
-            rbTiempoFichajes.TabIndex = 7;
-            rbTiempoFichajes.Text = "By time between clockings";
             // 
             // chkPrivilegios
             // 
             chkPrivilegios.BackColor = Color.Transparent;
-            chkPrivilegios.Location = new Point(10, 218);
+            resources.ApplyResources(chkPrivilegios, "chkPrivilegios");
             chkPrivilegios.Name = "chkPrivilegios";
-            chkPrivilegios.Size = new Size(300, 20);
-            chkPrivilegios.TabIndex = 8;
-            chkPrivilegios.Text = "Terminal privileges:";
             chkPrivilegios.CheckedChanged += new EventHandler(chkSetting_CheckedChanged);
             // 
             // cmbPrivilegios
             // 
-            cmbPrivilegios.Location = new Point(28, 240);
+            resources.ApplyResources(cmbPrivilegios, "cmbPrivilegios");
             cmbPrivilegios.Name = "cmbPrivilegios";
-            cmbPrivilegios.Size = new Size(280, 21);
-            cmbPrivilegios.TabIndex = 9;
             // 
             // lblResultado
             // 
             lblResultado.BackColor = Color.Transparent;
-            lblResultado.Location = new Point(316, 316);
+            resources.ApplyResources(lblResultado, "lblResultado");
             lblResultado.Name = "lblResultado";
-            lblResultado.Size = new Size(330, 20);
             // 
             // cmdApply
             // 
             cmdApply.Cursor = Cursors.Hand;
             cmdApply.Icon = global::AldaDex.NET.Properties.Resources.aceptar;
-            cmdApply.Location = new Point(466, 342);
+            resources.ApplyResources(cmdApply, "cmdApply");
             cmdApply.Name = "cmdApply";
-            cmdApply.Size = new Size(85, 26);
-            cmdApply.TabIndex = 2;
-            cmdApply.Text = "Apply";
             cmdApply.Click += new EventHandler(cmdApply_Click);
             // 
             // cmdClose
             // 
             cmdClose.Cursor = Cursors.Hand;
             cmdClose.Icon = global::AldaDex.NET.Properties.Resources.cancelar;
-            cmdClose.Location = new Point(561, 342);
+            resources.ApplyResources(cmdClose, "cmdClose");
             cmdClose.Name = "cmdClose";
-            cmdClose.Size = new Size(85, 26);
-            cmdClose.TabIndex = 3;
-            cmdClose.Text = "Close";
             cmdClose.Click += new EventHandler(cmdClose_Click);
             // 
             // frmEmpleadosConfig
             // 
-            ClientSize = new Size(654, 378);
+            resources.ApplyResources(this, "$this");
             Controls.Add(gbEmpleados);
             Controls.Add(gbAjustes);
             Controls.Add(lblResultado);
@@ -474,7 +432,6 @@ namespace AldaDex.NET
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             Name = "frmEmpleadosConfig";
-            Text = "Employee settings";
             FormClosed += new FormClosedEventHandler(frmEmpleadosConfig_FormClosed);
             gbEmpleados.ResumeLayout(false);
             gbAjustes.ResumeLayout(false);

@@ -217,6 +217,7 @@ namespace AldaDex.NET
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmListadosColumnas));
             XPTable.Renderers.GradientHeaderRenderer gradientHeaderRenderer = new XPTable.Renderers.GradientHeaderRenderer();
             lvColumns = new Table();
             cmColumns = new ColumnModel();
@@ -241,26 +242,21 @@ namespace AldaDex.NET
             gradientHeaderRenderer.ForeColor = System.Drawing.Color.Black;
             gradientHeaderRenderer.StartColor = System.Drawing.Color.FromArgb(137, 168, 205);
             lvColumns.HeaderRenderer = gradientHeaderRenderer;
-            lvColumns.Location = new System.Drawing.Point(7, 6);
+            resources.ApplyResources(lvColumns, "lvColumns");
             lvColumns.Name = "lvColumns";
-            lvColumns.NoItemsText = "";
-            lvColumns.Size = new System.Drawing.Size(260, 250);
-            lvColumns.TabIndex = 0;
             lvColumns.TableModel = tmColumns;
             // 
             // chView
             // 
             chView.Alignment = ColumnAlignment.Center;
             chView.CanChangeVisibility = false;
-            chView.Text = "Show";
-            chView.Width = 50;
+            resources.ApplyResources(chView, "chView");
             // 
             // chColumn
             // 
             chColumn.CanChangeVisibility = false;
             chColumn.Editable = false;
-            chColumn.Text = "Column";
-            chColumn.Width = 185;
+            resources.ApplyResources(chColumn, "chColumn");
             cmColumns.Columns.AddRange(new Column[] { chView, chColumn });
             // 
             // cmdAccept
@@ -268,11 +264,8 @@ namespace AldaDex.NET
             cmdAccept.Cursor = Cursors.Hand;
             cmdAccept.Icon = AldaDex.NET.Properties.Resources.aceptar;
             cmdAccept.IconLocation = new System.Drawing.Point(7, 3);
-            cmdAccept.Location = new System.Drawing.Point(52, 262);
+            resources.ApplyResources(cmdAccept, "cmdAccept");
             cmdAccept.Name = "cmdAccept";
-            cmdAccept.Size = new System.Drawing.Size(105, 24);
-            cmdAccept.TabIndex = 1;
-            cmdAccept.Text = "Accept";
             cmdAccept.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             cmdAccept.Click += new EventHandler(cmdAccept_Click);
             // 
@@ -281,11 +274,8 @@ namespace AldaDex.NET
             cmdCancel.Cursor = Cursors.Hand;
             cmdCancel.Icon = AldaDex.NET.Properties.Resources.cancelar;
             cmdCancel.IconLocation = new System.Drawing.Point(5, 4);
-            cmdCancel.Location = new System.Drawing.Point(162, 262);
+            resources.ApplyResources(cmdCancel, "cmdCancel");
             cmdCancel.Name = "cmdCancel";
-            cmdCancel.Size = new System.Drawing.Size(105, 24);
-            cmdCancel.TabIndex = 2;
-            cmdCancel.Text = "Cancel";
             cmdCancel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             cmdCancel.Click += new EventHandler(cmdCancel_Click);
             // 
@@ -293,7 +283,7 @@ namespace AldaDex.NET
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(274, 292);
+            resources.ApplyResources(this, "$this");
             Controls.Add(lvColumns);
             Controls.Add(cmdAccept);
             Controls.Add(cmdCancel);
@@ -301,7 +291,6 @@ namespace AldaDex.NET
             Name = "frmListadosColumnas";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Columns";
             Load += new EventHandler(frmListadosColumnas_Load);
             FormClosed += new FormClosedEventHandler(frmListadosColumnas_FormClosed);
             ((ISupportInitialize)lvColumns).EndInit();
