@@ -83,7 +83,7 @@ namespace AldaDex.NET.USB
             resources.ApplyResources(chExport, "chExport");
             chExport.Editable = true;
             this.cmEmpleados.Columns.AddRange(new XPTable.Models.Column[] {
-                chExport, NewColumn(resources, "chCode"), NewColumn(resources, "chName"), NewColumn(resources, "chSurname"), NewColumn(resources, "chCard") });
+                chExport, UsbScreens.NewColumn(resources, "chCode"), UsbScreens.NewColumn(resources, "chName"), UsbScreens.NewColumn(resources, "chSurname"), UsbScreens.NewColumn(resources, "chCard") });
             this.lvEmpleados.ColumnModel = this.cmEmpleados;
             this.lvEmpleados.TableModel = this.tmEmpleados;
             this.lvEmpleados.FullRowSelect = true;
@@ -116,14 +116,6 @@ namespace AldaDex.NET.USB
             this.FormClosed += new FormClosedEventHandler(this.frmEmpleadosExportarUSB_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.lvEmpleados)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        private static XPTable.Models.TextColumn NewColumn(System.ComponentModel.ComponentResourceManager resources, string name)
-        {
-            XPTable.Models.TextColumn column = new XPTable.Models.TextColumn();
-            resources.ApplyResources(column, name);
-            column.Editable = false;
-            return column;
         }
 
         private void LoadEmployees()

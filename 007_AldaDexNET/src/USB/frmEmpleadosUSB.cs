@@ -72,9 +72,9 @@ namespace AldaDex.NET.USB
             InitializeComponent();
             this.ofImportar.InitialDirectory = IniFiles.AppPath;
 
-            bool ok = LoadCombo(this.cmbDepartment, "UBICACIONES");
+            bool ok = UsbScreens.LoadCombo(this.cmbDepartment, "UBICACIONES");
             if (ok)
-                ok = LoadCombo(this.cmbCenter, "CENTROS");
+                ok = UsbScreens.LoadCombo(this.cmbCenter, "CENTROS");
             if (!ok)
                 MessageBox.Show(IDB.Err.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
@@ -126,7 +126,7 @@ namespace AldaDex.NET.USB
             resources.ApplyResources(chImport, "chImport");
             chImport.Editable = true;
             this.cmEmpleados.Columns.AddRange(new XPTable.Models.Column[] {
-                chImport, NewColumn(resources, "chCode"), NewColumn(resources, "chName"), NewColumn(resources, "chSurname"), NewColumn(resources, "chCard") });
+                chImport, UsbScreens.NewColumn(resources, "chCode"), UsbScreens.NewColumn(resources, "chName"), UsbScreens.NewColumn(resources, "chSurname"), UsbScreens.NewColumn(resources, "chCard") });
             this.lvEmpleados.ColumnModel = this.cmEmpleados;
             this.lvEmpleados.TableModel = this.tmEmpleados;
             this.lvEmpleados.FullRowSelect = true;
@@ -155,28 +155,6 @@ namespace AldaDex.NET.USB
             this.FormClosed += new FormClosedEventHandler(this.frmEmpleadosUSB_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.lvEmpleados)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        private static XPTable.Models.TextColumn NewColumn(System.ComponentModel.ComponentResourceManager resources, string name)
-        {
-            XPTable.Models.TextColumn column = new XPTable.Models.TextColumn();
-            resources.ApplyResources(column, name);
-            column.Editable = false;
-            return column;
-        }
-
-        private bool LoadCombo(ZBCommonControls.ComboBox combo, string table)
-        {
-            IDB data = IDB.Create(string.Format("SELECT Codigo, Descripcion FROM {0}{1} ORDER BY Codigo", table, companyId));
-
-            combo.Clear();
-            while (data.Read())
-                combo.AddItem(data.GetString("Codigo") + " - " + data.GetString("Descripcion"), data.GetString("Codigo"));
-            data.CloseReader();
-
-            if (combo.ItemCount > 0)
-                combo.SelectedIndex = 0;
-            return !data.HasErrors;
         }
 
         private void cmdLoadFile_Click(object sender, EventArgs e)

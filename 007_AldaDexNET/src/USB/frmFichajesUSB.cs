@@ -69,7 +69,8 @@ namespace AldaDex.NET.USB
         {
             InitializeComponent();
             this.ofImportar.InitialDirectory = IniFiles.AppPath;
-            this.LoadTerminals();
+            if (!UsbScreens.LoadCombo(this.cmbTerminal, "TERMINALES"))
+                MessageBox.Show(IDB.Err.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void InitializeComponent()
@@ -107,8 +108,8 @@ namespace AldaDex.NET.USB
             resources.ApplyResources(this.cmbTerminal, "cmbTerminal");
 
             this.cmFichajes.Columns.AddRange(new XPTable.Models.Column[] {
-                NewColumn(resources, "chCode"), NewColumn(resources, "chName"), NewColumn(resources, "chDate"), NewColumn(resources, "chTime"),
-                NewColumn(resources, "chState"), NewColumn(resources, "chVerify"), NewColumn(resources, "chWorkcode") });
+                UsbScreens.NewColumn(resources, "chCode"), UsbScreens.NewColumn(resources, "chName"), UsbScreens.NewColumn(resources, "chDate"), UsbScreens.NewColumn(resources, "chTime"),
+                UsbScreens.NewColumn(resources, "chState"), UsbScreens.NewColumn(resources, "chVerify"), UsbScreens.NewColumn(resources, "chWorkcode") });
             this.lvFichajes.ColumnModel = this.cmFichajes;
             this.lvFichajes.TableModel = this.tmFichajes;
             this.lvFichajes.FullRowSelect = true;
@@ -140,29 +141,6 @@ namespace AldaDex.NET.USB
             this.FormClosed += new FormClosedEventHandler(this.frmFichajesUSB_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.lvFichajes)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        private static XPTable.Models.TextColumn NewColumn(System.ComponentModel.ComponentResourceManager resources, string name)
-        {
-            XPTable.Models.TextColumn column = new XPTable.Models.TextColumn();
-            resources.ApplyResources(column, name);
-            column.Editable = false;
-            return column;
-        }
-
-        private void LoadTerminals()
-        {
-            IDB data = IDB.Create(string.Format("SELECT Codigo, Descripcion FROM TERMINALES{0} ORDER BY Codigo", companyId));
-
-            this.cmbTerminal.Clear();
-            while (data.Read())
-                this.cmbTerminal.AddItem(data.GetString("Codigo") + " - " + data.GetString("Descripcion"), data.GetString("Codigo"));
-            data.CloseReader();
-
-            if (this.cmbTerminal.ItemCount > 0)
-                this.cmbTerminal.SelectedIndex = 0;
-            if (data.HasErrors)
-                MessageBox.Show(IDB.Err.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void cmdLoadFile_Click(object sender, EventArgs e)
