@@ -275,6 +275,7 @@ namespace AldaDex.NET
             // Setting rbAttendance above fires its handler, which checks chkValorada. This line
             // clears it again, so a new entry starts unvalued.
             chkValorada.Checked = false;
+            chkOpenDoor.Checked = false;
             newRecord = true;
             if (CleanAll)
             {

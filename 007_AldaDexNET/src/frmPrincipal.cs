@@ -646,6 +646,14 @@ namespace AldaDex.NET
 			// switched while screens opened for it are still open.
 			cmbEmpresas.Enabled = MdiChildren.Length == 1 && MdiChildren[0].Disposing;
 		}
+
+		private void MDI_ControlRemoved(object sender, ControlEventArgs e)
+		{
+			// Mono raises no MdiChildActivate as the last child closes: the selector is unlocked
+			// here once no child window is left.
+			if ( MdiChildren.Length == 0 )
+				cmbEmpresas.Enabled = true;
+		}
 		
 		/// <summary>
 		/// Detectar los cambios en el escritorio sobre todo el tema de resoluciones
@@ -707,7 +715,10 @@ namespace AldaDex.NET
 			// (the IsMdiContainer() method sets base.Control -> MDIClient).
 
 			if(this.IsMdiContainer && e.Control is MdiClient)
+			{
 			   MDI = e.Control as MdiClient;	
+			   MDI.ControlRemoved += new ControlEventHandler(this.MDI_ControlRemoved);
+			}
 		}
 
 		/// <summary>
@@ -2023,6 +2034,7 @@ namespace AldaDex.NET
 			this.Controls.Add(this.mnuPrincipal);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.IsMdiContainer = true;
+			this.KeyPreview = true;
 			this.MainMenuStrip = this.mnuPrincipal;
 			this.MaximizeBox = false;
 			this.Name = "frmPrincipal";

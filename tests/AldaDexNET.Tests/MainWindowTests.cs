@@ -166,7 +166,9 @@ namespace AldaDexNET.Tests
                     {
                         if (opens[i, 0] == "Ctrl+Alt+Q")
                         {
-                            MainSixUi.Call(main, "frmPrincipal_KeyDown", main, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.Q));
+                            // The key reaches the focused picker first, as a typed key does.
+                            Message key = Message.Create(main.cmbEmpresas.Handle, 0x100, (IntPtr)(int)(Keys.Control | Keys.Alt | Keys.Q), IntPtr.Zero);
+                            MainSixUi.Call(main.cmbEmpresas, "ProcessKeyMessage", new object[] { key });
                         }
                         else if (opens[i, 0].StartsWith("cmd"))
                         {
@@ -179,11 +181,14 @@ namespace AldaDexNET.Tests
                         Application.DoEvents();
                         opened.AddRange(answer.Forms);
                         opened.AddRange(main.MdiChildren.Select(child => child.GetType().Name));
+                        // The company can't be switched while a screen is open, and can again once they are closed.
+                        Assert.True(main.MdiChildren.Length == 0 || !main.cmbEmpresas.Enabled, opens[i, 0] + " open");
                         foreach (Form child in main.MdiChildren)
                         {
                             child.Close();
                         }
                         Application.DoEvents();
+                        Assert.True(main.cmbEmpresas.Enabled, opens[i, 0] + " closed");
                     }
                     Assert.True(opened.Contains(opens[i, 1]), opens[i, 0] + " opened " + string.Join(", ", opened));
                 }

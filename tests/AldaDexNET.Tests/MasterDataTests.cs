@@ -167,6 +167,18 @@ namespace AldaDexNET.Tests
             try
             {
                 SaveThenDelete(form, "INCIDENCIAS", "91", "091");
+
+                // A new incidence made after loading one that opens the door starts unticked.
+                Assert.True(IDB.Save("INCIDENCIASM6", new string[] { "Codigo", "Descripcion", "Apertura" }, new string[] { "092", "Door", "1" }), IDB.Err.Description);
+                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "092";
+                MainSixUi.Click(form, "txtCode_Leave");
+                Assert.True(MainSixUi.Field<CheckBox>(form, "chkOpenDoor").Checked);
+                MainSixUi.Click(form, "cmdNew_Click");
+                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "093";
+                MainSixUi.Click(form, "txtCode_Leave");
+                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "No door";
+                MainSixUi.Click(form, "cmdSave_Click");
+                Assert.Equal(0, IDB.Scalar("SELECT Apertura FROM INCIDENCIASM6 WHERE Codigo = '093'"));
             }
             finally
             {
