@@ -70,8 +70,8 @@ namespace AldaDex.NET.Help
 			// The program's own assembly, also when another process hosts the window.
 			System.Reflection.AssemblyName program = typeof(frmAcercaDe).Assembly.GetName();
 			this.lblProducto.Text = program.Name;
-			this.lblVersion.Text = "Version " + program.Version;
-			this.lblVersionBD.Text = "Database version " + BD.BDTables.Manager.LastVersionString;
+			this.lblVersion.Text = string.Format(AldaDex.NET.Idioma.Miscelanea.Version, program.Version);
+			this.lblVersionBD.Text = string.Format(AldaDex.NET.Idioma.Miscelanea.DatabaseVersion, BD.BDTables.Manager.LastVersionString);
 			this.lblWeb.Text = IniFiles.ReadKey(IniFiles.AppPath + "Data.ini", "Background", "Web", string.Empty);
 		}
 

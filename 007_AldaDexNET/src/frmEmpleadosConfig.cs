@@ -199,7 +199,7 @@ namespace AldaDex.NET
             }
             if (fields.Count == 0 || employees.Count == 0)
             {
-                lblResultado.Text = "Tick at least one setting and one employee.";
+                lblResultado.Text = AldaDex.NET.Idioma.MessageBoxText.TickSettingAndEmployee;
                 return -1;
             }
             UseWaitCursor = true;
@@ -212,14 +212,14 @@ namespace AldaDex.NET
                 if (!IDB.Save("EMPLEADOS" + companyId, fields.ToArray(), parameters.ToArray(), "Codigo = @p" + values.Count))
                 {
                     UseWaitCursor = false;
-                    lblResultado.Text = String.Format("Settings applied to {0} of {1} employees.", updated, employees.Count);
+                    lblResultado.Text = String.Format(AldaDex.NET.Idioma.MessageBoxText.SettingsAppliedPartly, updated, employees.Count);
                     MessageBox.Show(IDB.Err.Description, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return -1;
                 }
                 updated++;
             }
             UseWaitCursor = false;
-            lblResultado.Text = String.Format("Settings applied to {0} employees.", updated);
+            lblResultado.Text = String.Format(AldaDex.NET.Idioma.MessageBoxText.SettingsApplied, updated);
             return updated;
         }
         private void chkAll_CheckedChanged(object sender, EventArgs e)

@@ -86,6 +86,31 @@ namespace AldaDexNET.Tests
         }
 
         [Fact]
+        public void Spanish_TheMainWindowAndItsMessagesComeFromTheSpanishResources()
+        {
+            // A main window left by another test was built in English.
+            MainSixUi.Dispose(frmPrincipal.GetInstance(), "Instance");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es-MX");
+            frmPrincipal main = null;
+            try
+            {
+                main = frmPrincipal.GetInstance();
+                Assert.Equal("Archivo", MainSixUi.Field<ToolStripMenuItem>(main, "mnuArchivo").Text);
+                Assert.Equal("Empleados", MainSixUi.Field<ZBCommonControls.Button>(main, "cmdEmpleados").Text);
+                Assert.Equal("Debe elegir una empresa.", MainSixUi.Message("MustChooseCompany"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+                if (main != null)
+                {
+                    MainSixUi.Dispose(main, "Instance");
+                }
+            }
+        }
+
+        [Fact]
         public void MainWindowLoad_RunsTheAutomaticBackupWhenConfBackAsksForOneAtStart()
         {
             BdTestDatabase.NewCompany("M6P");

@@ -128,6 +128,33 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to {0} employees exported.
+        /// </summary>
+        internal static string EmployeesExported {
+            get {
+                return ResourceManager.GetString("EmployeesExported", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} employees were already there and were ignored.
+        /// </summary>
+        internal static string EmployeesIgnored {
+            get {
+                return ResourceManager.GetString("EmployeesIgnored", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} employees imported.
+        /// </summary>
+        internal static string EmployeesImported {
+            get {
+                return ResourceManager.GetString("EmployeesImported", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to File not found.
         /// </summary>
         internal static string FileNotFound {
@@ -200,11 +227,38 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Settings applied to {0} employees.
+        /// </summary>
+        internal static string SettingsApplied {
+            get {
+                return ResourceManager.GetString("SettingsApplied", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Settings applied to {0} of {1} employees.
+        /// </summary>
+        internal static string SettingsAppliedPartly {
+            get {
+                return ResourceManager.GetString("SettingsAppliedPartly", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to The terminal model does not match the connected device.
         /// </summary>
         internal static string TerminalModelMissmatch {
             get {
                 return ResourceManager.GetString("TerminalModelMissmatch", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tick at least one setting and one employee.
+        /// </summary>
+        internal static string TickSettingAndEmployee {
+            get {
+                return ResourceManager.GetString("TickSettingAndEmployee", resourceCulture);
             }
         }
         

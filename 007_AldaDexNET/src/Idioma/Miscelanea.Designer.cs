@@ -128,6 +128,15 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Database version {0}
+        /// </summary>
+        internal static string DatabaseVersion {
+            get {
+                return ResourceManager.GetString("DatabaseVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Department.
         /// </summary>
         internal static string Department {
@@ -367,6 +376,15 @@ namespace AldaDex.NET.Idioma {
         internal static string Supervisor {
             get {
                 return ResourceManager.GetString("Supervisor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Version {0}
+        /// </summary>
+        internal static string Version {
+            get {
+                return ResourceManager.GetString("Version", resourceCulture);
             }
         }
     }

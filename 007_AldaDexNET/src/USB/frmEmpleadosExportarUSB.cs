@@ -181,7 +181,7 @@ namespace AldaDex.NET.USB
                 return;
             }
 
-            MessageBox.Show(string.Format("{0} employees exported.", list.Count), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(AldaDex.NET.Idioma.MessageBoxText.EmployeesExported, list.Count), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void cmdCancel_Click(object sender, EventArgs e)

@@ -252,9 +252,9 @@ namespace AldaDex.NET.USB
                 imported++;
             }
 
-            string text = string.Format("{0} employees imported.", imported);
+            string text = string.Format(AldaDex.NET.Idioma.MessageBoxText.EmployeesImported, imported);
             if (ignored > 0)
-                text += '\r' + string.Format("{0} employees were already there and were ignored.", ignored);
+                text += '\r' + string.Format(AldaDex.NET.Idioma.MessageBoxText.EmployeesIgnored, ignored);
             MessageBox.Show(text, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             this.tmEmpleados.Rows.Clear();
