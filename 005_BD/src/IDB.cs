@@ -952,7 +952,7 @@ namespace BD
                 return null;
             using (MemoryStream stream = new MemoryStream())
             {
-                image.Save(stream, ImageFormat.Jpeg);
+                image.Save(stream, ImageFormat.Png);
                 return stream.ToArray();
             }
         }

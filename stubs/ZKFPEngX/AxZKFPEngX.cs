@@ -8,7 +8,8 @@
 //   is missing, and 3 when SensorIndex is not 0 (there is one sensor).
 // - BeginEnroll takes three finger presses, one every PressInterval milliseconds on a Windows Forms
 //   timer (so a message loop must run, e.g. Application.DoEvents in a test): each raises
-//   OnFeatureInfo with quality 0, EnrollIndex counting down 3, 2, 1 and IsRegister true. Then
+//   OnFeatureInfo with quality 0, EnrollIndex counting the presses 1, 2, 3 (the caller shows
+//   4 - EnrollIndex captures left) and IsRegister true. Then
 //   OnEnroll follows, with actionResult true and aTemplate = the file's bytes (a byte[]), or with
 //   actionResult false and no template when the file is empty or gone by then.
 // - EncodeTemplate1 / EncodeTemplate / GetTemplateAsString give a template as Base64 text, so the
@@ -144,7 +145,7 @@ namespace AxZKFPEngXControl
                 return;
             }
             this.isRegister = true;
-            this.enrollIndex = EnrollPresses;
+            this.enrollIndex = 0;
             this.lastPress = 0;
             this.pressTimer.Start();
         }
@@ -213,14 +214,14 @@ namespace AxZKFPEngXControl
 
         private void pressTimer_Tick(object sender, EventArgs e)
         {
-            if (this.enrollIndex > 0)
+            if (this.enrollIndex < EnrollPresses)
             {
                 this.lastPress++;
+                this.enrollIndex++;
                 if (this.OnFeatureInfo != null)
                 {
                     this.OnFeatureInfo(this, new IZKFPEngXEvents_OnFeatureInfoEvent(0));
                 }
-                this.enrollIndex--;
                 return;
             }
 

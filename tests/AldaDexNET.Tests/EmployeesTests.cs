@@ -179,7 +179,8 @@ namespace AldaDexNET.Tests
                 Assert.Equal("0000000077", dr.GetString("Tarjeta"));
                 Assert.Equal("01", dr.GetString("IdUbicacion"));
                 Assert.Equal("02", dr.GetString("IdCentro"));
-                Assert.NotNull(dr.GetFoto("Foto"));
+                // The transparent photo comes back transparent, not as a black square.
+                Assert.Equal(0, ((Bitmap)dr.GetFoto("Foto")).GetPixel(0, 0).A);
                 dr.CloseReader();
                 Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM EMPLEADOS_ACCESOEM1 WHERE IdEmpleado = '00007' AND IdTerminal = '001' AND TieneAcceso = 1"));
                 // Terminal 002 has Tipo 2: access is forced on.
@@ -323,12 +324,16 @@ namespace AldaDexNET.Tests
                 Control fingerprint = Find<Control>(form, "fingerprint1");
                 // Right middle finger (2), algorithm 10 (the default).
                 Find<ZBCommonControls.ComboBox>(fingerprint, "m_cmbFingerprints").SelectedIndex = 2;
+                // What the screen shows after each press: 3, 2, then 1 capture left.
+                List<string> shown = new List<string>();
+                Find<AxZKFPEngXControl.AxZKFPEngX>(fingerprint, "m_biokey").OnFeatureInfo += (sender, e) => shown.Add(Find<ZBTextBox>(fingerprint, "txtHuella").Text.Split(' ')[0]);
                 using (ModalAnswerer answerer = new ModalAnswerer(DialogResult.OK))
                 {
                     Click(Find<ZBCommonControls.Button>(fingerprint, "cmdHuellaAlta"));
                     Pump(() => answerer.Seen.Count > 0, 5000);
                     Assert.Single(answerer.Seen);
                 }
+                Assert.Equal(new string[] { "3", "2", "1" }, shown);
                 form.SaveMethod();
 
                 Assert.Equal(Convert.ToBase64String(template), IDB.Create("SELECT Cadena FROM EMPLEADOS_HUELLASEM5 WHERE IdEmpleado = '00001' AND Dedo = 2 AND Algoritmo = 10").GetStringOfFirstRow("Cadena"));

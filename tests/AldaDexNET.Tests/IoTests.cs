@@ -58,6 +58,10 @@ namespace AldaDexNET.Tests
                 Table fileCompanies = Field<Table>(restoreForm, "tblEmpresas");
                 Assert.Equal(1, fileCompanies.TableModel.Rows.Count);
                 fileCompanies.TableModel.Rows[0].Cells[3].Text = "IO2";
+                // Without the groups that bring System, the backup's EMPRESAS row is not restored over the new company's.
+                TableModel groups = Field<Table>(restoreForm, "tblGrupos").TableModel;
+                for (int i = 0; i < groups.Rows.Count; i++)
+                    groups.Rows[i].Cells[0].Checked &= !BDTables.Manager.GetDependenciesByGroup((DbGroup)groups.Rows[i].Tag).Contains(DbGroup.System);
                 using (UpdateWaiter waiter = new UpdateWaiter())
                 {
                     Assert.True(ModalCloser.Run(() => (bool)Call(restoreForm, "Restore"), DialogResult.OK));
@@ -71,7 +75,8 @@ namespace AldaDexNET.Tests
 
             Assert.Equal(Rows("EMPLEADOSIO1"), Rows("EMPLEADOSIO2"));
             Assert.Equal(Rows("FICHAJESIO1"), Rows("FICHAJESIO2"));
-            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'IO2'"));
+            // The new company gets the Companies screen's defaults.
+            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'IO2' AND EtiquetaCentro = 'Centre' AND EtiquetaUbicacion = 'Department' AND BorrarFichajes = 1"));
         }
 
         [Fact]
@@ -99,7 +104,7 @@ namespace AldaDexNET.Tests
                 form.Close();
             }
 
-            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'IO3' AND Descripcion = 'Transferred'"));
+            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'IO3' AND Descripcion = 'Transferred' AND EtiquetaCentro = 'Centre' AND EtiquetaUbicacion = 'Department' AND BorrarFichajes = 1"));
             Assert.Equal(2, IDB.Scalar("SELECT COUNT(*) FROM EMPLEADOSIO1"));
             Assert.Equal(Rows("EMPLEADOSIO1"), Rows("EMPLEADOSIO3"));
             Assert.Equal(Rows("FICHAJESIO1"), Rows("FICHAJESIO3"));

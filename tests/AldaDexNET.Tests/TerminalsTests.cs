@@ -163,6 +163,24 @@ namespace AldaDexNET.Tests
                 "Punch\t99\t2026-12-01 08:05:00\t1\t0\t0",
             });
 
+            frmComunicaciones form = Download();
+            Assert.Equal(1, form.ChecksSaved);
+            Assert.Equal(1, form.ChecksUnknownEmployee);
+            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM FICHAJESTE8 WHERE IdEmpleado = '00012' AND Fecha = '20261201' AND Hora = '080000' AND IdTerminal = '001' AND IdIncidencia = '000'"));
+            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM FICHAJESTE8"));
+            // The punch of an unknown employee was not stored, so the terminal's log stays.
+            Assert.Contains("Punch\t99\t2026-12-01 08:05:00\t1\t0\t0", File.ReadAllLines(Path.Combine(folder, "127.0.0.8_4370.txt")));
+
+            // Once every punch is stored or already there, the company's setting clears the log.
+            Assert.True(IDB.Save("EMPLEADOSTE8", new string[] { "Codigo", "Nombre" }, new string[] { "00099", "Eva" }), IDB.Err.Description);
+            form = Download();
+            Assert.Equal(1, form.ChecksSaved);
+            Assert.Equal(1, form.ChecksAlreadyInDB);
+            Assert.DoesNotContain(File.ReadAllLines(Path.Combine(folder, "127.0.0.8_4370.txt")), line => line.StartsWith("Punch"));
+        }
+
+        private static frmComunicaciones Download()
+        {
             frmComunicaciones form = frmComunicaciones.GetInstance();
             try
             {
@@ -176,13 +194,7 @@ namespace AldaDexNET.Tests
                 form.Dispose();
                 SetStatic(typeof(frmComunicaciones), "Instance", null);
             }
-
-            Assert.Equal(1, form.ChecksSaved);
-            Assert.Equal(1, form.ChecksUnknownEmployee);
-            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM FICHAJESTE8 WHERE IdEmpleado = '00012' AND Fecha = '20261201' AND Hora = '080000' AND IdTerminal = '001' AND IdIncidencia = '000'"));
-            Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM FICHAJESTE8"));
-            // The company deletes downloaded punches, so the terminal's log is cleared.
-            Assert.DoesNotContain(File.ReadAllLines(Path.Combine(folder, "127.0.0.8_4370.txt")), line => line.StartsWith("Punch"));
+            return form;
         }
 
         [Fact]
@@ -222,7 +234,8 @@ namespace AldaDexNET.Tests
             {
                 Get<RadioButton>(form, "rbOtherTime").Checked = true;
                 Get<DateTimePicker>(form, "dtpDate").Value = new DateTime(2030, 1, 2);
-                Get<ZBCommonControls.DateUpDown>(form, "udTime").Value = new TimeSpan(10, 0, 0);
+                // 10:00 as shown, with the seconds the box started with hidden behind it.
+                Get<ZBCommonControls.DateUpDown>(form, "udTime").Value = new TimeSpan(10, 0, 18);
                 Call(form, "cmdAccept_Click", null, EventArgs.Empty);
             }
             finally
@@ -236,7 +249,8 @@ namespace AldaDexNET.Tests
             int year = 0, month = 0, day = 0, hour = 0, minute = 0, second = 0;
             Assert.True(zk.GetDeviceTime(1, ref year, ref month, ref day, ref hour, ref minute, ref second));
             zk.Disconnect();
-            Assert.Equal(new DateTime(2030, 1, 2, 10, 0, 0), new DateTime(year, month, day, hour, minute, 0));
+            // The stand-in's clock has run on for the test's own few seconds since.
+            Assert.InRange((new DateTime(year, month, day, hour, minute, second) - new DateTime(2030, 1, 2, 10, 0, 0)).TotalSeconds, 0, 5);
         }
 
         [Fact]

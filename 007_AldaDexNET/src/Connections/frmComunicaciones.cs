@@ -303,7 +303,7 @@ namespace AldaDex.NET.Connections
 		/// <summary>
 		/// Reads the terminal's punches and saves each through CheckManagement (display date and
 		/// time; the work code is the incidence). The log is cleared afterwards only when the
-		/// company deletes downloaded punches and none failed to save.
+		/// company deletes downloaded punches and every punch read was saved or already stored.
 		/// </summary>
 		private bool DownloadChecks(TerminalInfo t, CheckManagement checks)
 		{
@@ -320,6 +320,7 @@ namespace AldaDex.NET.Connections
 			int workCode = 0;
 			int read = 0;
 			int failed = 0;
+			int unknown = 0;
 			while (Zk.SSR_GetGeneralLogData(n, out enroll, out verify, out inOut, out year, out month, out day, out hour, out minute, out second, ref workCode))
 			{
 				DateTime when = new DateTime(year, month, day, hour, minute, second);
@@ -337,6 +338,7 @@ namespace AldaDex.NET.Connections
 						break;
 					case SaveResult.EmployeeNotExists:
 						ChecksUnknownEmployee++;
+						unknown++;
 						break;
 					default:
 						ChecksWithError++;
@@ -352,7 +354,8 @@ namespace AldaDex.NET.Connections
 				Log(t.Code, IDB.Err.Description);
 				return false;
 			}
-			if (checks.MustDeleteChecks && !Zk.ClearGLog(n))
+			// Punches of employees not in the database stay on the terminal.
+			if (checks.MustDeleteChecks && unknown == 0 && !Zk.ClearGLog(n))
 			{
 				Log(t.Code, Idioma.MessageBoxText.ConnectionError);
 				return false;

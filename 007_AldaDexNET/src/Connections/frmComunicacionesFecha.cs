@@ -178,7 +178,8 @@ namespace AldaDex.NET.Connections
 					else
 					{
 						DateTime when = dtpDate.Value.Date + udTime.Value;
-						done = Zk.SetDeviceTime2(n, when.Year, when.Month, when.Day, when.Hour, when.Minute, when.Second);
+						// The box shows hours and minutes only: the seconds sent are 0.
+						done = Zk.SetDeviceTime2(n, when.Year, when.Month, when.Day, when.Hour, when.Minute, 0);
 					}
 					lstLog.Items.Add(t.Code + ": " + (done ? "date and time set" : Idioma.MessageBoxText.ConnectionError));
 				}

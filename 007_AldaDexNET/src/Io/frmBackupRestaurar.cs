@@ -279,7 +279,7 @@ namespace AldaDex.NET.Io
 
         /// <summary>
         /// Makes the destination company when it does not exist yet, as frmEmpresas does: its
-        /// EMPRESAS row, then all its tables, so the groups not restored are there too.
+        /// EMPRESAS row with New's defaults, then all its tables, so the groups not restored are there too.
         /// </summary>
         private bool CreateCompany(string code, string description)
         {
@@ -287,7 +287,8 @@ namespace AldaDex.NET.Io
             {
                 return true;
             }
-            return IDB.Save("EMPRESAS", new string[] { "Codigo", "Descripcion" }, new string[] { code, description })
+            return IDB.Save("EMPRESAS", new string[] { "Codigo", "Descripcion", "EtiquetaUbicacion", "EtiquetaCentro", "BorrarFichajes" },
+                new string[] { code, description, AldaDex.NET.Idioma.Miscelanea.Department, AldaDex.NET.Idioma.Miscelanea.Center, Utils.Conversor.BoolToString(true) })
                 && BDTables.CreateTables(code);
         }
 

@@ -236,8 +236,9 @@ namespace AldaDex.NET.Io
             this.cmdTraspasar.Enabled = false;
             this.pbProgreso.Visible = true;
             this.Refresh();
-            // A new destination is made as frmEmpresas makes a company: its row, then its tables.
-            if (isNew && !(IDB.Save("EMPRESAS", new string[] { "Codigo", "Descripcion" }, new string[] { destination, this.txtDescripcion.Text.Trim() })
+            // A new destination is made as frmEmpresas makes a company: its row with New's defaults, then its tables.
+            if (isNew && !(IDB.Save("EMPRESAS", new string[] { "Codigo", "Descripcion", "EtiquetaUbicacion", "EtiquetaCentro", "BorrarFichajes" },
+                new string[] { destination, this.txtDescripcion.Text.Trim(), AldaDex.NET.Idioma.Miscelanea.Department, AldaDex.NET.Idioma.Miscelanea.Center, Utils.Conversor.BoolToString(true) })
                 && BDTables.CreateTables(destination)))
             {
                 this.errors.Add(IDB.Err.Description);
