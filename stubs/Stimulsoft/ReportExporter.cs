@@ -149,20 +149,26 @@ namespace Stimulsoft.Report
         }
 
         /// <summary>
-        /// A PDF of A4 pages in Courier 8 pt, one fixed-pitch line a row, the title on each page and
-        /// the "Page n Of m" line at the bottom.
+        /// A PDF of A4 pages in Courier, one fixed-pitch line a row, the title on each page and
+        /// the "Page n Of m" line at the bottom. The font is 8 pt, or smaller where the widest line
+        /// needs it to fit the page, so every column reaches the file.
         /// </summary>
         private static void WritePdf(RenderedReport report, Stream stream, bool landscape)
         {
-            const double fontSize = 8;
-            const double lineHeight = 10;
             const double margin = 36;
             double pageWidth = landscape ? 842 : 595;
             double pageHeight = landscape ? 595 : 842;
-            int linesPerPage = (int)((pageHeight - 2 * margin) / lineHeight) - 2;
-            int charsPerLine = (int)((pageWidth - 2 * margin) / (fontSize * 0.6));
-
             List<string> lines = report.GetAlignedLines(true);
+            int widest = 1;
+            foreach (string line in lines)
+            {
+                widest = Math.Max(widest, line.Length);
+            }
+            // A Courier character is 0.6 of the font size wide.
+            double fontSize = Math.Min(8, (pageWidth - 2 * margin) / (0.6 * widest));
+            double lineHeight = fontSize * 1.25;
+            int linesPerPage = (int)((pageHeight - 2 * margin) / lineHeight) - 2;
+
             List<List<string>> pages = new List<List<string>>();
             for (int i = 0; i < lines.Count || pages.Count == 0; i += linesPerPage)
             {
@@ -203,7 +209,7 @@ namespace Stimulsoft.Report
                 content.Append(Number(margin)).Append(' ').Append(Number(pageHeight - margin - fontSize)).Append(" Td\n");
                 foreach (string line in pages[p])
                 {
-                    content.Append('(').Append(PdfText(Cut(line, charsPerLine))).Append(") '\n");
+                    content.Append('(').Append(PdfText(line)).Append(") '\n");
                 }
                 content.Append("ET\nBT /F1 ").Append(Number(fontSize)).Append(" Tf ");
                 content.Append(Number(margin)).Append(' ').Append(Number(margin / 2)).Append(" Td (");
@@ -228,11 +234,6 @@ namespace Stimulsoft.Report
 
             pdf.WriteTo(stream);
             stream.Flush();
-        }
-
-        private static string Cut(string line, int length)
-        {
-            return line.Length > length ? line.Substring(0, length) : line;
         }
 
         private static string Number(double value)

@@ -45,8 +45,11 @@ namespace Stimulsoft.Report
         {
             base.OnPrintPage(e);
 
+            // Drawn in points: Mono's printer graphics place text in points whatever the page unit,
+            // so text, lines and text boxes meet only there. The margins are in hundredths of an inch.
             Graphics g = e.Graphics;
-            RectangleF bounds = e.MarginBounds;
+            g.PageUnit = GraphicsUnit.Point;
+            RectangleF bounds = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
             float lineHeight = textFont.GetHeight(g);
             float headingHeight = titleFont.GetHeight(g) + lineHeight * (report.HeadingLines.Count + 2);
             int rowsPerPage = Math.Max(1, (int)((bounds.Height - headingHeight - 2 * lineHeight) / lineHeight));

@@ -149,8 +149,8 @@ namespace Stimulsoft.Report
         }
 
         /// <summary>
-        /// True shows the pages in a print preview, from which the user prints (where no printer is
-        /// installed, the pages are shown as images); false sends them to the default printer.
+        /// True asks for the printer in the print dialog and sends the pages to it (where no printer
+        /// is installed, the pages are shown as images); false sends them to the default printer.
         /// </summary>
         public void Print(bool showPrintDialog)
         {
@@ -173,11 +173,13 @@ namespace Stimulsoft.Report
                     return;
                 }
 
-                using (PrintPreviewDialog preview = new PrintPreviewDialog())
+                using (PrintDialog dialog = new PrintDialog())
                 {
-                    preview.Document = document;
-                    preview.Text = document.DocumentName;
-                    preview.ShowDialog();
+                    dialog.Document = document;
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        document.Print();
+                    }
                 }
             }
         }

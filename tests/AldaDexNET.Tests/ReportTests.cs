@@ -249,6 +249,33 @@ namespace AldaDexNET.Tests
         }
 
         [Fact]
+        public void Print_SendsTheRowsToThePrinterChosenInThePrintDialog()
+        {
+            frmListadosConfig config = OpenConfig(2);
+            Field<ZBCommonControls.ComboBox>(config, "cmbEmployeeFrom").SelectItem("00002");
+            SetRange(config, new DateTime(2026, 11, 2), new DateTime(2026, 11, 3));
+            View(config);
+            // The PDF printer that setup.sh makes the default writes each job into ~/PDF.
+            DirectoryInfo folder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            Func<FileInfo> printed = () => folder.Exists ? folder.GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime >= start && f.Length > 0) : null;
+
+            using (WhenModal(f => f.Modal && f.AcceptButton != null, f => ((Button)f.AcceptButton).PerformClick()))
+            {
+                Click(frmStimmSoft.GetInstance(), "cmdPrint_Click");
+            }
+            Pump(() => printed() != null);
+            Thread.Sleep(1000);
+
+            System.Diagnostics.Process gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -sDEVICE=txtwrite -o - \"" + printed().FullName + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = gs.StandardOutput.ReadToEnd();
+            gs.WaitForExit();
+            Assert.Contains("Luis Gil", text);
+            Assert.Contains("13:00:00", text);
+        }
+
+        [Fact]
         public void ColumnsDialog_HidesTheColumnsTheUserUnticks()
         {
             frmListadosConfig config = OpenConfig(0);
