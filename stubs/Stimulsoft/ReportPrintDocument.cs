@@ -22,6 +22,7 @@ namespace Stimulsoft.Report
         private int pageNumber;
         private int pageCount;
         private float[] widths;
+        private float scale;
         private readonly bool landscape;
 
         public ReportPrintDocument(RenderedReport report, bool landscape)
@@ -45,18 +46,26 @@ namespace Stimulsoft.Report
         {
             base.OnPrintPage(e);
 
-            // Drawn in points: Mono's printer graphics place text in points whatever the page unit,
-            // so text, lines and text boxes meet only there. The margins are in hundredths of an inch.
+            // Measured and drawn in points: Mono's printer graphics place text in points whatever
+            // the page unit, so text, lines and text boxes meet only there. The margins are in
+            // hundredths of an inch. A report wider than the page is drawn smaller as a whole, so
+            // that every column is printed whole.
             Graphics g = e.Graphics;
             g.PageUnit = GraphicsUnit.Point;
-            RectangleF bounds = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
+            g.ResetTransform();
+            if (widths == null)
+            {
+                widths = MeasureColumns(g, e.MarginBounds.Width * 0.72f);
+            }
+            g.ScaleTransform(scale, scale);
+            float points = 0.72f / scale;
+            RectangleF bounds = new RectangleF(e.MarginBounds.X * points, e.MarginBounds.Y * points, e.MarginBounds.Width * points, e.MarginBounds.Height * points);
             float lineHeight = textFont.GetHeight(g);
             float headingHeight = titleFont.GetHeight(g) + lineHeight * (report.HeadingLines.Count + 2);
             int rowsPerPage = Math.Max(1, (int)((bounds.Height - headingHeight - 2 * lineHeight) / lineHeight));
 
-            if (widths == null)
+            if (pageCount == 0)
             {
-                widths = MeasureColumns(g, bounds.Width);
                 int lines = report.Rows.Count + report.FooterLines.Count;
                 pageCount = Math.Max(1, (lines + rowsPerPage - 1) / rowsPerPage);
             }
@@ -139,14 +148,14 @@ namespace Stimulsoft.Report
         }
 
         /// <summary>
-        /// Each column as wide as its widest text; when they do not fit, all are narrowed alike.
+        /// Each column as wide as its widest text, in points; when they do not fit the available
+        /// width, scale shrinks the whole drawing alike.
         /// </summary>
         private float[] MeasureColumns(Graphics g, float available)
         {
             int count = report.Columns.Count;
             float[] result = new float[count];
-            float total = 0;
-            float room = available - ColumnGap * count;
+            float total = ColumnGap * count;
 
             for (int i = 0; i < count; i++)
             {
@@ -158,15 +167,7 @@ namespace Stimulsoft.Report
                 total += result[i];
             }
 
-            if (total > room && room > 0)
-            {
-                float scale = room / total;
-                for (int i = 0; i < count; i++)
-                {
-                    result[i] *= scale;
-                }
-            }
-
+            scale = Math.Min(1f, available / total);
             return result;
         }
 
