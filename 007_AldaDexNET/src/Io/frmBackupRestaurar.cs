@@ -280,8 +280,9 @@ namespace AldaDex.NET.Io
         /// <summary>
         /// Makes the destination company when it does not exist yet, as frmEmpresas does: its
         /// EMPRESAS row with New's defaults, then all its tables, so the groups not restored are there too.
+        /// The company transfer makes its new destination through it as well.
         /// </summary>
-        private bool CreateCompany(string code, string description)
+        internal static bool CreateCompany(string code, string description)
         {
             if (BDTables.Manager.LoadCompanies().Contains(code))
             {

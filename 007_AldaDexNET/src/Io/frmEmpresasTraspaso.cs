@@ -237,9 +237,7 @@ namespace AldaDex.NET.Io
             this.pbProgreso.Visible = true;
             this.Refresh();
             // A new destination is made as frmEmpresas makes a company: its row with New's defaults, then its tables.
-            if (isNew && !(IDB.Save("EMPRESAS", new string[] { "Codigo", "Descripcion", "EtiquetaUbicacion", "EtiquetaCentro", "BorrarFichajes" },
-                new string[] { destination, this.txtDescripcion.Text.Trim(), AldaDex.NET.Idioma.Miscelanea.Department, AldaDex.NET.Idioma.Miscelanea.Center, Utils.Conversor.BoolToString(true) })
-                && BDTables.CreateTables(destination)))
+            if (isNew && !frmBackupRestaurar.CreateCompany(destination, this.txtDescripcion.Text.Trim()))
             {
                 this.errors.Add(IDB.Err.Description);
             }
