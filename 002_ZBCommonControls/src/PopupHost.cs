@@ -33,6 +33,7 @@ namespace ZBCommonControls
                 at.Y = Math.Max(screen.Top, owner.PointToScreen(Point.Empty).Y - this.Height);
             }
             this.Location = at;
+            this.shownUnder = owner;
             Form ownerForm = owner.FindForm();
             if (ownerForm != null && this.Owner != ownerForm)
             {
@@ -42,6 +43,8 @@ namespace ZBCommonControls
             Activate();
             this.Controls[0].Focus();
         }
+
+        private Control shownUnder;
 
         /// <summary>When the window was last hidden: a click on the owner that closed it must not reopen it.</summary>
         public DateTime HiddenAt { get; private set; }
@@ -72,6 +75,8 @@ namespace ZBCommonControls
             if (!e.Handled && e.KeyCode == Keys.Escape)
             {
                 Hide();
+                // The keyboard goes back to the control the window was shown under.
+                this.shownUnder.Focus();
                 e.Handled = true;
             }
         }

@@ -38,7 +38,9 @@ namespace AldaDex.NET
 				{
 					Thread.CurrentThread.CurrentUICulture = Utility.UserSettings.UserSettings.CurrentCulture;
 					frmPrincipal.ChangeLanguage = false;
-					frmPrincipal.Open();
+					// A closed main window is disposed, with the popups it owns, before the next opens.
+					using (frmPrincipal.GetInstance())
+						frmPrincipal.Open();
 				}
 				while (frmPrincipal.ChangeLanguage);
 			}

@@ -60,8 +60,11 @@ namespace Stimulsoft.Report
             g.ScaleTransform(scale, scale);
             float points = 0.72f / scale;
             RectangleF bounds = new RectangleF(e.MarginBounds.X * points, e.MarginBounds.Y * points, e.MarginBounds.Width * points, e.MarginBounds.Height * points);
-            float lineHeight = textFont.GetHeight(g);
-            float headingHeight = titleFont.GetHeight(g) + lineHeight * (report.HeadingLines.Count + 2);
+            // Heights as the text is drawn: on Mono's printer graphics text stands taller than
+            // Font.GetHeight tells.
+            float lineHeight = g.MeasureString("Ag", textFont).Height;
+            float titleHeight = g.MeasureString(report.Title, titleFont).Height;
+            float headingHeight = titleHeight + lineHeight * (report.HeadingLines.Count + 2);
             int rowsPerPage = Math.Max(1, (int)((bounds.Height - headingHeight - 2 * lineHeight) / lineHeight));
 
             if (pageCount == 0)
@@ -73,7 +76,7 @@ namespace Stimulsoft.Report
             pageNumber++;
             float y = bounds.Top;
             g.DrawString(report.Title, titleFont, Brushes.Black, bounds.Left, y);
-            y += titleFont.GetHeight(g);
+            y += titleHeight;
             foreach (string line in report.HeadingLines)
             {
                 g.DrawString(line, textFont, Brushes.Black, bounds.Left, y);

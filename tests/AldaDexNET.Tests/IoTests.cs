@@ -195,6 +195,7 @@ namespace AldaDexNET.Tests
     /// </summary>
     internal sealed class UpdateWaiter : IDisposable
     {
+        private readonly ThisThreadContext context = new ThisThreadContext();
         private bool finished;
 
         public UpdateWaiter()
@@ -221,6 +222,48 @@ namespace AldaDexNET.Tests
         public void Dispose()
         {
             BDTables.Manager.UpdateDatabaseFinished -= this.Finished;
+            this.context.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// While it lives, what is posted to this thread's context (a BackgroundWorker's completion)
+    /// runs in this thread's message loop. Mono's WindowsFormsSynchronizationContext runs it on the
+    /// thread that made the first control, which may be another test's thread.
+    /// </summary>
+    internal sealed class ThisThreadContext : System.Threading.SynchronizationContext, IDisposable
+    {
+        private readonly System.Threading.SynchronizationContext previous = Current;
+        private readonly Control control = new Control();
+
+        public ThisThreadContext()
+        {
+            this.control.CreateControl();
+            // A new control would put Mono's own context back.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SetSynchronizationContext(this);
+        }
+
+        public override void Post(System.Threading.SendOrPostCallback d, object state)
+        {
+            this.control.BeginInvoke(d, state);
+        }
+
+        public override void Send(System.Threading.SendOrPostCallback d, object state)
+        {
+            this.control.Invoke(d, state);
+        }
+
+        public override System.Threading.SynchronizationContext CreateCopy()
+        {
+            return this;
+        }
+
+        public void Dispose()
+        {
+            SetSynchronizationContext(this.previous);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            this.control.Dispose();
         }
     }
 

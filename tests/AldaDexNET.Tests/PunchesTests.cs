@@ -268,7 +268,7 @@ namespace AldaDexNET.Tests
         }
 
         [Fact]
-        public void VerAccesos_ListsTheDaysPunchTimesOfEachEmployee()
+        public void VerAccesos_ListsTheDaysPunchTimesOfEachEmployeeAndPrintsThem()
         {
             PunchScreens.NewCompany("PN5");
             BdTestDatabase.NewEmployee("PN5", "00002", string.Empty);
@@ -295,6 +295,13 @@ namespace AldaDexNET.Tests
                 Assert.Equal("18:00:00", rows.Rows[1].Cells[1].Text);
                 Assert.Equal("00002 - Ana Ruiz", rows.Rows[2].Cells[0].Text);
                 Assert.Equal("09:00:00", rows.Rows[2].Cells[1].Text);
+
+                // Print, to the PDF printer chosen in the print dialog: the rows are on the page.
+                DateTime start = DateTime.Now.AddSeconds(-1);
+                PunchScreens.AcceptDialogs(() => PunchScreens.Invoke(form, "m_cmdPrint_Click"));
+                string text = PrintedPdf.TextSince(start);
+                Assert.Contains("00002 - Ana Ruiz", text);
+                Assert.Contains("18:00:00", text);
             }
             finally
             {

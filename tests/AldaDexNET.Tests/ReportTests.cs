@@ -16,6 +16,35 @@ using Xunit;
 namespace AldaDexNET.Tests
 {
     /// <summary>
+    /// What the PDF printer that setup.sh makes the default wrote into ~/PDF.
+    /// </summary>
+    internal static class PrintedPdf
+    {
+        /// <summary>
+        /// The text of the first PDF written since start, read back with ghostscript.
+        /// </summary>
+        public static string TextSince(DateTime start)
+        {
+            // The folder is asked afresh each time: the printer makes it with its first job.
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Func<FileInfo> printed = () => Directory.Exists(folder) ? new DirectoryInfo(folder).GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime >= start && f.Length > 0) : null;
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (printed() == null && DateTime.Now < end)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.NotNull(printed());
+            Thread.Sleep(1000);
+
+            System.Diagnostics.Process gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -sDEVICE=txtwrite -o - \"" + printed().FullName + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = gs.StandardOutput.ReadToEnd();
+            gs.WaitForExit();
+            return text;
+        }
+    }
+
+    /// <summary>
     /// The report screens, run as a user runs them: choices on the screen, the View button, and
     /// what the report engine was given (the data set registered last with the report).
     /// </summary>
@@ -23,7 +52,7 @@ namespace AldaDexNET.Tests
     public class ReportTests : IDisposable
     {
         private const string Company = "R7";
-        private readonly SynchronizationContext previousContext;
+        private readonly ThisThreadContext context;
         private Form parent;
 
         public ReportTests()
@@ -61,8 +90,7 @@ namespace AldaDexNET.Tests
             DateTime recent = DateTime.Now.AddHours(-1);
             Punch("FICHAJES", "00002", recent.ToString("yyyyMMdd"), recent.ToString("HHmmss"), "1");
 
-            previousContext = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            context = new ThisThreadContext();
         }
 
         /// <summary>
@@ -78,7 +106,7 @@ namespace AldaDexNET.Tests
                 form.Close();
             }
             Pump(() => !Application.OpenForms.Cast<Form>().Any(f => mine.Contains(f)), 5000);
-            SynchronizationContext.SetSynchronizationContext(previousContext);
+            context.Dispose();
         }
 
         #region Standard reports (frmListadosConfig)
@@ -255,22 +283,14 @@ namespace AldaDexNET.Tests
             Field<ZBCommonControls.ComboBox>(config, "cmbEmployeeFrom").SelectItem("00002");
             SetRange(config, new DateTime(2026, 11, 2), new DateTime(2026, 11, 3));
             View(config);
-            // The PDF printer that setup.sh makes the default writes each job into ~/PDF.
-            DirectoryInfo folder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
             DateTime start = DateTime.Now.AddSeconds(-1);
-            Func<FileInfo> printed = () => folder.Exists ? folder.GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime >= start && f.Length > 0) : null;
 
             using (WhenModal(f => f.Modal && f.AcceptButton != null, f => ((Button)f.AcceptButton).PerformClick()))
             {
                 Click(frmStimmSoft.GetInstance(), "cmdPrint_Click");
             }
-            Pump(() => printed() != null);
-            Thread.Sleep(1000);
 
-            System.Diagnostics.Process gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -sDEVICE=txtwrite -o - \"" + printed().FullName + "\"")
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            string text = gs.StandardOutput.ReadToEnd();
-            gs.WaitForExit();
+            string text = PrintedPdf.TextSince(start);
             Assert.Contains("Luis Gil", text);
             Assert.Contains("13:00:00", text);
         }

@@ -152,19 +152,19 @@ namespace AldaDex.NET.Connections
 			switch (order)
 			{
 				case Orders.DownloadChecks:
-					return "Download the punches";
+					return Idioma.Miscelanea.ChecksDownload;
 				case Orders.LoadData:
 					return Idioma.Miscelanea.EmployeesLoad;
 				case Orders.DeleteData:
 					return Idioma.Miscelanea.EmployeesDelete;
 				case Orders.LoadIncidents:
-					return "Load the incidences";
+					return Idioma.Miscelanea.IncidentsLoad;
 				case Orders.DeleteIncidents:
-					return "Delete the incidences";
+					return Idioma.Miscelanea.IncidentsDelete;
 				case Orders.LoadSlotsGroups:
-					return "Load the time slots and groups";
+					return Idioma.Miscelanea.SlotsGroupsLoad;
 				default:
-					return "Delete the access settings";
+					return Idioma.Miscelanea.AccessSettingsDelete;
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace AldaDex.NET.Connections
 			{
 				Log(string.Empty, string.Format(Idioma.MessageBoxText.ChecksSaved, ChecksSaved));
 				Log(string.Empty, string.Format(Idioma.MessageBoxText.ChecksIgnored, ChecksAlreadyInDB + ChecksUnknownEmployee + ChecksWithError)
-					+ string.Format(" ({0} already stored, {1} of unknown employees, {2} not saved)", ChecksAlreadyInDB, ChecksUnknownEmployee, ChecksWithError));
+					+ " " + string.Format(Idioma.MessageBoxText.ChecksIgnoredDetail, ChecksAlreadyInDB, ChecksUnknownEmployee, ChecksWithError));
 			}
 			UseWaitCursor = false;
 			return allDone;
@@ -291,7 +291,7 @@ namespace AldaDex.NET.Connections
 					return LoadIncidents(t);
 				case Orders.DeleteIncidents:
 					bool cleared = Zk.SSR_ClearWorkCode();
-					Log(t.Code, cleared ? "incidences deleted" : Idioma.MessageBoxText.ConnectionError);
+					Log(t.Code, cleared ? Idioma.MessageBoxText.IncidentsDeleted : Idioma.MessageBoxText.ConnectionError);
 					return cleared;
 				case Orders.LoadSlotsGroups:
 					return LoadSlotsGroups(t);
@@ -311,7 +311,7 @@ namespace AldaDex.NET.Connections
 			if (!Zk.ReadGeneralLogData(n))
 			{
 				bool empty = DoneOrMissing(false);
-				Log(t.Code, empty ? "no punches" : Idioma.MessageBoxText.ConnectionError);
+				Log(t.Code, empty ? Idioma.MessageBoxText.NoChecks : Idioma.MessageBoxText.ConnectionError);
 				return empty;
 			}
 
@@ -347,7 +347,7 @@ namespace AldaDex.NET.Connections
 				}
 				workCode = 0;
 			}
-			Log(t.Code, read + " punches read");
+			Log(t.Code, string.Format(Idioma.MessageBoxText.ChecksRead, read));
 
 			if (failed > 0)
 			{
@@ -392,7 +392,7 @@ namespace AldaDex.NET.Connections
 			}
 			dr.CloseReader();
 			ok = ok && !dr.HasErrors;
-			Log(t.Code, sent + " employees loaded" + (ok ? string.Empty : ": " + (dr.HasErrors ? IDB.Err.Description : Idioma.MessageBoxText.ConnectionError)));
+			Log(t.Code, string.Format(Idioma.MessageBoxText.EmployeesLoaded, sent) + (ok ? string.Empty : ": " + (dr.HasErrors ? IDB.Err.Description : Idioma.MessageBoxText.ConnectionError)));
 			return ok;
 		}
 
@@ -474,7 +474,7 @@ namespace AldaDex.NET.Connections
 					break;
 				deleted++;
 			}
-			Log(t.Code, deleted + " employees deleted" + (ok ? string.Empty : ": " + Idioma.MessageBoxText.ConnectionError));
+			Log(t.Code, string.Format(Idioma.MessageBoxText.EmployeesDeleted, deleted) + (ok ? string.Empty : ": " + Idioma.MessageBoxText.ConnectionError));
 			return ok;
 		}
 
@@ -494,7 +494,7 @@ namespace AldaDex.NET.Connections
 			}
 			dr.CloseReader();
 			ok = ok && !dr.HasErrors;
-			Log(t.Code, sent + " incidences loaded" + (ok ? string.Empty : ": " + Idioma.MessageBoxText.ConnectionError));
+			Log(t.Code, string.Format(Idioma.MessageBoxText.IncidentsLoaded, sent) + (ok ? string.Empty : ": " + Idioma.MessageBoxText.ConnectionError));
 			return ok;
 		}
 
@@ -526,7 +526,7 @@ namespace AldaDex.NET.Connections
 			int n = t.MachineNumber;
 			if (t.Type == DeviceType.AttendanceOnly)
 			{
-				Log(t.Code, "attendance terminal, no access settings");
+				Log(t.Code, Idioma.MessageBoxText.AttendanceTerminal);
 				return true;
 			}
 
@@ -572,7 +572,7 @@ namespace AldaDex.NET.Connections
 				ok = ok && !dr.HasErrors;
 			}
 
-			Log(t.Code, ok ? "time slots and groups loaded" : (dr.HasErrors ? IDB.Err.Description : Idioma.MessageBoxText.ConnectionError));
+			Log(t.Code, ok ? Idioma.MessageBoxText.SlotsGroupsLoaded : (dr.HasErrors ? IDB.Err.Description : Idioma.MessageBoxText.ConnectionError));
 			return ok;
 		}
 
@@ -586,7 +586,7 @@ namespace AldaDex.NET.Connections
 			int n = t.MachineNumber;
 			if (t.Type == DeviceType.AttendanceOnly)
 			{
-				Log(t.Code, "attendance terminal, no access settings");
+				Log(t.Code, Idioma.MessageBoxText.AttendanceTerminal);
 				return true;
 			}
 
@@ -631,7 +631,7 @@ namespace AldaDex.NET.Connections
 				ok = ok && !dr.HasErrors;
 			}
 
-			Log(t.Code, ok ? "access settings deleted" : Idioma.MessageBoxText.ConnectionError);
+			Log(t.Code, ok ? Idioma.MessageBoxText.AccessSettingsDeleted : Idioma.MessageBoxText.ConnectionError);
 			return ok;
 		}
 

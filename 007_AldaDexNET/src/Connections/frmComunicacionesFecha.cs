@@ -181,7 +181,7 @@ namespace AldaDex.NET.Connections
 						// The box shows hours and minutes only: the seconds sent are 0.
 						done = Zk.SetDeviceTime2(n, when.Year, when.Month, when.Day, when.Hour, when.Minute, 0);
 					}
-					lstLog.Items.Add(t.Code + ": " + (done ? "date and time set" : Idioma.MessageBoxText.ConnectionError));
+					lstLog.Items.Add(t.Code + ": " + (done ? Idioma.MessageBoxText.DateTimeSet : Idioma.MessageBoxText.ConnectionError));
 				}
 				else
 				{

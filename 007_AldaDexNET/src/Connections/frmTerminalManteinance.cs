@@ -200,10 +200,10 @@ namespace AldaDex.NET.Connections
 			if (!Zk.GetSerialNumber(n, out serial) || !Zk.GetFirmwareVersion(n, ref firmware)
 				|| !Zk.GetDeviceTime(n, ref year, ref month, ref day, ref hour, ref minute, ref second))
 				return false;
-			lstLog.Items.Add("SN: " + serial);
+			lstLog.Items.Add(Idioma.Miscelanea.SerialNumber + ": " + serial);
 			lstLog.Items.Add("Firmware: " + firmware);
-			lstLog.Items.Add("Clock: " + new DateTime(year, month, day, hour, minute, second).ToString("dd/MM/yyyy HH:mm:ss"));
-			string[] names = new string[] { "Administrators", "Users", "Fingerprints", "Punches" };
+			lstLog.Items.Add(Idioma.Miscelanea.Clock + ": " + new DateTime(year, month, day, hour, minute, second).ToString("dd/MM/yyyy HH:mm:ss"));
+			string[] names = new string[] { Idioma.Miscelanea.Administrators, Idioma.Miscelanea.Users, Idioma.Miscelanea.Fingerprints, Idioma.Miscelanea.Checks };
 			int[] status = new int[] { 1, 2, 3, 6 };
 			for (int i = 0; i < status.Length; i++)
 			{
@@ -226,30 +226,30 @@ namespace AldaDex.NET.Connections
 
 		private void cmdInfo_Click(object sender, EventArgs e)
 		{
-			Run("information", Information);
+			Run(Idioma.MessageBoxText.TerminalInformation, Information);
 		}
 
 		private void cmdClearPunches_Click(object sender, EventArgs e)
 		{
-			if (Confirm("The punches not yet downloaded are lost. Delete every punch on the terminal?"))
-				Run("punches deleted", Zk.ClearGLog);
+			if (Confirm(Idioma.MessageBoxText.DeleteTerminalChecks))
+				Run(Idioma.MessageBoxText.ChecksDeleted, Zk.ClearGLog);
 		}
 
 		private void cmdClearUsers_Click(object sender, EventArgs e)
 		{
-			if (Confirm("Delete every user, fingerprint and punch on the terminal?"))
-				Run("all the data deleted", Zk.ClearKeeperData);
+			if (Confirm(Idioma.MessageBoxText.DeleteTerminalData))
+				Run(Idioma.MessageBoxText.DataDeleted, Zk.ClearKeeperData);
 		}
 
 		private void cmdClearAdministrators_Click(object sender, EventArgs e)
 		{
-			if (Confirm("Make every administrator of the terminal a normal user?"))
-				Run("administrators deleted", Zk.ClearAdministrators);
+			if (Confirm(Idioma.MessageBoxText.DeleteTerminalAdministrators))
+				Run(Idioma.MessageBoxText.AdministratorsDeleted, Zk.ClearAdministrators);
 		}
 
 		private void cmdRestart_Click(object sender, EventArgs e)
 		{
-			Run("restarted", Zk.RestartDevice);
+			Run(Idioma.MessageBoxText.Restarted, Zk.RestartDevice);
 		}
 
 		private void cmdClose_Click(object sender, EventArgs e)

@@ -47,11 +47,65 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to access settings deleted.
+        /// </summary>
+        internal static string AccessSettingsDeleted {
+            get {
+                return ResourceManager.GetString("AccessSettingsDeleted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to administrators deleted.
+        /// </summary>
+        internal static string AdministratorsDeleted {
+            get {
+                return ResourceManager.GetString("AdministratorsDeleted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to attendance terminal, no access settings.
+        /// </summary>
+        internal static string AttendanceTerminal {
+            get {
+                return ResourceManager.GetString("AttendanceTerminal", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to punches deleted.
+        /// </summary>
+        internal static string ChecksDeleted {
+            get {
+                return ResourceManager.GetString("ChecksDeleted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to {0} checks were ignored.
         /// </summary>
         internal static string ChecksIgnored {
             get {
                 return ResourceManager.GetString("ChecksIgnored", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ({0} already stored, {1} of unknown employees, {2} not saved).
+        /// </summary>
+        internal static string ChecksIgnoredDetail {
+            get {
+                return ResourceManager.GetString("ChecksIgnoredDetail", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} punches read.
+        /// </summary>
+        internal static string ChecksRead {
+            get {
+                return ResourceManager.GetString("ChecksRead", resourceCulture);
             }
         }
         
@@ -101,6 +155,24 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to all the data deleted.
+        /// </summary>
+        internal static string DataDeleted {
+            get {
+                return ResourceManager.GetString("DataDeleted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to date and time set.
+        /// </summary>
+        internal static string DateTimeSet {
+            get {
+                return ResourceManager.GetString("DateTimeSet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Do you want to delete all the checks listed?.
         /// </summary>
         internal static string DeleteAllChecks {
@@ -124,6 +196,42 @@ namespace AldaDex.NET.Idioma {
         internal static string DeleteCurrentRecord {
             get {
                 return ResourceManager.GetString("DeleteCurrentRecord", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Make every administrator of the terminal a normal user?.
+        /// </summary>
+        internal static string DeleteTerminalAdministrators {
+            get {
+                return ResourceManager.GetString("DeleteTerminalAdministrators", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The punches not yet downloaded are lost. Delete every punch on the terminal?.
+        /// </summary>
+        internal static string DeleteTerminalChecks {
+            get {
+                return ResourceManager.GetString("DeleteTerminalChecks", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Delete every user, fingerprint and punch on the terminal?.
+        /// </summary>
+        internal static string DeleteTerminalData {
+            get {
+                return ResourceManager.GetString("DeleteTerminalData", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} employees deleted.
+        /// </summary>
+        internal static string EmployeesDeleted {
+            get {
+                return ResourceManager.GetString("EmployeesDeleted", resourceCulture);
             }
         }
         
@@ -155,11 +263,38 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to {0} employees loaded.
+        /// </summary>
+        internal static string EmployeesLoaded {
+            get {
+                return ResourceManager.GetString("EmployeesLoaded", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to File not found.
         /// </summary>
         internal static string FileNotFound {
             get {
                 return ResourceManager.GetString("FileNotFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to incidences deleted.
+        /// </summary>
+        internal static string IncidentsDeleted {
+            get {
+                return ResourceManager.GetString("IncidentsDeleted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} incidences loaded.
+        /// </summary>
+        internal static string IncidentsLoaded {
+            get {
+                return ResourceManager.GetString("IncidentsLoaded", resourceCulture);
             }
         }
         
@@ -200,6 +335,15 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to no punches.
+        /// </summary>
+        internal static string NoChecks {
+            get {
+                return ResourceManager.GetString("NoChecks", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to There are no companies. Do you want to create one?.
         /// </summary>
         internal static string NoCompany {
@@ -227,6 +371,15 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to restarted.
+        /// </summary>
+        internal static string Restarted {
+            get {
+                return ResourceManager.GetString("Restarted", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Settings applied to {0} employees.
         /// </summary>
         internal static string SettingsApplied {
@@ -241,6 +394,24 @@ namespace AldaDex.NET.Idioma {
         internal static string SettingsAppliedPartly {
             get {
                 return ResourceManager.GetString("SettingsAppliedPartly", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to time slots and groups loaded.
+        /// </summary>
+        internal static string SlotsGroupsLoaded {
+            get {
+                return ResourceManager.GetString("SlotsGroupsLoaded", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to information.
+        /// </summary>
+        internal static string TerminalInformation {
+            get {
+                return ResourceManager.GetString("TerminalInformation", resourceCulture);
             }
         }
         

@@ -65,11 +65,29 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Delete the access settings.
+        /// </summary>
+        internal static string AccessSettingsDelete {
+            get {
+                return ResourceManager.GetString("AccessSettingsDelete", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Administrator.
         /// </summary>
         internal static string Administrator {
             get {
                 return ResourceManager.GetString("Administrator", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Administrators.
+        /// </summary>
+        internal static string Administrators {
+            get {
+                return ResourceManager.GetString("Administrators", resourceCulture);
             }
         }
         
@@ -115,6 +133,33 @@ namespace AldaDex.NET.Idioma {
         internal static string Center {
             get {
                 return ResourceManager.GetString("Center", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Punches.
+        /// </summary>
+        internal static string Checks {
+            get {
+                return ResourceManager.GetString("Checks", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Download the punches.
+        /// </summary>
+        internal static string ChecksDownload {
+            get {
+                return ResourceManager.GetString("ChecksDownload", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Clock.
+        /// </summary>
+        internal static string Clock {
+            get {
+                return ResourceManager.GetString("Clock", resourceCulture);
             }
         }
         
@@ -218,11 +263,38 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Fingerprints.
+        /// </summary>
+        internal static string Fingerprints {
+            get {
+                return ResourceManager.GetString("Fingerprints", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Group.
         /// </summary>
         internal static string Group {
             get {
                 return ResourceManager.GetString("Group", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Delete the incidences.
+        /// </summary>
+        internal static string IncidentsDelete {
+            get {
+                return ResourceManager.GetString("IncidentsDelete", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Load the incidences.
+        /// </summary>
+        internal static string IncidentsLoad {
+            get {
+                return ResourceManager.GetString("IncidentsLoad", resourceCulture);
             }
         }
         
@@ -371,11 +443,38 @@ namespace AldaDex.NET.Idioma {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to SN.
+        /// </summary>
+        internal static string SerialNumber {
+            get {
+                return ResourceManager.GetString("SerialNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Load the time slots and groups.
+        /// </summary>
+        internal static string SlotsGroupsLoad {
+            get {
+                return ResourceManager.GetString("SlotsGroupsLoad", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Supervisor.
         /// </summary>
         internal static string Supervisor {
             get {
                 return ResourceManager.GetString("Supervisor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Users.
+        /// </summary>
+        internal static string Users {
+            get {
+                return ResourceManager.GetString("Users", resourceCulture);
             }
         }
         

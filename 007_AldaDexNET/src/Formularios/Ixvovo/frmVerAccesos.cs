@@ -908,6 +908,16 @@ namespace AldaDex.NET.Formularios.Ixvovo
 
 		void document_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			// Mono's printer graphics place text in points but lines, boxes and the clip in
+			// hundredths of an inch: drawn in points scaled to hundredths, all of them meet. Every
+			// page gets the same graphics there, so the scale is set afresh.
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ResetTransform();
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+			}
+
 			float topMargin = 30;
 			float yAxis = topMargin, leftMargin = e.MarginBounds.Left - 70, 
 				headerHeight=e.MarginBounds.Top - 90;
