@@ -29,14 +29,16 @@ namespace AldaDexNET.Tests
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Func<FileInfo> printed = () => Directory.Exists(folder) ? new DirectoryInfo(folder).GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime >= start && f.Length > 0) : null;
             DateTime end = DateTime.Now.AddSeconds(30);
-            while (printed() == null && DateTime.Now < end)
+            FileInfo pdf = printed();
+            while (pdf == null && DateTime.Now < end)
             {
                 Thread.Sleep(100);
+                pdf = printed();
             }
-            Assert.NotNull(printed());
+            Assert.NotNull(pdf);
             Thread.Sleep(1000);
 
-            System.Diagnostics.Process gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -sDEVICE=txtwrite -o - \"" + printed().FullName + "\"")
+            System.Diagnostics.Process gs = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -sDEVICE=txtwrite -o - \"" + pdf.FullName + "\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             string text = gs.StandardOutput.ReadToEnd();
             gs.WaitForExit();
