@@ -8,7 +8,7 @@ namespace ZBCommonControls
 {
     /// <summary>
     /// A date in a painted box with a drop-down month calendar (a click, F4 or Alt+Down opens it;
-    /// Up/Down step a day). When IsNullable, a check box in front switches the date off (IsNull)
+    /// Up/Down step a day; a typed date applies on Enter or when the box loses the focus). When IsNullable, a check box in front switches the date off (IsNull)
     /// and on again with the date it had.
     /// </summary>
     public class ZBDateTimePicker : ToolTipControl
@@ -30,6 +30,7 @@ namespace ZBCommonControls
         private StyleDateTimePicker styleDisabled;
         private MonthGrid calendar;
         private PopupHost dropDown;
+        private string typed;
 
         public ZBDateTimePicker()
         {
@@ -57,6 +58,7 @@ namespace ZBCommonControls
                 }
                 this.value = value;
                 this.isNull = false;
+                this.typed = null;
                 ClearError();
                 Invalidate();
                 OnTextChanged(EventArgs.Empty);
@@ -269,12 +271,13 @@ namespace ZBCommonControls
             }
             Rectangle textArea = new Rectangle(left, 0, Math.Max(0, button.X - left), bounds.Height);
             Color textColor = !this.Enabled || this.isNull ? Color.Gray : this.ForeColor;
-            TextRenderer.DrawText(g, this.Text, this.Font, textArea, textColor, TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            TextRenderer.DrawText(g, this.typed ?? this.Text, this.Font, textArea, textColor, TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             base.OnPaint(e);
         }
 
         private void OpenCalendar()
         {
+            ApplyTyped();
             if (this.dropDown == null)
             {
                 this.calendar = new MonthGrid();
@@ -323,6 +326,8 @@ namespace ZBCommonControls
                 case Keys.Up:
                 case Keys.Down:
                     return true;
+                case Keys.Return:
+                    return this.typed != null;
             }
             return base.IsInputKey(keyData);
         }
@@ -334,7 +339,11 @@ namespace ZBCommonControls
             {
                 return;
             }
-            if (e.KeyCode == Keys.F4 || (e.KeyCode == Keys.Down && e.Alt))
+            if (e.KeyCode == Keys.Return && this.typed != null)
+            {
+                ApplyTyped();
+            }
+            else if (e.KeyCode == Keys.F4 || (e.KeyCode == Keys.Down && e.Alt))
             {
                 this.DroppedDown = true;
             }
@@ -357,6 +366,43 @@ namespace ZBCommonControls
             e.Handled = true;
         }
 
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || !this.Enabled)
+            {
+                return;
+            }
+            if (e.KeyChar == '\b')
+            {
+                string text = this.typed ?? this.Text;
+                this.typed = text.Length > 0 ? text.Substring(0, text.Length - 1) : text;
+            }
+            else if (!char.IsControl(e.KeyChar))
+            {
+                this.typed += e.KeyChar;
+            }
+            else
+            {
+                return;
+            }
+            Invalidate();
+            e.Handled = true;
+        }
+
+        /// <summary>Sets the typed text through Text: a date within MinDate..MaxDate applies, anything else keeps the old date.</summary>
+        private void ApplyTyped()
+        {
+            if (this.typed == null)
+            {
+                return;
+            }
+            string text = this.typed;
+            this.typed = null;
+            this.Text = text;
+            Invalidate();
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             Invalidate();
@@ -365,6 +411,7 @@ namespace ZBCommonControls
 
         protected override void OnLostFocus(EventArgs e)
         {
+            ApplyTyped();
             Invalidate();
             base.OnLostFocus(e);
         }

@@ -109,6 +109,7 @@ namespace AldaDex.NET.Connections
 
 			lstLog = new ListBox();
 			resources.ApplyResources(lstLog, "lstLog");
+			lstLog.HorizontalScrollbar = true;
 			lstLog.Name = "lstLog";
 
 			cmdAccept = Terminals.NewButton("cmdAccept", Resources.aceptar);
