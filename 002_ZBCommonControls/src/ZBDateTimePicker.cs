@@ -8,8 +8,9 @@ namespace ZBCommonControls
 {
     /// <summary>
     /// A date in a painted box with a drop-down month calendar (a click, F4 or Alt+Down opens it;
-    /// Up/Down step a day; a typed date applies on Enter or when the box loses the focus). When IsNullable, a check box in front switches the date off (IsNull)
-    /// and on again with the date it had.
+    /// Up/Down step a day; a date typed as shown applies on Enter or when the box loses the focus).
+    /// When IsNullable, a check box in front switches the date off (IsNull) and on again with the
+    /// date it had.
     /// </summary>
     public class ZBDateTimePicker : ToolTipControl
     {
