@@ -7,8 +7,9 @@ using System.Windows.Forms;
 namespace ZBCommonControls
 {
     /// <summary>
-    /// A date in a painted box with a drop-down month calendar (a click, F4 or Alt+Down opens it;
-    /// Up/Down step a day; a date typed as shown applies on Enter or when the box loses the focus).
+    /// A date in a painted box with a drop-down month calendar (a click on the drop button, F4 or
+    /// Alt+Down opens it; Up/Down step a day; a date typed as shown applies on Enter or when the box
+    /// loses the focus).
     /// When IsNullable, a check box in front switches the date off (IsNull) and on again with the
     /// date it had.
     /// </summary>
@@ -240,6 +241,11 @@ namespace ZBCommonControls
             return new Rectangle(3, (this.Height - CheckSize) / 2, CheckSize, CheckSize);
         }
 
+        private Rectangle ButtonRectangle()
+        {
+            return new Rectangle(this.ClientRectangle.Right - ButtonWidth - 2, 2, ButtonWidth, Math.Max(0, this.ClientRectangle.Height - 4));
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
@@ -248,7 +254,7 @@ namespace ZBCommonControls
             Color back = this.Enabled ? this.BackColor : Color.WhiteSmoke;
             PaintBox(g, bounds, new GradientInfo(GradientStyle.Solid, back, back, 90), style.BorderColor, 1);
 
-            Rectangle button = new Rectangle(bounds.Right - ButtonWidth - 2, 2, ButtonWidth, Math.Max(0, bounds.Height - 4));
+            Rectangle button = ButtonRectangle();
             if (!this.applyEnterpriseStyle)
             {
                 using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
@@ -271,7 +277,7 @@ namespace ZBCommonControls
                 left = CheckRectangle().Right + 3;
             }
             Rectangle textArea = new Rectangle(left, 0, Math.Max(0, button.X - left), bounds.Height);
-            Color textColor = !this.Enabled || this.isNull ? Color.Gray : this.ForeColor;
+            Color textColor = !this.Enabled || (this.isNull && this.typed == null) ? Color.Gray : this.ForeColor;
             TextRenderer.DrawText(g, this.typed ?? this.Text, this.Font, textArea, textColor, TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             base.OnPaint(e);
         }
@@ -314,7 +320,7 @@ namespace ZBCommonControls
                 this.IsNull = !this.isNull;
                 return;
             }
-            if (this.dropDown == null || !this.dropDown.JustHidden)
+            if (ButtonRectangle().Contains(e.Location) && (this.dropDown == null || !this.dropDown.JustHidden))
             {
                 this.DroppedDown = !this.DroppedDown;
             }

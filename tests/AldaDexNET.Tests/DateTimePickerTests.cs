@@ -16,6 +16,11 @@ namespace AldaDexNET.Tests
                     OnKeyPress(new KeyPressEventArgs(c));
                 OnKeyDown(new KeyEventArgs(Keys.Return));
             }
+
+            public void ClickAt(int x)
+            {
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, Height / 2, 0));
+            }
         }
 
         [Fact]
@@ -25,8 +30,14 @@ namespace AldaDexNET.Tests
             string shown = picker.Text;
             picker.Value = DateTime.Today;
 
+            // A click on the text keeps the keys in the box; the drop button opens the calendar.
+            picker.ClickAt(20);
+            Assert.False(picker.DroppedDown);
             picker.Type(shown);
             Assert.Equal(new DateTime(1985, 3, 15), picker.Value);
+            picker.ClickAt(picker.Width - 8);
+            Assert.True(picker.DroppedDown);
+            picker.DroppedDown = false;
 
             picker.Type("15.13.x");
             picker.MinDate = new DateTime(1980, 1, 1);
