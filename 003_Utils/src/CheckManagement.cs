@@ -343,7 +343,8 @@ namespace Utils
                 {
                     // Falls back to "0000" when the incident does not exist or does not allow
                     // checking; only a database error aborts.
-                    if (!CheckIncident(ref incidentId))
+                    string incidentCode = incidentObj.Code;
+                    if (!CheckIncident(ref incidentCode))
                     {
                         return SaveResult.DBError;
                     }
@@ -356,14 +357,14 @@ namespace Utils
                         fields = new string[] { "IdEmpleado", "Fecha", "Hora", "TarjetaEmpleado", "UbicacionEmpleado", "CentroEmpleado",
                     "IdIncidencia", "IdTerminal", "HoraRedondeada", "FechaRedondeada", "Manual", "Emparejado" };
                         values = new string[] { employeeObj.Code, date, time, employeeObj.Card, employeeObj.DepartmentId, employeeObj.CenterId,
-                    incidentObj.Code, deviceId, roundedTime, roundedDate, "0", Conversor.BoolToString(matched) };
+                    incidentCode, deviceId, roundedTime, roundedDate, "0", Conversor.BoolToString(matched) };
                     }
                     else
                     {
                         fields = new string[] { "IdEmpleado", "Fecha", "Hora", "Tarjeta", "IdUbicacion", "IdCentro",
                     "IdIncidencia", "IdTerminal", "Denegado" };
                         values = new string[] { employeeObj.Code, date, time, employeeObj.Card, employeeObj.DepartmentId, employeeObj.CenterId,
-                    incidentObj.Code, deviceId, Conversor.BoolToString(inOutMode == 7) };
+                    incidentCode, deviceId, Conversor.BoolToString(inOutMode == 7) };
                     }
 
                     if (!BD.IDB.Save(table, fields, values))
