@@ -88,8 +88,11 @@ namespace Utils
 
         public void Dispose()
         {
-            swCOP.Close();
-            swCOP.Dispose();
+            if (swCOP != null)
+            {
+                swCOP.Close();
+                swCOP.Dispose();
+            }
             swCOP = null;
 
         }
