@@ -42,8 +42,9 @@ namespace Utils
                   checkLines[ i ] = checkLines[ i ].Substring ( 0 , 25 );
                   string employeeName = checks.GetEmployeeName ( checkLines[ i ].Substring ( 0 , 5 ) );
 
-                  // Only punches whose employee code resolves to a name are kept.
-                  if ( employeeName != string.Empty )
+                  // Only punches whose employee code resolves to a name, and whose fields are valid,
+                  // are kept.
+                  if ( employeeName != string.Empty && Functions.IsNumeric ( checkLines[ i ] ) && CalendarFunctions.IsValidTime ( checkLines[ i ].Substring ( 13 , 6 ) ) && CalendarFunctions.IsValidDate ( checkLines[ i ].Substring ( 5 , 8 ) ) )
                      data.Add ( NewCheck ( checkLines[ i ] , _headers.Count ) );
                }
                else
