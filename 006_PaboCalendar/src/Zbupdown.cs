@@ -128,15 +128,15 @@ namespace Pabo.Calendar
             if (m_buttonState == State.Up)
             {
                 this.m_cycles++;
-                // Stepping goes through the Value setter, which neither clamps nor checks MinValue
-                // or MaxValue.
-                this.Value += 1;
+                // Stepping stops at MaxValue and MinValue, since the Value setter itself does not
+                // clamp.
+                if (this.Value < MaxValue) this.Value += 1;
             }
             else
                 if (m_buttonState == State.Down)
             {
                 this.m_cycles++;
-                Value -= 1;
+                if (Value > MinValue) Value -= 1;
             }
             if ((this.m_cycles > 2) && (this.m_cycles < 4))
             {
@@ -750,6 +750,7 @@ namespace Pabo.Calendar
                     break;
 
             }
+            Invalidate();
             base.OnKeyDown(e);
         }
 
@@ -799,6 +800,7 @@ namespace Pabo.Calendar
                 m_editingValue = value;
                 m_hasNegativeZero = false;
                 m_firstInput = false;
+                Invalidate();
             }
             base.OnKeyPress(e);
         }
@@ -816,12 +818,13 @@ namespace Pabo.Calendar
             if (SelectionLength > 0 && Focused)
             {
                 float start, end;
+                int shownLength = Math.Min(SelectionLength, displayedText.Length - SelectionStart);
 
                 SizeF firstsize = GetTextSize(g, displayedText.Substring(0, SelectionStart),
                     this.Font, this.Size);
                 start = firstsize.Width + 4;
                 end = GetTextSize(g, displayedText.Substring(0,
-                           SelectionStart + SelectionLength), this.Font, this.Size).Width + 4;
+                           SelectionStart + shownLength), this.Font, this.Size).Width + 4;
                 float height = Font.Height;
 
                 g.FillRectangle(SystemBrushes.Highlight, start, 3, end - start + 1, Font.Height);
@@ -829,11 +832,11 @@ namespace Pabo.Calendar
                 g.DrawString(displayedText.Substring(0, SelectionStart), Font,
                     new SolidBrush(m_foreColor), 2.0F, 3.0F);
 
-                g.DrawString(displayedText.Substring(SelectionStart, SelectionLength), Font,
+                g.DrawString(displayedText.Substring(SelectionStart, shownLength), Font,
                     SystemBrushes.HighlightText, start - 2.0F, 3.0F);
 
-                g.DrawString(displayedText.Substring(SelectionStart + SelectionLength,
-                    (this.Text.Length) - (SelectionStart + SelectionLength)), Font,
+                g.DrawString(displayedText.Substring(SelectionStart + shownLength,
+                    (displayedText.Length) - (SelectionStart + shownLength)), Font,
                     SystemBrushes.ControlText, end - 2.0F, 3.0F);
             }
 
@@ -857,7 +860,7 @@ namespace Pabo.Calendar
             if (textLength > Width - 4)
             {
                 // Width*100/textLength is then used as a character index in SearchPointedChar.
-                int hw = (int)((float)(Width * 100) / textLength);
+                int hw = Math.Min((int)((float)(Width * 100) / textLength), Text.Length);
                 int pointedChar = SearchPointedChar(hw, Width);
 
                 return Text.Substring(0, pointedChar);

@@ -34,6 +34,12 @@ namespace AldaDexNET.Tests
 
             using (var bitmap = new Bitmap(60, 20))
                 control.DrawToBitmap(bitmap, new Rectangle(0, 0, 60, 20));
+
+            // A number wider than the control is drawn cut to the digits that fit.
+            control = new KeyedUpDown { MaxValue = 999999, Size = new Size(24, 20) };
+            control.Value = 123456;
+            using (var bitmap = new Bitmap(24, 20))
+                control.DrawToBitmap(bitmap, new Rectangle(0, 0, 24, 20));
         }
     }
 }
