@@ -251,6 +251,7 @@ namespace AldaDex.NET
 				m_reportDataSet.Write(columnNames, columnContents);
 			}
 	
+			dr.CloseReader();
 			return (!dr.HasErrors );
 		}
 		#endregion
@@ -335,7 +336,7 @@ namespace AldaDex.NET
 		/// <param name="newOrientation"></param>
 		public void SetOrientation(Stimulsoft.Report.Components.StiPageOrientation newOrientation)
 		{
-			if ( (m_employeeReport.CompiledReport.Pages[0].Orientation + 1) == newOrientation )
+			if ( m_employeeReport.CompiledReport.Pages[0].Orientation == newOrientation )
 			{
 				return;
 			}
@@ -699,6 +700,7 @@ namespace AldaDex.NET
 			this.m_cmdSearchEmployee2.StyleOver.BorderWidth = 1;
 			this.m_cmdSearchEmployee2.StyleOver.TextColor = System.Drawing.Color.Black;
 			this.m_cmdSearchEmployee2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.m_cmdSearchEmployee2.Click += new System.EventHandler(this.cmdSearchEmployee2_Click);
 			// 
 			// m_cmdSearchEmployee1
 			// 
@@ -748,6 +750,7 @@ namespace AldaDex.NET
 			this.m_cmdSearchEmployee1.StyleOver.BorderWidth = 1;
 			this.m_cmdSearchEmployee1.StyleOver.TextColor = System.Drawing.Color.Black;
 			this.m_cmdSearchEmployee1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.m_cmdSearchEmployee1.Click += new System.EventHandler(this.cmdSearchEmployee1_Click);
 			// 
 			// m_pbProgress
 			// 
