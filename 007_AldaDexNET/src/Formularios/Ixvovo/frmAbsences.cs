@@ -210,7 +210,7 @@ namespace AldaDex.NET.Formularios.Ixvovo
 
             IDB db;
 
-            DateTime dateFrom = this.m_cmbDate.Value;
+            DateTime dateFrom = this.m_cmbDate.Value.Date;
 
             condition = this.ObtainConditions();
             // The filter follows the NOT IN subquery in the WHERE clause, so it has to be joined
