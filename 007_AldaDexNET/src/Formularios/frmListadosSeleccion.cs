@@ -12,12 +12,12 @@ namespace AldaDex.NET.Formularios
         #region Instance members and methods - [The blind men and the elephant] inside a .NET windform
         private static frmListadosSeleccion m_instance = null;
         /// <summary>
-        /// Creates the window on the first call and returns that same object on every later call.
+        /// Creates the window on the first call and returns that same object on later calls until it is disposed.
         /// The public constructor does not go through this.
         /// </summary>
         public static frmListadosSeleccion GetInstance()
         {
-            if (m_instance == null)
+            if (m_instance == null || m_instance.IsDisposed)
             {
                 m_instance = new frmListadosSeleccion();
             }
