@@ -224,12 +224,12 @@ namespace AldaDex.NET
             }
             if ((m_cmbDepartment.SelectedIndex != 0))
             {
-                filters.Add((("u.Codigo = \'" 
+                filters.Add((("e.IdUbicacion = \'" 
                                 + (EscapeSql(m_cmbDepartment.SelectedKey) + "\'"))));
             }
             if ((m_cmbCentre.SelectedIndex != 0))
             {
-                filters.Add((("c.Codigo = \'" 
+                filters.Add((("e.IdCentro = \'" 
                                 + (EscapeSql(m_cmbCentre.SelectedKey) + "\'"))));
             }
             if ((filters.Count > 0))
@@ -325,7 +325,7 @@ namespace AldaDex.NET
                     "4",
                     "5"
                 };
-            idb.Query(string.Format("SELECT e.Codigo, e.Nombre, e.Apellidos FROM EMPLEADOS{0} e", m_companyId, conditions));
+            idb.Query(string.Format("SELECT e.Codigo, e.Nombre, e.Apellidos FROM EMPLEADOS{0} e{1}", m_companyId, conditions));
             m_reportDataSet.Start();
             bool proceed = !idb.HasErrors;
             PanicReportPunch punch;

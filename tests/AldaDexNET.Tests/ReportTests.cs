@@ -212,10 +212,19 @@ namespace AldaDexNET.Tests
         [Fact]
         public void PanicReport_ListsTheLastPunchOfTheLastDay()
         {
-            DataTable rows = View(OpenConfig(6));
+            frmListadosConfig config = OpenConfig(6);
+            DataTable rows = View(config);
 
             Assert.Equal(new[] { "00002" }, Column(rows, "Codigo"));
             Assert.Equal(new object[] { "Luis Gil", "001", "Exit" }, new[] { rows.Rows[0]["1"], rows.Rows[0]["4"], rows.Rows[0]["5"] });
+
+            // The chosen employee and department narrow the list.
+            DateTime recent = DateTime.Now.AddMinutes(-30);
+            Punch("FICHAJES", "00001", recent.ToString("yyyyMMdd"), recent.ToString("HHmmss"), "0");
+            PanicReport panic = Field<PanicReport>(config, "panicReport1");
+            Field<ZBCommonControls.ComboBox>(panic, "m_cmbEmployeeFrom").SelectItem("00001");
+            Field<ZBCommonControls.ComboBox>(panic, "m_cmbDepartment").SelectItem("01");
+            Assert.Equal(new[] { "00001" }, Column(View(config), "Codigo"));
         }
 
         #endregion
