@@ -22,6 +22,12 @@ namespace AldaDex.NET
 		public static void Open()
 		{
 			CreateInstance();
+			if (Instance.Visible)
+			{
+				Instance.WindowState = FormWindowState.Normal;
+				Instance.Activate();
+				return;
+			}
 			Instance.ShowDialog();
 		}
 
