@@ -51,7 +51,7 @@ namespace AldaDex.NET
         "LEFT OUTER JOIN ACCESOS_FRANJAS{0} Tf3 ON Ta.IdFranja3 = Tf3.Codigo AND Tf3.IdTerminal = Ta.IdTerminal) " +
         "LEFT OUTER JOIN ACCESOS_GRUPOS{0} Tg ON Ta.IdGrupo = Tg.Codigo AND Tg.IdTerminal = Ta.IdTerminal " +
         "WHERE Ta.IdEmpleado = '{1}'",
-        companyId, code);
+        companyId, SqlText(code));
 
       idb.Query(strQuery);
       while (idb.Read())
@@ -154,7 +154,7 @@ namespace AldaDex.NET
 
       IDB idb = IDB.Create(string.Format(
         "SELECT Desde, Hasta FROM EMPLEADOS_SIN_ACCESO{0} WHERE (IdEmpleado = '{1}') ORDER BY Desde",
-        companyId, code));
+        companyId, SqlText(code)));
 
       while (idb.Read())
       {
@@ -210,7 +210,7 @@ namespace AldaDex.NET
       string[] wFields = new string[] { "IdEmpleado", "Desde", "Hasta" };
       string[] wData;
       string DateTo;
-      bool bRet = IDB.Delete("EMPLEADOS_SIN_ACCESO" + companyId, "IdEmpleado = '" + code + "'");
+      bool bRet = IDB.Delete("EMPLEADOS_SIN_ACCESO" + companyId, "IdEmpleado = '" + SqlText(code) + "'");
       for (int i = 0; bRet && i < tmHolidays.Rows.Count; i++)
         if (tmHolidays[i, 0].Data != null)
         {
@@ -247,7 +247,7 @@ namespace AldaDex.NET
     private bool HolidaysOverlapping(DateTime newDate, int row)
     {
       for (int i = 0; i < tmHolidays.Rows.Count; i++)
-        if (i != row)
+        if ((i != row) && (tmHolidays[i, 0].Data != null) && (tmHolidays[i, 1].Data != null))
         {
           DateTime start = (DateTime)tmHolidays[i, 0].Data;
           DateTime ending = (DateTime)tmHolidays[i, 1].Data;
