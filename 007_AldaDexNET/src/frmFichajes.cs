@@ -470,7 +470,8 @@ namespace AldaDex.NET
               this.lvFichajes.TableModel.Rows[e.Row].Cells[3].SelectedKey + ";";
           break;
       }
-      if (this.lvFichajes.TableModel.Rows[e.Row].Cells[4].Text == this.lvFichajes.TableModel.Rows[e.Row].Cells[5].Text)
+      if (this.lvFichajes.TableModel.Rows[e.Row].Cells[4].Text == this.lvFichajes.TableModel.Rows[e.Row].Cells[5].Text &&
+        (CheckState)this.tmFichajes.Rows[e.Row].Tag != CheckState.New)
       {
         this.tmFichajes.Rows[e.Row].Tag = CheckState.Unmodified;
         e.Cell.ForeColor = Color.Black;

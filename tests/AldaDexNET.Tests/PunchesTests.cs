@@ -111,6 +111,10 @@ namespace AldaDexNET.Tests
             {
                 PunchScreens.Field<ZBCommonControls.DateUpDown>(form, "cmbTime").Value = new TimeSpan(8, 30, 0);
                 PunchScreens.Invoke(form, "cmdAddCheck_Click");
+                // The new row's time is opened for editing and left as it was: the row stays new.
+                XPTable.Models.Table grid = PunchScreens.Field<XPTable.Models.Table>(form, "lvFichajes");
+                typeof(XPTable.Models.Table).GetMethod("BeginEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { 0, 2 });
+                typeof(XPTable.Models.Table).GetMethod("EndEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { true, false });
                 PunchScreens.Invoke(form, "cmdAccept_Click");
 
                 Assert.Equal(1, PunchScreens.Count("SELECT COUNT(*) FROM FICHAJESPN1 WHERE IdEmpleado = '00001' AND Fecha = '" + today +
