@@ -247,9 +247,9 @@ namespace AldaDex.NET
 				tmItems[tmItems.Rows.Count - 1, 2].Enabled = true;
 				tmItems.Selections.Clear();
 			}
-			else if (tmItems.Rows.Count == 1)
+			else if (e.KeyData == Keys.Delete && tmItems.Rows.Count == 1)
 			{
-				// With one row left, a key press resets it to None instead of removing it, so the
+				// With one row left, Delete resets it to None instead of removing it, so the
 				// table never empties.
 				tmItems[0, 0].Text = AldaDex.NET.Idioma.Miscelanea.None;
 				tmItems[0, 0].SelectedKey = AldaDex.NET.Idioma.Miscelanea.None;
