@@ -28,7 +28,7 @@ namespace AldaDex.NET
         {
             CreateInstance();
             Instance.WindowState = FormWindowState.Normal;
-            Instance.Parent = parent;
+            Instance.Owner = parent;
             Instance.Show();
             Instance.Activate();
         }
