@@ -906,7 +906,11 @@ namespace AldaDex.NET
                 cmbCentro.SelectItem(dr.GetString("Parametro1"));
                 cmbUbicacion.SelectItem(dr.GetString("Parametro2"));
                 cmbIncidencia.SelectItem(dr.GetString("Parametro3"));
+                cmbAgrupar.SelectedIndex = Conversor.StringToInt(dr.GetString("Parametro4"));
+                chkChecksWithIncident.Checked = Conversor.StringToBool(dr.GetString("Parametro5"));
                 chkPagePerEmployee.Checked = Conversor.StringToBool(dr.GetString("Parametro6"));
+                chkManualChecks.Checked = Conversor.StringToBool(dr.GetString("Parametro7"));
+                cmbMostrar.SelectItem(dr.GetString("Parametro8", "Todos"));
                 newRecord = false;
             }
             dr.CloseReader();
@@ -1436,7 +1440,7 @@ namespace AldaDex.NET
                         LoadAbsenteeismReport(ref dr);
                         break;
                     case Reports.Access:
-                        dr.Query(string.Format("SELECT IdConfiguracion, Titulo, EmpleIni, EmpleFin, FechaIni, FechaFin, Parametro1, Parametro2, Parametro3, Parametro4 , Parametro6 FROM LISTADOS_CONFIGURACION" + companyId + " WHERE IdConfiguracion = {0} AND Tipo = '05'", lvListado.SelectedItems[0].Cells[0].Text));
+                        dr.Query(string.Format("SELECT IdConfiguracion, Titulo, EmpleIni, EmpleFin, FechaIni, FechaFin, Parametro1, Parametro2, Parametro3, Parametro4, Parametro5, Parametro6, Parametro7, Parametro8 FROM LISTADOS_CONFIGURACION" + companyId + " WHERE IdConfiguracion = {0} AND Tipo = '05'", lvListado.SelectedItems[0].Cells[0].Text));
                         LoadAccessReport(ref dr);
                         break;
                     case Reports.Panic:
@@ -1476,7 +1480,7 @@ namespace AldaDex.NET
                     LoadAbsenteeismReport(ref dr);
                     break;
                 case Reports.Access:
-                    dr.Query(string.Format("SELECT IdConfiguracion, Titulo, EmpleIni, EmpleFin, FechaIni, FechaFin, Parametro1, Parametro2, Parametro3, Parametro4 FROM LISTADOS_CONFIGURACION" + companyId + " WHERE IdConfiguracion = {0} AND Tipo = '05'", code));
+                    dr.Query(string.Format("SELECT IdConfiguracion, Titulo, EmpleIni, EmpleFin, FechaIni, FechaFin, Parametro1, Parametro2, Parametro3, Parametro4, Parametro5, Parametro6, Parametro7, Parametro8 FROM LISTADOS_CONFIGURACION" + companyId + " WHERE IdConfiguracion = {0} AND Tipo = '05'", code));
                     LoadAccessReport(ref dr);
                     break;
                 case Reports.Panic:

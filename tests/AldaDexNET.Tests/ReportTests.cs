@@ -251,6 +251,17 @@ namespace AldaDexNET.Tests
 
             Assert.Equal("00002", Field<ZBCommonControls.ComboBox>(config, "cmbEmployeeFrom").SelectedKey);
             Assert.Equal(new DateTime(2026, 11, 2), config.cmbFechaIni.Value);
+
+            // An access set-up loads back its grouping too.
+            Field<ZBCommonControls.ComboBox>(config, "cmbReport").SelectedIndex = 5;
+            Click(config, "cmdNew_Click");
+            Field<ZBCommonControls.ZBTextBox>(config, "txtTitulo").Text = "Access by terminal";
+            Field<ZBCommonControls.ComboBox>(config, "cmbAgrupar").SelectedIndex = 1;
+            Click(config, "cmdSave_Click");
+            Assert.Equal(0, Field<ZBCommonControls.ComboBox>(config, "cmbAgrupar").SelectedIndex);
+            Field<XPTable.Models.Table>(config, "lvListado").TableModel.Selections.SelectRow(0);
+            Click(config, "lvListado_Click");
+            Assert.Equal(1, Field<ZBCommonControls.ComboBox>(config, "cmbAgrupar").SelectedIndex);
         }
 
         [Fact]
