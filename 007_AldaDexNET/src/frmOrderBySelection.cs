@@ -350,7 +350,7 @@ namespace AldaDex.NET
         {
             // At least one row is always kept. After a removal there are fewer than four rows, so
             // the last row can add again.
-            if ((e.KeyData == Keys.Delete) && (this.tmItems.Rows.Count > 1))
+            if ((e.KeyData == Keys.Delete) && (this.tmItems.Rows.Count > 1) && (this.lvItems.SelectedItems.Length > 0))
             {
                 this.tmItems.Rows.RemoveAt(this.lvItems.SelectedItems[0].Index);
                 this.tmItems[this.tmItems.Rows.Count - 1, 2].Enabled = true;
