@@ -111,6 +111,8 @@ namespace AldaDex.NET
 		{
 			// The preview opens only when the build succeeded and returned rows. A successful
 			// build with no rows just hides the progress bar.
+			if (e.Error != null)
+				reportOk = false;
 			if (reportOk && currentReport.HasRows)
 			{
 				Net.frmSyviNoView.GetInstance().Report = currentReport.Report;
@@ -125,7 +127,7 @@ namespace AldaDex.NET
 
 			// The error box appears only for a failed build, not for an empty result.
 			if (!reportOk)
-				MessageBox.Show(IDB.Err.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(e.Error != null ? e.Error.Message : IDB.Err.Description, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		#endregion
 
