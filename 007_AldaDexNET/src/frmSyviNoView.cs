@@ -111,7 +111,8 @@ namespace AldaDex.Net
 
 			// Any result other than Cancel writes the export to the chosen file.
 			if (m_saveFileDial.ShowDialog() != DialogResult.Cancel)
-				m_stiViewerCtrl.Report.ExportDocument(expFormat, m_saveFileDial.OpenFile(), excelSettings);
+				using (Stream stream = m_saveFileDial.OpenFile())
+					m_stiViewerCtrl.Report.ExportDocument(expFormat, stream, excelSettings);
 		}
 
 		private void m_btnExcelExp_Click(object sender, EventArgs e)
@@ -136,7 +137,7 @@ namespace AldaDex.Net
 
 		private void m_btnHtmlExp_Click(object sender, EventArgs e)
 		{
-			ExportReport(Stimulsoft.Report.StiExportFormat.ImageEmf, AldaDex.NET.Idioma.Reporte.HtmlExport, this.Text);
+			ExportReport(Stimulsoft.Report.StiExportFormat.Html, AldaDex.NET.Idioma.Reporte.HtmlExport, this.Text);
 		}
 
 

@@ -31,8 +31,7 @@ namespace Stimulsoft.Report
         RtfWinWord,
         RtfTabbedText,
         Html,
-        Text,
-        ImageEmf
+        Text
     }
 }
 

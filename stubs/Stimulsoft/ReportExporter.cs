@@ -1,7 +1,7 @@
 // Stand-in for the commercial report engine that lets this project's code run.
 // Writes a rendered report to the caller's stream: text and tabbed text as tab-separated lines,
-// HTML, Excel and the EMF image as an HTML table, RTF as fixed-pitch lines, PDF as fixed-pitch
-// pages. The stream is flushed and left open.
+// HTML and Excel as an HTML table, RTF as fixed-pitch lines, PDF as fixed-pitch pages. The
+// stream is flushed and left open.
 
 using System;
 using System.Collections.Generic;
@@ -23,7 +23,6 @@ namespace Stimulsoft.Report
                     WriteText(report, stream, Encoding.UTF8, WriteTabbed);
                     break;
                 case StiExportFormat.Html:
-                case StiExportFormat.ImageEmf:
                     WriteText(report, stream, Encoding.UTF8, (r, w) => WriteHtml(r, w, false));
                     break;
                 case StiExportFormat.Excel:
