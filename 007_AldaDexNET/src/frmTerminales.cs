@@ -309,8 +309,8 @@ namespace AldaDex.NET
                 instance.terminalDescription = this.txtDescripcion.Text;
                 instance.LoadData();
                 frmTerminalesCopiar.Open();
-                // The MDI parent is activated again once the copy dialog returns.
-                MdiParent.Activate();
+                // The MDI parent, if any, is activated again once the copy dialog returns.
+                if (MdiParent != null) MdiParent.Activate();
             }
         }
 
