@@ -9,6 +9,7 @@ namespace AldaDex.NET
 	public class frmQuery : ZBCommonControls.Template
 	{
 		private static frmQuery Instance;
+		private bool bLoading;
 		#region "Windows Form Designer generated code "
 		private System.ComponentModel.IContainer components;
 		internal System.Windows.Forms.ListView lvResult;
@@ -247,6 +248,7 @@ namespace AldaDex.NET
 			this.Name = "frmQuery";
 			this.Text = " SQL manager";
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmQuery_FormClosed);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmQuery_FormClosing);
 			this.group1.ResumeLayout(false);
 			this.group1.PerformLayout();
 			this.ResumeLayout(false);
@@ -293,6 +295,8 @@ namespace AldaDex.NET
 			DataB.Query(query);
 			
 			lvResult.BeginUpdate();
+			bLoading = true;
+			group1.Enabled = false;
 			
 			// On a query error the previous columns and rows are left in the list.
 			if (!DataB.HasErrors)
@@ -327,6 +331,9 @@ namespace AldaDex.NET
 				lvResult.Items.Add(item);
 			}
 			
+			bLoading = false;
+			group1.Enabled = true;
+			
 			DataB.CloseReader();
 			
 			lvResult.EndUpdate();
@@ -357,6 +364,13 @@ namespace AldaDex.NET
 		private void cmdCerrar_Click(Object eventSender, EventArgs eventArgs)
 		{
 			this.Close();
+		}
+		
+		private void frmQuery_FormClosing(Object eventSender, FormClosingEventArgs eventArgs)
+		{
+			// The window stays open while a result set is being loaded.
+			if (bLoading)
+				eventArgs.Cancel = true;
 		}
 		
 		private void frmQuery_FormClosed(Object eventSender, FormClosedEventArgs eventArgs)
