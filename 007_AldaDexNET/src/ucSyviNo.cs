@@ -641,19 +641,20 @@ namespace AldaDex.NET
                 values[name] = dr.GetString("Nombre") + " " + dr.GetString("Apellidos");
 
 				bool absentee = false;
+				List<string[]> weekRows = new List<string[]>();
 				for (DateTime date = m_dtFrom.Value; res && (date <= m_dtTo.Value); date = date.AddDays(1))
 				{
 					iYearWeek = Utils.CalendarFunctions.GetYearWeek(date);
 
 					// One row is written per employee per week. When the week number changes, the
-					// finished week is flushed before the slots are refilled. Resetting
+					// finished week is set aside before the slots are refilled. Resetting
 					// oldYearWeek to zero for each employee stops a flush on the first day.
 					if (iYearWeek != oldYearWeek)
 					{
 						if (oldYearWeek != 0)
 						{
 							res = this.SetSortAndGrouping(res, values, dr);
-							ds.Write(fields, values);
+							weekRows.Add((string[])values.Clone());
 						}
 
 						values[weekCol] = SetWeekLimits(iYearWeek, date.Year);
@@ -719,14 +720,17 @@ namespace AldaDex.NET
 						values[GetDayOfWeek(date) + 4] = Idioma.Reporte.Holiday;
 				}
 
-				// The last week is flushed here with the total. Only this row obeys the
-				// only-absent option, since earlier week rows are written at each week change
-				// whatever the option.
+				// The last week is flushed here with the total. The earlier week rows set aside
+				// are written with it, and all of them obey the only-absent option.
 				res = this.SetSortAndGrouping(res, values, dr);
 				values[totalCol] = acumAbsent.ToString() + " " + Idioma.Reporte.TotalTimes;
 
 				if (!m_chkViewOnlyAbsent.Checked || absentee)
+				{
+					foreach (string[] weekRow in weekRows)
+						ds.Write(fields, weekRow);
 					ds.Write(fields, values);
+				}
 
 				// values is reused for every row, so the total is cleared to keep it off the next
 				// employee's week rows.

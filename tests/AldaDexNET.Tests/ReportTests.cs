@@ -376,6 +376,15 @@ namespace AldaDexNET.Tests
             Assert.Equal(new[] { "00001", "00002" }, Column(rows, "Codigo"));
             Assert.Equal(new[] { "", "Absent" }, Column(rows, "4"));
             Assert.Equal(new[] { "0 absences", "1 absences" }, Column(rows, "70"));
+
+            // Over two weeks, only the absent are listed: 00001 punched on each working day.
+            Punch("FICHAJES", "00001", "20261109", "080000", "0");
+            selection.m_chkViewOnlyAbsent.Checked = true;
+            Field<ZBCommonControls.ZBDateTimePicker>(selection, "m_dtFrom").Value = new DateTime(2026, 11, 7);
+            Field<ZBCommonControls.ZBDateTimePicker>(selection, "m_dtTo").Value = new DateTime(2026, 11, 10);
+            Click(form, "cmdView_Click");
+            Pump(() => !Field<BackgroundWorker>(form, "bw").IsBusy);
+            Assert.Equal(new[] { "00002", "00002" }, Column(Registered(AldaDex.Net.frmSyviNoView.m_instance.Report), "Codigo"));
         }
 
         [Fact]
