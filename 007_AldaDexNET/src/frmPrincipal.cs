@@ -102,7 +102,7 @@ namespace AldaDex.NET
 
 			Instance.WindowState = FormWindowState.Normal;
 
-			Instance.Parent = parent;
+			Instance.Owner = parent;
 			Instance.Show();
 			Instance.Activate();
 		}
