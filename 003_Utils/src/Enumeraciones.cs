@@ -28,7 +28,7 @@ namespace Utils
         ZkCSeries = 6,
         Computer = 7,
 
-        // The names the terminal screen uses (frmTerminales.2.cs). The five it tells apart are
+        // The names the terminal screen uses (frmTerminales.Controls.cs). The five it tells apart are
         // distinct; the two that no model combo entry carries take values of their own.
         mConsola = ZkFingerprint,
         mF7 = ZkIClockFingerprint,
