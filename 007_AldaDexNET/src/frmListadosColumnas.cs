@@ -8,7 +8,7 @@ using XPTable.Models;
 namespace AldaDex.NET
 {
     /// <summary>
-    /// Chooses the columns that the report in the viewer (frmStimmSoft) shows. Entry i of a
+    /// Chooses the columns that the report in the viewer (frmStimulsoft) shows. Entry i of a
     /// report's column list is the viewer's flag ViewColumns[i] (for the panic report, the panic
     /// control's ViewCols[i]) and the report's column of that data name.
     /// </summary>
@@ -152,7 +152,7 @@ namespace AldaDex.NET
                 return frmListadosConfig.GetInstance().panicReport1.ViewCols;
             }
 
-            return frmStimmSoft.GetInstance().ViewColumns;
+            return frmStimulsoft.GetInstance().ViewColumns;
         }
 
         #endregion
@@ -185,7 +185,7 @@ namespace AldaDex.NET
             }
 
             // The report in the viewer is shaped and rendered again with the new columns.
-            frmStimmSoft.GetInstance().RedrawReport();
+            frmStimulsoft.GetInstance().RedrawReport();
             Close();
         }
 

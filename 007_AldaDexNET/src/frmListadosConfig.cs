@@ -27,7 +27,7 @@ namespace AldaDex.NET
         /// <summary>
         /// Viewer shared by cmdView_Click, the worker and the completion handler.
         /// </summary>
-        private frmStimmSoft form;
+        private frmStimulsoft form;
         /// <summary>
         /// Written on the worker thread and read in the completion handler.
         /// </summary>
@@ -1315,7 +1315,7 @@ namespace AldaDex.NET
             panicReport1.HideProgressBar();
             if (res)
             {
-                frmStimmSoft.Open(this.MdiParent);
+                frmStimulsoft.Open(this.MdiParent);
             }
             else
             {
@@ -1518,7 +1518,7 @@ namespace AldaDex.NET
             pgbProgreso.Visible = true;
             panicReport1.ShowProgressBar();
             // Aqui abrimos el report
-            form = frmStimmSoft.GetInstance();
+            form = frmStimulsoft.GetInstance();
             // Lets the progress bar paint before the viewer form is prepared.
             Application.DoEvents();
             form.Text = txtTitulo.Text;

@@ -100,7 +100,7 @@ namespace AldaDexNET.Tests
         /// </summary>
         public void Dispose()
         {
-            Type[] screens = { typeof(frmListadosConfig), typeof(frmStimmSoft), typeof(frmListadosColumnas), typeof(frmSyviNo),
+            Type[] screens = { typeof(frmListadosConfig), typeof(frmStimulsoft), typeof(frmListadosColumnas), typeof(frmSyviNo),
                 typeof(AldaDex.Net.frmSyviNoView), typeof(AldaDex.NET.Formularios.frmListadosSeleccion) };
             List<Form> mine = Application.OpenForms.Cast<Form>().Where(f => screens.Contains(f.GetType()) || f == parent).ToList();
             foreach (Form form in mine)
@@ -127,7 +127,7 @@ namespace AldaDexNET.Tests
             Assert.Equal(new[] { "02/11/2026", "02/11/2026", "03/11/2026", "03/11/2026", "02/11/2026", "02/11/2026" }, Column(rows, "2"));
             Assert.Equal(new[] { "Ana Ruiz", "08:00:00", "001", "000-Normal" },
                 new[] { rows.Rows[0]["1"], rows.Rows[0]["3"], rows.Rows[0]["4"], rows.Rows[0]["5"] });
-            Assert.True(frmStimmSoft.GetInstance().Visible);
+            Assert.True(frmStimulsoft.GetInstance().Visible);
         }
 
         [Fact]
@@ -177,7 +177,7 @@ namespace AldaDexNET.Tests
             Assert.Equal(new[] { "14:00", "15:00" }, Column(rows, "4"));
             Assert.Equal(new[] { "0006:00", "0007:00" }, Column(rows, "31"));
             Assert.Equal(new[] { "0006:00", "0013:00" }, Column(rows, "32"));
-            Assert.Equal("0013:00", frmStimmSoft.GetInstance().sfViewerReport()["ReportTotal"]);
+            Assert.Equal("0013:00", frmStimulsoft.GetInstance().sfViewerReport()["ReportTotal"]);
         }
 
         [Fact]
@@ -289,7 +289,7 @@ namespace AldaDexNET.Tests
 
             using (WhenModal(f => f.GetType().Name == "DialogForm" || f.GetType().Name.Contains("FileDialog"), f => ChooseFile(f, file)))
             {
-                Click(frmStimmSoft.GetInstance(), "cmdTXT_Click");
+                Click(frmStimulsoft.GetInstance(), "cmdTXT_Click");
             }
 
             string[] lines = File.ReadAllLines(file);
@@ -309,7 +309,7 @@ namespace AldaDexNET.Tests
 
             using (WhenModal(f => f.Modal && f.AcceptButton != null, f => ((Button)f.AcceptButton).PerformClick()))
             {
-                Click(frmStimmSoft.GetInstance(), "cmdPrint_Click");
+                Click(frmStimulsoft.GetInstance(), "cmdPrint_Click");
             }
 
             string text = PrintedPdf.TextSince(start);
@@ -322,7 +322,7 @@ namespace AldaDexNET.Tests
         {
             frmListadosConfig config = OpenConfig(0);
             View(config);
-            frmStimmSoft viewer = frmStimmSoft.GetInstance();
+            frmStimulsoft viewer = frmStimulsoft.GetInstance();
 
             // Untick "Name" (the second column of the employees report).
             using (WhenModal(f => f is frmListadosColumnas, f =>
@@ -350,7 +350,7 @@ namespace AldaDexNET.Tests
             SetRange(config, new DateTime(2026, 11, 2), new DateTime(2026, 11, 3));
             View(config);
 
-            Assert.Equal(new[] { "Codigo", "1", "2", "3", "4", "5", "6", "7" }, ExportedHeader(frmStimmSoft.GetInstance().sfViewerReport()));
+            Assert.Equal(new[] { "Codigo", "1", "2", "3", "4", "5", "6", "7" }, ExportedHeader(frmStimulsoft.GetInstance().sfViewerReport()));
         }
 
         #endregion
@@ -474,8 +474,8 @@ namespace AldaDexNET.Tests
         private static DataTable View(frmListadosConfig config)
         {
             Click(config, "cmdView_Click");
-            Pump(() => Field<BackgroundWorker>(config, "bw") != null && !Field<BackgroundWorker>(config, "bw").IsBusy && frmStimmSoft.GetInstance().Visible);
-            return Registered(frmStimmSoft.GetInstance().sfViewerReport());
+            Pump(() => Field<BackgroundWorker>(config, "bw") != null && !Field<BackgroundWorker>(config, "bw").IsBusy && frmStimulsoft.GetInstance().Visible);
+            return Registered(frmStimulsoft.GetInstance().sfViewerReport());
         }
 
         /// <summary>
@@ -595,11 +595,11 @@ namespace AldaDexNET.Tests
     internal static class ReportViewerAccess
     {
         /// <summary>
-        /// The report in the viewer of frmStimmSoft (its viewer control is internal).
+        /// The report in the viewer of frmStimulsoft (its viewer control is internal).
         /// </summary>
-        public static StiReport sfViewerReport(this frmStimmSoft form)
+        public static StiReport sfViewerReport(this frmStimulsoft form)
         {
-            var viewer = (Stimulsoft.Report.Viewer.StiViewerControl)typeof(frmStimmSoft).GetField("sfViewer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            var viewer = (Stimulsoft.Report.Viewer.StiViewerControl)typeof(frmStimulsoft).GetField("sfViewer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             return viewer.Report;
         }
     }

@@ -19,7 +19,7 @@ using Button = ZBCommonControls.Button;
 
 namespace AldaDex.NET
 {
-    public class frmStimmSoft : Template
+    public class frmStimulsoft : Template
 	{
 
         // Atributos
@@ -37,7 +37,7 @@ namespace AldaDex.NET
         private double totalReport = 0;
 
         // Formulario Singleton
-        private static frmStimmSoft Instance;
+        private static frmStimulsoft Instance;
 
 		private System.ComponentModel.IContainer components;
 		private StiReport sfrEmployees;
@@ -93,17 +93,17 @@ namespace AldaDex.NET
         /// </summary>
         private static void CreateInstance()
         {
-            if (Instance == null) Instance = new frmStimmSoft();
+            if (Instance == null) Instance = new frmStimulsoft();
         }
 
-        public static frmStimmSoft GetInstance() 
+        public static frmStimulsoft GetInstance() 
         {
             CreateInstance();
             return Instance;        
         }
 
 
-		public frmStimmSoft()
+		public frmStimulsoft()
 		{
 			// Requerido para admitir el Diseñador de Windows Forms
 			InitializeComponent();
@@ -1452,7 +1452,7 @@ namespace AldaDex.NET
         /// <summary>
         /// Releases the templates, deletes the language file and clears the singleton.
         /// </summary>
-        private void frmStimmSoft_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmStimulsoft_FormClosed(object sender, FormClosedEventArgs e)
         {
             sfrAbsences.Dispose();
             sfrAbsencesNoBreakDown.Dispose();
@@ -1471,12 +1471,12 @@ namespace AldaDex.NET
             GC.Collect();
         }
 
-        private void frmStimmSoft_Leave(object sender, EventArgs e)
+        private void frmStimulsoft_Leave(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Normal;
         }
 
-        private void frmStimmSoft_Enter(object sender, EventArgs e)
+        private void frmStimulsoft_Enter(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Maximized;
         }
@@ -1500,7 +1500,7 @@ namespace AldaDex.NET
         }
 		private void InitializeComponent()
 		{
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmStimmSoft));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmStimulsoft));
             this.tbPrincipal = new ZBCommonControls.Toolbar();
             cmdClose = new Button();
             cmdHTML = new Button();
@@ -2030,7 +2030,7 @@ namespace AldaDex.NET
             this.sfrAccessCheck.ReportUnit = Stimulsoft.Report.StiReportUnitType.Centimeters;
             this.sfrAccessCheck.ScriptLanguage = Stimulsoft.Report.StiReportLanguageType.CSharp;
             // 
-            // frmStimmSoft
+            // frmStimulsoft
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -2038,10 +2038,10 @@ namespace AldaDex.NET
             this.Controls.Add(this.sfViewer);
             this.Controls.Add(this.tbPrincipal);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "frmStimmSoft";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmStimmSoft_FormClosed);
-            this.Enter += new System.EventHandler(this.frmStimmSoft_Enter);
-            this.Leave += new System.EventHandler(this.frmStimmSoft_Leave);
+            this.Name = "frmStimulsoft";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmStimulsoft_FormClosed);
+            this.Enter += new System.EventHandler(this.frmStimulsoft_Enter);
+            this.Leave += new System.EventHandler(this.frmStimulsoft_Leave);
             this.tbPrincipal.ResumeLayout(false);
             this.ResumeLayout(false);
 
