@@ -1,10 +1,9 @@
 // Stand-in for the terminal SDK (zkeuemkeeper.CZKEUEM), written from this project's callers:
 // frmTerminales (007_AldaDexNET/src/frmTerminales*.cs: Connect_Net/Com/USB, IsTFTMachine,
-// GetSerialNumber, Disconnect) and the communication jobs proposed in
-// ../shared/gaps/forms-devices.md §3.6/§4.1 (punches, clock, users, incidences, time slots and
-// groups, access settings, maintenance). Not the vendor's SDK and no network or serial I/O: each
-// terminal is a plain text file, so a user or a test can put punches on a terminal before a
-// download and read what a load sent to it.
+// GetSerialNumber, Disconnect) and the communication screens (punches, clock, users, incidences,
+// time slots and groups, access settings, maintenance). Not the vendor's SDK and no network or
+// serial I/O: each terminal is a plain text file, so a user or a test can put punches on a
+// terminal before a download and read what a load sent to it.
 //
 // Setting: the environment variable ZKEUEM_TERMINALS names the folder of the terminal files;
 // unset, the folder is <temp dir>/zkeuemkeeper (CZKEUEM.StateFolder gives the one in use).
