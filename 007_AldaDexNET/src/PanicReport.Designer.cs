@@ -248,10 +248,10 @@ namespace AldaDex.NET
             PanicReportPunch terminalPunch;
             terminalPunch = new PanicReportPunch();
             terminalPunch.PunchDateTime = System.DateTime.MinValue;
-            result = GetLastPunch(employeeId, ((Utils.CheckType)(0)), out punch);
+            result = GetLastPunch(employeeId, Utils.CheckType.AccessIncident, out punch);
             if (result)
             {
-                result = GetLastPunch(employeeId, ((Utils.CheckType)(1)), out terminalPunch);
+                result = GetLastPunch(employeeId, Utils.CheckType.AttendanceIncident, out terminalPunch);
             }
             if ((terminalPunch.PunchDateTime > punch.PunchDateTime))
             {
@@ -264,7 +264,7 @@ namespace AldaDex.NET
         {
             BD.IDB idb = BD.IDB.Create();
             string sqlStatement;
-            string table = ((punchType == ((Utils.CheckType)(0))) ? "FICHAJES_ACCESO[c]" : "FICHAJES[c]");
+            string table = ((punchType == Utils.CheckType.AccessIncident) ? "FICHAJES_ACCESO[c]" : "FICHAJES[c]");
             string fields = "Fecha, Hora, IdTerminal, Movimiento";
             string startAt;
             System.DateTime now = System.DateTime.Now;
