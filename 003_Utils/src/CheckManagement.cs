@@ -747,7 +747,6 @@ namespace Utils
         public Terminal GetTerminal(string Code)
         {
             this.code = Code;
-            this.code = Code;
             if (_terminals.Exists(this.TerminalExists))
                 return _terminals.Find(this.TerminalExists);
             // Unknown terminals act as employee-code, access-type terminals with workcode.
