@@ -76,8 +76,8 @@ namespace AldaDexNET.Tests
                 Assert.Equal("M6P", ZBCommonControls.Template.companyId);
                 Assert.Equal("M6P", IDB.CompanyId);
                 Assert.Equal("Main shop", IDB.Create("SELECT Descripcion FROM CENTROS[c] WHERE Codigo = '01'").GetStringOfFirstRow("Descripcion"));
-                Assert.Equal("Shops", MainSixUi.Field<ToolStripMenuItem>(main, "mnuCentros").Text);
-                Assert.True(MainSixUi.Field<MenuStrip>(main, "mnuPrincipal").Enabled);
+                Assert.Equal("Shops", Screens.Field<ToolStripMenuItem>(main, "mnuCentros").Text);
+                Assert.True(Screens.Field<MenuStrip>(main, "mnuPrincipal").Enabled);
             }
             finally
             {
@@ -89,23 +89,23 @@ namespace AldaDexNET.Tests
         public void Spanish_TheMainWindowAndItsMessagesComeFromTheSpanishResources()
         {
             // A main window left by another test was built in English.
-            MainSixUi.Dispose(frmPrincipal.GetInstance(), "Instance");
+            Screens.Dispose(frmPrincipal.GetInstance(), "Instance");
             System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es-MX");
             frmPrincipal main = null;
             try
             {
                 main = frmPrincipal.GetInstance();
-                Assert.Equal("Archivo", MainSixUi.Field<ToolStripMenuItem>(main, "mnuArchivo").Text);
-                Assert.Equal("Empleados", MainSixUi.Field<ZBCommonControls.Button>(main, "cmdEmpleados").Text);
-                Assert.Equal("Debe elegir una empresa.", MainSixUi.Message("MustChooseCompany"));
+                Assert.Equal("Archivo", Screens.Field<ToolStripMenuItem>(main, "mnuArchivo").Text);
+                Assert.Equal("Empleados", Screens.Field<ZBCommonControls.Button>(main, "cmdEmpleados").Text);
+                Assert.Equal("Debe elegir una empresa.", Screens.Message("MustChooseCompany"));
             }
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
                 if (main != null)
                 {
-                    MainSixUi.Dispose(main, "Instance");
+                    Screens.Dispose(main, "Instance");
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace AldaDexNET.Tests
             frmPrincipal main = frmPrincipal.GetInstance();
             try
             {
-                using (new MainSixUi.Answer(DialogResult.OK))
+                using (new Screens.Answer(DialogResult.OK))
                 {
                     main.Show();
                     Application.DoEvents();
@@ -140,7 +140,7 @@ namespace AldaDexNET.Tests
             {
                 Utility.UserSettings.UserSettings.LastCompany = lastCompany;
                 main.Hide();
-                MainSixUi.Dispose(main, "Instance");
+                Screens.Dispose(main, "Instance");
                 File.Delete(ini);
                 if (Directory.Exists(folder))
                 {
@@ -158,7 +158,7 @@ namespace AldaDexNET.Tests
             frmPrincipal main = frmPrincipal.GetInstance();
             try
             {
-                using (new MainSixUi.Answer(DialogResult.OK))
+                using (new Screens.Answer(DialogResult.OK))
                 {
                     main.Show();
                     Application.DoEvents();
@@ -187,21 +187,21 @@ namespace AldaDexNET.Tests
                 for (int i = 0; i < opens.GetLength(0); i++)
                 {
                     List<string> opened = new List<string>();
-                    using (MainSixUi.Answer answer = new MainSixUi.Answer(DialogResult.Cancel, true))
+                    using (Screens.Answer answer = new Screens.Answer(DialogResult.Cancel, true))
                     {
                         if (opens[i, 0] == "Ctrl+Alt+Q")
                         {
                             // The key reaches the focused picker first, as a typed key does.
                             Message key = Message.Create(main.cmbEmpresas.Handle, 0x100, (IntPtr)(int)(Keys.Control | Keys.Alt | Keys.Q), IntPtr.Zero);
-                            MainSixUi.Call(main.cmbEmpresas, "ProcessKeyMessage", new object[] { key });
+                            Screens.Call(main.cmbEmpresas, "ProcessKeyMessage", new object[] { key });
                         }
                         else if (opens[i, 0].StartsWith("cmd"))
                         {
-                            MainSixUi.Call(MainSixUi.Field<ZBCommonControls.Button>(main, opens[i, 0]), "OnClick", EventArgs.Empty);
+                            Screens.Call(Screens.Field<ZBCommonControls.Button>(main, opens[i, 0]), "OnClick", EventArgs.Empty);
                         }
                         else
                         {
-                            MainSixUi.Field<ToolStripMenuItem>(main, opens[i, 0]).PerformClick();
+                            Screens.Field<ToolStripMenuItem>(main, opens[i, 0]).PerformClick();
                         }
                         Application.DoEvents();
                         opened.AddRange(answer.Forms);
@@ -222,7 +222,7 @@ namespace AldaDexNET.Tests
             {
                 Utility.UserSettings.UserSettings.LastCompany = lastCompany;
                 main.Hide();
-                MainSixUi.Dispose(main, "Instance");
+                Screens.Dispose(main, "Instance");
             }
         }
     }

@@ -31,28 +31,28 @@ namespace AldaDexNET.Tests
             try
             {
                 frmInicio form = frmInicio.GetInstance();
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtUsuario").Text = BdTestDatabase.User;
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtUsuario").Text = BdTestDatabase.User;
 
                 // A ';' is refused before any connection is tried.
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtPassword").Text = "a;b";
-                using (MainSixUi.Answer answer = new MainSixUi.Answer(DialogResult.OK))
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtPassword").Text = "a;b";
+                using (Screens.Answer answer = new Screens.Answer(DialogResult.OK))
                 {
-                    MainSixUi.Click(form, "cmdAccept_Click");
-                    Assert.Contains(MainSixUi.Message("InvalidCharacter"), answer.Texts);
+                    Screens.Click(form, "cmdAccept_Click");
+                    Assert.Contains(Screens.Message("InvalidCharacter"), answer.Texts);
                 }
                 Assert.Equal(DialogResult.None, form.DialogResult);
 
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtPassword").Text = "wrong";
-                using (MainSixUi.Answer answer = new MainSixUi.Answer(DialogResult.OK))
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtPassword").Text = "wrong";
+                using (Screens.Answer answer = new Screens.Answer(DialogResult.OK))
                 {
-                    MainSixUi.Click(form, "cmdAccept_Click");
-                    Assert.Contains(MainSixUi.Message("InvalidIdPwd"), answer.Texts);
+                    Screens.Click(form, "cmdAccept_Click");
+                    Assert.Contains(Screens.Message("InvalidIdPwd"), answer.Texts);
                 }
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.False(form.IsDisposed);
 
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtPassword").Text = BdTestDatabase.Password;
-                MainSixUi.Click(form, "cmdAccept_Click");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtPassword").Text = BdTestDatabase.Password;
+                Screens.Click(form, "cmdAccept_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal(BdTestDatabase.User, ZBCommonControls.Template.user);
             }
@@ -70,10 +70,10 @@ namespace AldaDexNET.Tests
             frmEmpresas form = frmEmpresas.GetInstance();
             try
             {
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = code;
-                MainSixUi.Click(form, "txtCode_Leave");
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "Company of main6";
-                MainSixUi.Click(form, "cmdSave_Click");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = code;
+                Screens.Click(form, "txtCode_Leave");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "Company of main6";
+                Screens.Click(form, "cmdSave_Click");
 
                 Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'M6E'"));
                 Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM CENTROSM6E"));
@@ -81,11 +81,11 @@ namespace AldaDexNET.Tests
                 // The main window's company picker got the new company too.
                 Assert.Contains(frmPrincipal.GetInstance().cmbEmpresas.Items.Cast<object>(), item => item.ToString().StartsWith("M6E - "));
 
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = code;
-                MainSixUi.Click(form, "txtCode_Leave");
-                using (new MainSixUi.Answer(DialogResult.Yes))
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = code;
+                Screens.Click(form, "txtCode_Leave");
+                using (new Screens.Answer(DialogResult.Yes))
                 {
-                    MainSixUi.Click(form, "cmdDelete_Click");
+                    Screens.Click(form, "cmdDelete_Click");
                 }
 
                 Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'M6E'"));
@@ -93,7 +93,7 @@ namespace AldaDexNET.Tests
             }
             finally
             {
-                MainSixUi.Dispose(form, "Instance");
+                Screens.Dispose(form, "Instance");
             }
         }
 
@@ -103,17 +103,17 @@ namespace AldaDexNET.Tests
             frmEmpresas form = frmEmpresas.GetInstance();
             try
             {
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "M6X";
-                MainSixUi.Click(form, "txtCode_Leave");
-                MainSixUi.Click(form, "cmdSave_Click");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "M6X";
+                Screens.Click(form, "txtCode_Leave");
+                Screens.Click(form, "cmdSave_Click");
 
-                Assert.True(MainSixUi.HasError(MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion")));
-                Assert.False(MainSixUi.HasError(MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode")));
+                Assert.True(Screens.HasError(Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion")));
+                Assert.False(Screens.HasError(Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode")));
                 Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'M6X'"));
             }
             finally
             {
-                MainSixUi.Dispose(form, "Instance");
+                Screens.Dispose(form, "Instance");
             }
         }
 
@@ -129,7 +129,7 @@ namespace AldaDexNET.Tests
             }
             finally
             {
-                MainSixUi.Dispose(form, "Instance");
+                Screens.Dispose(form, "Instance");
             }
         }
 
@@ -141,12 +141,12 @@ namespace AldaDexNET.Tests
             frmUbicaciones form = frmUbicaciones.GetInstance();
             try
             {
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "90";
-                MainSixUi.Click(form, "txtCode_Leave");
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "Kept";
-                MainSixUi.Click(form, "cmdSave_Click");
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "90";
-                MainSixUi.Click(form, "txtCode_Leave");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "90";
+                Screens.Click(form, "txtCode_Leave");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "Kept";
+                Screens.Click(form, "cmdSave_Click");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "90";
+                Screens.Click(form, "txtCode_Leave");
 
                 SaveThenDelete(form, "UBICACIONES", "9", "09");
 
@@ -154,7 +154,7 @@ namespace AldaDexNET.Tests
             }
             finally
             {
-                MainSixUi.Dispose(form, "Instance");
+                Screens.Dispose(form, "Instance");
             }
         }
 
@@ -170,19 +170,19 @@ namespace AldaDexNET.Tests
 
                 // A new incidence made after loading one that opens the door starts unticked.
                 Assert.True(IDB.Save("INCIDENCIASM6", new string[] { "Codigo", "Descripcion", "Apertura" }, new string[] { "092", "Door", "1" }), IDB.Err.Description);
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "092";
-                MainSixUi.Click(form, "txtCode_Leave");
-                Assert.True(MainSixUi.Field<CheckBox>(form, "chkOpenDoor").Checked);
-                MainSixUi.Click(form, "cmdNew_Click");
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "093";
-                MainSixUi.Click(form, "txtCode_Leave");
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "No door";
-                MainSixUi.Click(form, "cmdSave_Click");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "092";
+                Screens.Click(form, "txtCode_Leave");
+                Assert.True(Screens.Field<CheckBox>(form, "chkOpenDoor").Checked);
+                Screens.Click(form, "cmdNew_Click");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode").Text = "093";
+                Screens.Click(form, "txtCode_Leave");
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "No door";
+                Screens.Click(form, "cmdSave_Click");
                 Assert.Equal(0, IDB.Scalar("SELECT Apertura FROM INCIDENCIASM6 WHERE Codigo = '093'"));
             }
             finally
             {
-                MainSixUi.Dispose(form, "Instance");
+                Screens.Dispose(form, "Instance");
             }
         }
 
@@ -194,21 +194,21 @@ namespace AldaDexNET.Tests
             try
             {
                 // The word INSERT inside a SELECT no longer sends it down the non-query path.
-                MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtQuery").Text = "SELECT Codigo, 'INSERTED' AS Note FROM EMPRESAS WHERE Codigo = 'M6'";
-                using (MainSixUi.Answer answer = new MainSixUi.Answer(DialogResult.OK))
+                Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtQuery").Text = "SELECT Codigo, 'INSERTED' AS Note FROM EMPRESAS WHERE Codigo = 'M6'";
+                using (Screens.Answer answer = new Screens.Answer(DialogResult.OK))
                 {
-                    MainSixUi.Click(form, "cmdAccept_Click");
+                    Screens.Click(form, "cmdAccept_Click");
                     Assert.Empty(answer.Texts);
                 }
 
-                ListView list = MainSixUi.Field<ListView>(form, "lvResult");
+                ListView list = Screens.Field<ListView>(form, "lvResult");
                 Assert.Equal(2, list.Columns.Count);
                 Assert.Single(list.Items.Cast<ListViewItem>());
                 Assert.Equal("M6", list.Items[0].Text);
             }
             finally
             {
-                MainSixUi.Dispose(form, "Instance");
+                Screens.Dispose(form, "Instance");
             }
         }
 
@@ -219,20 +219,20 @@ namespace AldaDexNET.Tests
         private static void SaveThenDelete(Form form, string table, string typed, string stored)
         {
             string where = " WHERE Codigo = '" + stored + "'";
-            ZBCommonControls.ZBTextBox txtCode = MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtCode");
+            ZBCommonControls.ZBTextBox txtCode = Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtCode");
             txtCode.Text = typed;
-            MainSixUi.Click(form, "txtCode_Leave");
-            MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "Saved by main6";
-            MainSixUi.Click(form, "cmdSave_Click");
+            Screens.Click(form, "txtCode_Leave");
+            Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text = "Saved by main6";
+            Screens.Click(form, "cmdSave_Click");
 
             Assert.Equal("Saved by main6", IDB.Create("SELECT Descripcion FROM " + table + Company + where).GetStringOfFirstRow("Descripcion"));
 
             txtCode.Text = stored;
-            MainSixUi.Click(form, "txtCode_Leave");
-            Assert.Equal("Saved by main6", MainSixUi.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text);
-            using (new MainSixUi.Answer(DialogResult.Yes))
+            Screens.Click(form, "txtCode_Leave");
+            Assert.Equal("Saved by main6", Screens.Field<ZBCommonControls.ZBTextBox>(form, "txtDescripcion").Text);
+            using (new Screens.Answer(DialogResult.Yes))
             {
-                MainSixUi.Click(form, "cmdDelete_Click");
+                Screens.Click(form, "cmdDelete_Click");
             }
 
             Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM " + table + Company + where));
@@ -243,7 +243,7 @@ namespace AldaDexNET.Tests
     /// Drives the screens of MasterDataTests and MainWindowTests: their private controls and
     /// handlers, and the message boxes they show.
     /// </summary>
-    internal static class MainSixUi
+    internal static class Screens
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
