@@ -736,6 +736,7 @@ namespace AldaDex.NET
 				// employee's week rows.
 				values[totalCol] = string.Empty;
 			}
+			dr.CloseReader();
 
 			return res;
 		}
