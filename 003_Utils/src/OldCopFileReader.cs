@@ -42,10 +42,14 @@ namespace Utils
                   checkLines[ i ] = checkLines[ i ].Substring ( 0 , 25 );
                   string employeeName = checks.GetEmployeeName ( checkLines[ i ].Substring ( 0 , 5 ) );
 
-                  // Only punches whose employee code resolves to a name, and whose fields are valid,
-                  // are kept.
-                  if ( employeeName != string.Empty && Functions.IsNumeric ( checkLines[ i ] ) && CalendarFunctions.IsValidTime ( checkLines[ i ].Substring ( 13 , 6 ) ) && CalendarFunctions.IsValidDate ( checkLines[ i ].Substring ( 5 , 8 ) ) )
-                     data.Add ( NewCheck ( checkLines[ i ] , _headers.Count ) );
+                  // Only punches whose employee code resolves to a name are kept, and of those only
+                  // the ones whose fields NewCheck accepts: it leaves the code of any other empty.
+                  if ( employeeName != string.Empty )
+                  {
+                     Check newCheck = NewCheck ( checkLines[ i ] , _headers.Count );
+                     if ( !string.IsNullOrEmpty ( newCheck.Code ) )
+                        data.Add ( newCheck );
+                  }
                }
                else
                   _headers.Add ( HeaderFormat ( checkLines[ i ] ) );
