@@ -506,12 +506,12 @@ namespace Pabo.Calendar
                 if (upButton.Contains(e.Location))
                 {
                     m_buttonState = State.Up;
-                    Value += 1;
+                    if (Value < MaxValue) Value += 1;
                 }
                 else
                 {
                     m_buttonState = State.Down;
-                    Value -= 1;
+                    if (Value > MinValue) Value -= 1;
                 }
                 Invalidate();
                 m_add.Enabled = true;

@@ -7,11 +7,18 @@ namespace AldaDexNET.Tests
 {
     public class ZBUpDownTests
     {
-        // Drives the control by its keys, as a user does: Up/Down change the pending value and
+        // Drives the control by its keys and arrow buttons, as a user does: Up/Down change the pending value and
         // Return commits it within MinValue..MaxValue.
         class KeyedUpDown : ZBUpDown
         {
             public void Press(Keys key) { OnKeyDown(new KeyEventArgs(key)); }
+            public void ClickArrow(int y)
+            {
+                var e = new MouseEventArgs(MouseButtons.Left, 1, Width - 10, y, 0);
+                OnMouseMove(e);
+                OnMouseDown(e);
+                OnMouseUp(e);
+            }
         }
 
         [Fact]
@@ -31,6 +38,13 @@ namespace AldaDexNET.Tests
             control.Press(Keys.Down);
             control.Press(Keys.Return);
             Assert.Equal(0, control.Value);
+
+            // A click on an arrow stops at the bounds too.
+            control.ClickArrow(15);
+            Assert.Equal(0, control.Value);
+            control.Value = 3;
+            control.ClickArrow(5);
+            Assert.Equal(3, control.Value);
 
             using (var bitmap = new Bitmap(60, 20))
                 control.DrawToBitmap(bitmap, new Rectangle(0, 0, 60, 20));
