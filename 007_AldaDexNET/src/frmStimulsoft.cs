@@ -1224,6 +1224,9 @@ namespace AldaDex.NET
 		
 		private void SetOrientation(Orientation newOrientation)
 		{
+			// Stored before the early returns because PageWidth and cmdOrientation_Click read it.
+			orientation = newOrientation;
+
 			// The panic report sets its own orientation, and the viewer's layout is left
 			// untouched.
 			if (currentReport == Reports.Panic)
@@ -1240,9 +1243,6 @@ namespace AldaDex.NET
 
 				return;
 			}
-			
-			// Stored before the early return because PageWidth reads it.
-			orientation = newOrientation;
 
             // The early return relies on the page orientation's numeric value plus one matching
             // the requested Orientation's value. Reordering either enum changes when it fires.

@@ -218,6 +218,13 @@ namespace AldaDexNET.Tests
             Assert.Equal(new[] { "00002" }, Column(rows, "Codigo"));
             Assert.Equal(new object[] { "Luis Gil", "001", "Exit" }, new[] { rows.Rows[0]["1"], rows.Rows[0]["4"], rows.Rows[0]["5"] });
 
+            // The orientation button turns the pages one way, then back.
+            frmStimulsoft viewer = frmStimulsoft.GetInstance();
+            Click(viewer, "cmdOrientation_Click");
+            Assert.Equal(Stimulsoft.Report.Components.StiPageOrientation.Landscape, viewer.sfViewerReport().CompiledReport.Pages[0].Orientation);
+            Click(viewer, "cmdOrientation_Click");
+            Assert.Equal(Stimulsoft.Report.Components.StiPageOrientation.Portrait, viewer.sfViewerReport().CompiledReport.Pages[0].Orientation);
+
             // The chosen employee and department narrow the list.
             DateTime recent = DateTime.Now.AddMinutes(-30);
             Punch("FICHAJES", "00001", recent.ToString("yyyyMMdd"), recent.ToString("HHmmss"), "0");
