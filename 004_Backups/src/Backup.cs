@@ -339,6 +339,8 @@ namespace Backups{
                 file.Dispose();
             }
             else {
+                failed = new List<DbGroup>(companyGroups);
+                companyGroups.Clear();
                 backupSucceed = false;
             }
 
@@ -788,7 +790,9 @@ namespace Backups{
                 }
             }
 
-            m_manager.UpdateVersion(info.Destination, backupVersion);
+            if (hasBeenSuccess) {
+                m_manager.UpdateVersion(info.Destination, backupVersion);
+            }
 
             file.Close();
             file.Dispose();
@@ -1064,7 +1068,7 @@ namespace Backups{
 
                                     break;
                                 case "COMPANYID":
-                                    if (table == "users") { 
+                                    if (table.ToLower() == "users") { 
                                         line2[1]=companyId;
                                     }
                                     break;
@@ -1143,7 +1147,7 @@ namespace Backups{
                     success = true;
                 }
             }
-            if (table.StartsWith("FICHAJES_FOTOS"))
+            if (success && table.StartsWith("FICHAJES_FOTOS"))
             {
                 success = transaction.TransactionalNonQuery("UPDATE " + table + " SET IdEmpleado = '' WHERE IdEmpleado is null");
             }
@@ -1280,7 +1284,7 @@ namespace Backups{
             if (success) {
                 success = transaction.CommitTransaction();
             }
-            if (!success && (foto != null)) {
+            if (!success) {
                 transaction.RollbackTransaction();
             }
 

@@ -38,6 +38,28 @@ namespace AldaDexNET.Tests
                 Assert.Equal(Rows(table + "B1"), Rows(table + "B2"));
             }
             Assert.Equal(1, IDB.Scalar("SELECT COUNT(*) FROM EMPRESAS WHERE Codigo = 'B2' AND Descripcion = 'Company B1'"));
+
+            // A company whose temporary file cannot be written is reported with every group failed.
+            BdTestDatabase.NewCompany("B4");
+            string blocked = Path.Combine(Path.GetTempPath(), "B4.mel");
+            File.Delete(blocked);
+            Directory.CreateDirectory(blocked);
+            try
+            {
+                Backup backup = new Backup(BDTables.Manager);
+                BackupFinishEventArgs finish = null;
+                backup.BackupProgressFinished += (s, e) => finish = e;
+                Dictionary<string, List<DbGroup>> groups = new Dictionary<string, List<DbGroup>>();
+                groups.Add("B4", BDTables.Manager.getAllDependencies());
+                backup.GenerateBackup(Path.Combine(Path.GetTempPath(), "bak-B4.bak"), groups, false);
+                Assert.True(finish.GenerateReport);
+                Assert.Equal(BDTables.Manager.getAllDependencies(), finish.Failed["B4"]);
+            }
+            finally
+            {
+                Directory.Delete(blocked);
+                BdTestDatabase.RemoveCompany("B4");
+            }
         }
 
         [Fact]
