@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace BD
 {
     /// <summary>
@@ -30,7 +32,7 @@ namespace BD
             bool ok = Manager.CreateTables(companyId, transaction);
             if (ok)
                 ok = transaction.TransactionSave("EMPRESAS", new string[] { "UltimaVersion" },
-                    new string[] { Manager.LastVersionString.PadRight(5, '0') },
+                    new string[] { Manager.CurrentVersion.ToString("0.000", CultureInfo.InvariantCulture) },
                     "Codigo = '" + companyId.Replace("'", "''") + "'");
             if (ok)
                 ok = transaction.CommitTransaction();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 
 using ExtensionMethods;
@@ -396,14 +397,16 @@ namespace BD
                 result = LaunchSystemTablesUpdate(currentVersion);
             else
             {
-                // Exceptions from the company update are swallowed, so the call returns true
-                // unless the update returned false itself.
+                // An exception from the company update counts as a failed update, and its message
+                // goes to IDB.Err.
                 try
                 {
                     result = LaunchCompanyTablesUpdate(companyId, currentVersion);
                 }
-                catch (Exception)
-                {                    
+                catch (Exception e)
+                {
+                    IDB.Err.Description = e.Message;
+                    result = false;
                 }
             }
             return result;
@@ -436,9 +439,9 @@ namespace BD
         }
 
         /// <summary>
-        /// Versions shorter than five characters are padded with zeros, for example "1.2" becomes
-        /// "1.200", to match what LaunchCompanyTablesUpdate writes. ok is false when any save
-        /// failed.
+        /// Versions shorter than five characters are rewritten with three decimals, for example
+        /// "1.2" becomes "1.200" and "2" becomes "2.000", to match what LaunchCompanyTablesUpdate
+        /// writes. ok is false when any save failed.
         /// </summary>
         public bool FixDatabaseVersionIfNeeded()
         {
@@ -452,7 +455,7 @@ namespace BD
                 var currentVersion = idb.GetString("UltimaVersion");
                 if (currentVersion.Length < 5)
                 {
-                    currentVersion = currentVersion.PadRight(5,'0');
+                    currentVersion = currentVersion.ToDouble().ToString("0.000", CultureInfo.InvariantCulture);
                     ok = IDB.Save("EMPRESAS", new string[] { "UltimaVersion" },
                                                   new string[] { currentVersion },
                                                   String.Format("Codigo='{0}'",
@@ -653,12 +656,12 @@ namespace BD
             }
 
             // Stamps the company with the highest CurrentVersion over all company and system
-            // tables, not the version just applied, padded to five characters so stored versions
+            // tables, not the version just applied, written with three decimals so stored versions
             // compare as equal-length strings. It sits in the same transaction as the schema
             // changes, so a failure leaves the old version recorded.
             if (result)
                 result = idb.TransactionSave("EMPRESAS", new String[] { "UltimaVersion" },
-                    new String[] { this.LastVersionString.PadRight(5,'0') }, "Codigo = '" + companyId.Replace("'", "''") + "'");
+                    new String[] { this.CurrentVersion.ToString("0.000", CultureInfo.InvariantCulture) }, "Codigo = '" + companyId.Replace("'", "''") + "'");
             if (result)
                 result = idb.CommitTransaction();
 

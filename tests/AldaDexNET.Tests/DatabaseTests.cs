@@ -121,6 +121,11 @@ namespace AldaDexNET.Tests
                 new string[] { "00001", "3", "template", "10" }), IDB.Err.Description);
             Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM FICHAJES_FOTOST3U"));
             Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM TERMINALEST3U WHERE EnablePush = 1"));
+
+            // A whole-number version gets its decimals, not trailing zeros.
+            Assert.True(IDB.Save("EMPRESAS", new string[] { "UltimaVersion" }, new string[] { "2" }, "Codigo = 'T3U'"), IDB.Err.Description);
+            Assert.True(BDTables.Manager.FixDatabaseVersionIfNeeded(), IDB.Err.Description);
+            Assert.Equal("2.000", IDB.Create("SELECT UltimaVersion FROM EMPRESAS WHERE Codigo = 'T3U'").GetStringOfFirstRow("UltimaVersion"));
         }
 
         [Fact]
