@@ -711,9 +711,9 @@ namespace Pabo.Calendar
             switch (e.KeyCode)
             {
                 case Keys.Back:
-                    // Backspace drops the last digit of the committed Value, not of the pending
-                    // edit. For example, 123 becomes 12.
-                    m_editingValue = this.Value / 10;
+                    // Backspace drops the last digit of the pending edit. For example, 123 becomes
+                    // 12.
+                    m_editingValue = m_editingValue / 10;
                     break;
 
                 case Keys.Return:

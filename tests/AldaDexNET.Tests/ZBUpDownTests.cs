@@ -12,6 +12,7 @@ namespace AldaDexNET.Tests
         class KeyedUpDown : ZBUpDown
         {
             public void Press(Keys key) { OnKeyDown(new KeyEventArgs(key)); }
+            public void Type(char digit) { OnKeyPress(new KeyPressEventArgs(digit)); }
             public void ClickArrow(int y)
             {
                 var e = new MouseEventArgs(MouseButtons.Left, 1, Width - 10, y, 0);
@@ -54,6 +55,14 @@ namespace AldaDexNET.Tests
             control.Value = 123456;
             using (var bitmap = new Bitmap(24, 20))
                 control.DrawToBitmap(bitmap, new Rectangle(0, 0, 24, 20));
+
+            // Backspace takes the last typed digit off: 1, 2, Backspace gives 1.
+            control.Value = 0;
+            control.Type('1');
+            control.Type('2');
+            control.Press(Keys.Back);
+            control.Press(Keys.Return);
+            Assert.Equal(1, control.Value);
         }
     }
 }
