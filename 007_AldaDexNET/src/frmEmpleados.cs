@@ -261,7 +261,7 @@ namespace AldaDex.NET
                 }
                 else
                 {
-                    return true;
+                    return ValidHolidays();
                 }
             }
             SetErrors();

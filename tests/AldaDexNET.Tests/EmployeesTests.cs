@@ -227,6 +227,19 @@ namespace AldaDexNET.Tests
 
                 Assert.True(HasErrorMark(name));
                 Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM EMPLEADOSEM2 WHERE Codigo = '00002'"));
+
+                // Without a card the holidays are still checked: a holiday with no end is refused.
+                card.Text = string.Empty;
+                name.Text = "Luis";
+                TableModel holidays = Find<Table>(form, "lvHolidays").TableModel;
+                holidays[0, 0].Data = new DateTime(2026, 8, 1);
+                holidays[0, 2].Enabled = false;
+                using (ModalAnswerer answerer = new ModalAnswerer(DialogResult.OK))
+                {
+                    form.SaveMethod();
+                    Assert.Single(answerer.Seen);
+                }
+                Assert.Equal(0, IDB.Scalar("SELECT COUNT(*) FROM EMPLEADOSEM2 WHERE Codigo = '00002'"));
             }
             finally
             {
