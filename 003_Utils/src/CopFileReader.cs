@@ -112,7 +112,7 @@ namespace Utils
                 && CalendarFunctions.IsValidTime(value.Substring(13, 6))
                 && CalendarFunctions.IsValidDate(value.Substring(5, 8)))
             {
-                checks.GetTerminal(value.Substring(19, 2));
+                Terminal terminal = checks.GetTerminal(value.Substring(19, 2));
                 Employee empAux = checks.GetEmployee(value.Substring(0, 5));
                 check.Code = empAux.Code;
                 check.Name = empAux.Name;
@@ -133,7 +133,7 @@ namespace Utils
 
                 check.TerminalId = value.Substring(19, 2);
                 check.Group = group;
-                check.TerminalType = Conversor.StringToInt(value.Substring(0, 2));
+                check.TerminalType = (int)terminal.Type;
             }
 
             return check;
